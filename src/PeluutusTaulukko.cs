@@ -1,0 +1,1545 @@
+#nullable disable
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Yleisfunktiot;
+
+namespace Peli
+{
+	public class PeluutusTaulukko : Form
+	{
+		private string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+
+		private ArrayList Joukkueet = new ArrayList();
+
+		private ArrayList JoukkueetM = new ArrayList();
+
+		private KausiTilasto Tilasto = new KausiTilasto();
+
+		private int Kierroksia = 44;
+
+		private int ValiSoluja = 4;
+
+		private ArrayList LukittavatSarakkeet = new ArrayList();
+
+		private ArrayList PelienSarakkeet = new ArrayList();
+
+		private ArrayList PelienKierrokset = new ArrayList();
+
+		private ArrayList PelienVastustajat = new ArrayList();
+
+		private ArrayList PelienKotipelit = new ArrayList();
+
+		private Tallennuskokoonpanot PerusKoksuTal = new Tallennuskokoonpanot();
+
+		private ArrayList PelienKoksutTal = new ArrayList();
+
+		private int JoukkueSelIdx = -1;
+
+		private bool VaihtoBool = true;
+
+		private IContainer components;
+
+		private ComboBox Joukkuelista;
+
+		private Button Nappi_Tallenna;
+
+		private SplitContainer splitContainer1;
+
+		private Button Nappi_PerusKentat;
+
+		private ArrayList Pelaajat;
+
+		private ArrayList Maalivahdit;
+
+		private NumericUpDown KausiLaatikko;
+
+		private TextBox textBox3;
+
+		private TextBox KausiTeksti;
+
+		private NumericUpDown KenttapelaajiaSaaOlla;
+
+		private TextBox textBox2;
+
+		private Sarjis S;
+
+		private DataGridView Ruutu;
+
+		private bool MuokkausMoodi;
+
+		private Color VariDH;
+
+		private Color VariDA;
+
+		private Color VariFH;
+
+		private Color VariFA;
+
+		private Color VariGH;
+
+		private Color VariGA;
+
+		private Color VariDHalt;
+
+		private Color VariDAalt;
+
+		private Color VariFHalt;
+
+		private Color VariFAalt;
+
+		private Color VariGHalt;
+
+		private Color VariGAalt;
+
+		private Color VariDO;
+
+		private Color VariDOalt;
+
+		private Color VariFO;
+
+		private Color VariFOalt;
+
+		private Color VariGO;
+
+		private Color VariGOalt;
+
+		private ArrayList JoukkueenPelaajat;
+
+		private ArrayList JoukkueenMaalivahdit;
+
+		private int RiviD;
+
+		private int RiviF;
+
+		private int RiviG;
+
+		private NumericUpDown SarakeLeveysVal;
+
+		private TextBox textBox1;
+
+		private Button Nappi_Lataa;
+
+		private Button Nappi_Tyhjenna;
+
+		private ToolTip toolTip1;
+
+		private Button Nappi_Rivit;
+
+		private Button button1;
+
+		public PeluutusTaulukko()
+		{
+			InitializeComponent();
+			ArrayList arrayList = Tiedostofunktiot.Joukkueet();
+			Joukkuelista.DataSource = arrayList;
+			Joukkuelista.SelectedIndex = -1;
+			Joukkuelista.SelectedValueChanged += Joukkuelista_SelectedValueChanged;
+			Ruutu.KeyDown += Ruutu_KeyDown;
+			Ruutu.CellClick += Ruutu_CellClick;
+			Ruutu.RowHeightChanged += Ruutu_RowHeightChanged;
+			Ruutu.CellValueChanged += Ruutu_CellValueChanged;
+			SarakeLeveysVal.ValueChanged += SarakeLeveysVal_ValueChanged;
+			Nappi_Tallenna.Click += Nappi_Tallenna_Click;
+			Nappi_Lataa.Click += Nappi_Lataa_Click;
+			Nappi_Tyhjenna.Click += Nappi_Tyhjenna_Click;
+			Nappi_PerusKentat.Click += Nappi_PerusKentat_Click;
+			base.Disposed += PeluutusTaulukko_Disposed;
+			FormClosing += PeluutusTaulukko_Disposed;
+			ToolTip toolTip = new ToolTip();
+			toolTip.SetToolTip(Nappi_Lataa, "Lataa tallennetut peluutukset." + Environment.NewLine + "Huom. tallentamattomat muutokset häviävät.");
+			toolTip.SetToolTip(Nappi_Tallenna, "Tallenna peluutukset." + Environment.NewLine + "Myös ajankohdan mukainen varmuuskopio tallennetaan." + Environment.NewLine + "Jos haluat palauttaa aiemman varmuuskopion, kysy neuvoa Kallelta.");
+			toolTip.SetToolTip(Nappi_Tyhjenna, "Tyhjentää peluutukset." + Environment.NewLine + "Jo pelattuja pelejä ei voi tietenkään muuttaa.");
+			toolTip.SetToolTip(Nappi_PerusKentat, "Tällä napilla pääset tekemään peruskentällistä." + Environment.NewLine + "Peruskenttä kannattaa tehdä heti aluksi jotta" + Environment.NewLine + "jokaiseen peliin ei tarvitse tehdä kenttiä erikseen." + Environment.NewLine + "Peruskentällisestä kannattaa tehdä mahdollisimman täydelliset.");
+			int num = 15;
+			int num2 = 25;
+			int num3 = 15;
+			int num4 = 40;
+			// Each row type has its own colour: red tint for defenders, green for forwards, blue
+			// for goalies. Away cells are darker than home cells (offset 25 vs 15), and info cells
+			// darker still (40). The alt shades darken every channel by another 15. For example,
+			// VariDH = (255,240,240), VariDA = (255,230,230), VariDHalt = (240,225,225).
+			VariDH = Color.FromArgb(255, 255 - num, 255 - num);
+			VariDA = Color.FromArgb(255, 255 - num2, 255 - num2);
+			VariFH = Color.FromArgb(255 - num, 255, 255 - num);
+			VariFA = Color.FromArgb(255 - num2, 255, 255 - num2);
+			VariGH = Color.FromArgb(255 - num, 255 - num, 255);
+			VariGA = Color.FromArgb(255 - num2, 255 - num2, 255);
+			VariDO = Color.FromArgb(255, 255 - num4, 255 - num4);
+			VariFO = Color.FromArgb(255 - num4, 255, 255 - num4);
+			VariGO = Color.FromArgb(255 - num4, 255 - num4, 255);
+			VariDHalt = Color.FromArgb(255 - num3, 255 - num - num3, 255 - num - num3);
+			VariDAalt = Color.FromArgb(255 - num3, 255 - num2 - num3, 255 - num2 - num3);
+			VariFHalt = Color.FromArgb(255 - num - num3, 255 - num3, 255 - num - num3);
+			VariFAalt = Color.FromArgb(255 - num2 - num3, 255 - num3, 255 - num2 - num3);
+			VariGHalt = Color.FromArgb(255 - num - num3, 255 - num - num3, 255 - num3);
+			VariGAalt = Color.FromArgb(255 - num2 - num3, 255 - num2 - num3, 255 - num3);
+			VariDOalt = Color.FromArgb(255 - num3, 255 - num4 - num3, 255 - num4 - num3);
+			VariFOalt = Color.FromArgb(255 - num4 - num3, 255 - num3, 255 - num4 - num3);
+			VariGOalt = Color.FromArgb(255 - num4 - num3, 255 - num4 - num3, 255 - num3);
+			int num5 = KausiVuosi.Vuosi1();
+			// Season files are named "Y-(Y+1)" and found next to the executable, where Y is the
+			// first year of the season.
+			string filename = path + "\\" + $"{num5}-{(num5 + 1)}" + ".KausiTilasto";
+			string filename2 = path + "\\" + $"{num5}-{(num5 + 1)}" + ".SarjaOhjelma";
+			IFormatter formatter = new BinaryFormatter();
+			Stream serializationStream = new FileStream(filename2, FileMode.Open, FileAccess.Read, FileShare.Read);
+			S = (Sarjis)formatter.Deserialize(serializationStream);
+			serializationStream.Close();
+			serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
+			Tilasto = (KausiTilasto)formatter.Deserialize(serializationStream);
+			serializationStream.Close();
+			Tilasto.Vuosi = num5;
+			// Results already played are written back into the schedule. Rounds are 1-based, hence
+			// Kierrokset[kierros - 1], and the match position passed to LisaaOttelu is 1-based
+			// too.
+			for (int i = 0; i < Tilasto.TilastoRunkosarja.OtteluTilastot.Count; i++)
+			{
+				PelinTilasto ase = (PelinTilasto)Tilasto.TilastoRunkosarja.OtteluTilastot[i];
+				ase.Kausi = num5;
+				bool lisaPiste = false;
+				// The extra-point flag is set when the home side lost or won in overtime.
+				if (ase.JoukkueenPeliTilastoH.OTL == 1)
+				{
+					lisaPiste = true;
+				}
+				else if (ase.JoukkueenPeliTilastoH.OTW == 1)
+				{
+					lisaPiste = true;
+				}
+				SarjisOttelu otelu = new SarjisOttelu(ase.Kotijoukkue, ase.Vierasjoukkue, ase.Kierros, ase.MaalitH, ase.MaalitV, lisaPiste);
+				int kierros = ase.Kierros;
+				ArrayList arrayList2 = (ArrayList)S.Kierrokset[kierros - 1];
+				for (int j = 0; j < arrayList2.Count; j++)
+				{
+					SarjisOttelu sarjisOttelu = (SarjisOttelu)arrayList2[j];
+					if (sarjisOttelu.Kotijoukkue.Lyhytnimi == ase.Kotijoukkue.Lyhytnimi && sarjisOttelu.Vierasjoukkue.Lyhytnimi == ase.Vierasjoukkue.Lyhytnimi)
+					{
+						S.LisaaOttelu(otelu, j + 1);
+					}
+				}
+			}
+			ArrayList arrayList3 = new ArrayList();
+			for (int num6 = 0; num6 < arrayList.Count; num6++)
+			{
+				arrayList3.Add((Joukkue)arrayList[num6]);
+			}
+			Pelaajat = Tiedostofunktiot.Pelaajat();
+			Maalivahdit = Tiedostofunktiot.Maalivahdit();
+			for (int num7 = 0; num7 < arrayList.Count; num7++)
+			{
+				Joukkueet.Add(new ArrayList());
+				JoukkueetM.Add(new ArrayList());
+			}
+			for (int num8 = 0; num8 < Pelaajat.Count; num8++)
+			{
+				Player player = (Player)Pelaajat[num8];
+				// Players and goalies whose team order number is outside the team list are not
+				// added to any team.
+				int num9 = player.NykyinenJoukkue.Jarjestysluku();
+				if (num9 < Joukkueet.Count)
+				{
+					((ArrayList)Joukkueet[num9]).Add(player);
+				}
+			}
+			for (int num10 = 0; num10 < Maalivahdit.Count; num10++)
+			{
+				Goalie goalie = (Goalie)Maalivahdit[num10];
+				int num11 = goalie.NykyinenJoukkue.Jarjestysluku();
+				if (num11 < Joukkueet.Count)
+				{
+					((ArrayList)JoukkueetM[num11]).Add(goalie);
+				}
+			}
+		}
+
+		/// <summary>
+		/// This handler is attached to both FormClosing and Disposed. It prompts to save only when
+		/// a team is selected.
+		/// </summary>
+		private void PeluutusTaulukko_Disposed(object sender, EventArgs e)
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				ValitusOKCancel valitusOKCancel = new ValitusOKCancel("Tallennatko?", "Haluatko tallentaa vielä?");
+				valitusOKCancel.VaihdaPeruutaTeksti("Ei");
+				valitusOKCancel.ShowDialog();
+				if (valitusOKCancel.DialogResult == DialogResult.OK)
+				{
+					TallennaPeluutusTaulukko();
+					valitusOKCancel.Dispose();
+				}
+				else
+				{
+					valitusOKCancel.Dispose();
+				}
+			}
+		}
+
+		private void Nappi_PerusKentat_Click(object sender, EventArgs e)
+		{
+			KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon((Joukkue)Joukkuelista.SelectedItem, PerusKoksuTal, PerusKoksuTal, Peruskentta: true, "Aseta peruskokoonpanot ja -kentälliset");
+			kokoonpanojenAsetusPeluutusTaulukkoon.ShowDialog();
+			if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.OK)
+			{
+				// The edited base lineup is normalized by TsekkaaKoksu before being stored.
+				PerusKoksuTal = Tiedostofunktiot.TsekkaaKoksu(Tiedostofunktiot.KokoonpanotToTallennuskokoonpanot(kokoonpanojenAsetusPeluutusTaulukkoon.Koksu));
+				kokoonpanojenAsetusPeluutusTaulukkoon.Dispose();
+			}
+			else if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.Cancel)
+			{
+				kokoonpanojenAsetusPeluutusTaulukkoon.Dispose();
+			}
+		}
+
+		private void Nappi_Tyhjenna_Click(object sender, EventArgs e)
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				ValitusOKCancel valitusOKCancel = new ValitusOKCancel("Haluatko tyhjentää?", "Haluatko tyhjentää kaikki peluutukset?" + Environment.NewLine + "Voit mahdollisesti palauttaa tyhjennyksen varmuuskopiosta, mutta se ei ole 100% varmaa.");
+				valitusOKCancel.ShowDialog();
+				if (valitusOKCancel.DialogResult == DialogResult.OK)
+				{
+					// The grid is rebuilt from stats only, so played games get their marks back.
+					// The saved file stays unchanged until the next save.
+					LyoPelaajat();
+				}
+				valitusOKCancel.Dispose();
+			}
+		}
+
+		private void Nappi_Lataa_Click(object sender, EventArgs e)
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				LataaPeluutusTaulukko();
+			}
+		}
+
+		private void Nappi_Tallenna_Click(object sender, EventArgs e)
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				TallennaPeluutusTaulukko();
+			}
+		}
+
+		private void SarakeLeveysVal_ValueChanged(object sender, EventArgs e)
+		{
+			// Only game columns follow the width box. The first ValiSoluja info columns keep their
+			// own widths.
+			for (int i = ValiSoluja; i < Ruutu.ColumnCount; i++)
+			{
+				Ruutu.Columns[i].Width = (int)SarakeLeveysVal.Value;
+			}
+		}
+
+		private void Ruutu_RowHeightChanged(object sender, DataGridViewRowEventArgs e)
+		{
+			// Dragging a row down to its minimum height hides it. Nappi_Rivit restores every row
+			// to height 22.
+			if (e.Row.Height == e.Row.MinimumHeight)
+			{
+				e.Row.Visible = false;
+			}
+			else
+			{
+				e.Row.Visible = true;
+			}
+		}
+
+		private void Ruutu_CellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			// Clicking a row header opens that player's card. Players are searched before goalies,
+			// and with duplicate names the last match wins.
+			if (Joukkuelista.SelectedIndex != -1 && e.ColumnIndex == -1 && e.RowIndex != -1 && Ruutu.Rows[e.RowIndex].HeaderCell.Value != null)
+			{
+				string userName = Ruutu.Rows[e.RowIndex].HeaderCell.Value.ToString();
+				bool flag = false;
+				Player player = new Player();
+				foreach (Player item in (ArrayList)Joukkueet[Joukkuelista.SelectedIndex])
+				{
+					if (item.Name() == userName)
+					{
+						player = item;
+						flag = true;
+					}
+				}
+				if (flag)
+				{
+					new KorttiJaArvot(player).ShowDialog();
+					return;
+				}
+				Goalie goalie = new Goalie();
+				foreach (Goalie item2 in (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex])
+				{
+					if (item2.Name() == userName)
+					{
+						goalie = item2;
+						flag = true;
+					}
+				}
+				if (flag)
+				{
+					new KorttiJaArvot(goalie).ShowDialog();
+				}
+			}
+			else if (e.ColumnIndex >= ValiSoluja && e.RowIndex == -1)
+			{
+				Joukkue omaJoukkue = (Joukkue)Joukkuelista.SelectedItem;
+				// Column header clicks open the editor for that game. The game index is the column
+				// index minus ValiSoluja.
+				int index = e.ColumnIndex - ValiSoluja;
+				int num = (int)PelienKierrokset[index];
+				Joukkue vs = (Joukkue)PelienVastustajat[index];
+				bool kotipeli = (bool)PelienKotipelit[index];
+				string text = "Aseta kokoonpanot otteluun " + $"{num}" + ". ";
+				text = ((!kotipeli) ? (text + vs.Lyhytnimi + " - " + omaJoukkue.Lyhytnimi) : (text + omaJoukkue.Lyhytnimi + " - " + vs.Lyhytnimi));
+				Tallennuskokoonpanot koksu = Tiedostofunktiot.TsekkaaKoksu((Tallennuskokoonpanot)PelienKoksutTal[index]);
+				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, Peruskentta: false, text);
+				kokoonpanojenAsetusPeluutusTaulukkoon.ShowDialog();
+				if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.OK)
+				{
+					PelienKoksutTal[index] = Tiedostofunktiot.KokoonpanotToTallennuskokoonpanot(kokoonpanojenAsetusPeluutusTaulukkoon.Koksu);
+					kokoonpanojenAsetusPeluutusTaulukkoon.Dispose();
+				}
+				else if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.Cancel)
+				{
+					kokoonpanojenAsetusPeluutusTaulukkoon.Dispose();
+				}
+				TarkistaKoksut();
+			}
+		}
+
+		private void LaskeRivi(int RowIndex, int ColumnIndex)
+		{
+			if (ColumnIndex >= ValiSoluja)
+			{
+				int index = RowIndex;
+				int num = 0;
+				for (int i = ValiSoluja; i < Ruutu.ColumnCount; i++)
+				{
+					if (Ruutu.Rows[index].Cells[i].Value != null)
+					{
+						num++;
+					}
+				}
+				// Summary rows have no Saa value, so they are skipped.
+				if (Ruutu.Rows[index].Cells[1].Value != null)
+				{
+					// Jäl equals Saa minus the number of marked games. For example, Saa 35 with 37
+					// marks gives -2, which paints the header and the Jäl cell red.
+					Ruutu.Rows[index].Cells[2].Value = (int)Ruutu.Rows[index].Cells[1].Value - num;
+					if ((int)Ruutu.Rows[index].Cells[2].Value < 0)
+					{
+						Ruutu.Rows[index].HeaderCell.Style.BackColor = Color.Red;
+						Ruutu.Rows[index].Cells[2].Style.BackColor = Color.Red;
+					}
+					else
+					{
+						Ruutu.Rows[index].HeaderCell.Style.BackColor = Ruutu.Rows[index].Cells[1].Style.BackColor;
+						Ruutu.Rows[index].Cells[2].Style.BackColor = Ruutu.Rows[index].Cells[1].Style.BackColor;
+					}
+				}
+			}
+		}
+
+		private void TarkistaKoksut(int Sarake)
+		{
+			// Columns are appended one per game in order, so IndexOf(Sarake) equals Sarake -
+			// ValiSoluja.
+			Tallennuskokoonpanot r = (Tallennuskokoonpanot)PelienKoksutTal[PelienSarakkeet.IndexOf(Sarake)];
+			bool flag = true;
+			if (r.AloittavaMaalivahti == null || r.AloittavaMaalivahti == "")
+			{
+				flag = false;
+			}
+			else if (r.VaraMaalivahti == null || r.VaraMaalivahti == "")
+			{
+				flag = false;
+			}
+			else if (r.KuudesPelaaja1 == null || r.KuudesPelaaja1 == "")
+			{
+				flag = false;
+			}
+			else if (r.KuudesPelaaja2 == null || r.KuudesPelaaja2 == "")
+			{
+				flag = false;
+			}
+			else if (r.KuudesPelaaja3 == null || r.KuudesPelaaja3 == "")
+			{
+				flag = false;
+			}
+			else if (r.Pelaajat.Count != 19)
+			{
+				flag = false;
+			}
+			else
+			{
+				for (int i = 0; i < r.Pelaajat.Count; i++)
+				{
+					string text = (string)r.Pelaajat[i];
+					if (text == null || text == "")
+					{
+						flag = false;
+					}
+				}
+			}
+			if (flag)
+			{
+				Ruutu.Columns[Sarake].HeaderCell.Style.BackColor = Color.LightGreen;
+			}
+			else
+			{
+				Ruutu.Columns[Sarake].HeaderCell.Style.BackColor = Color.LightPink;
+			}
+		}
+
+		private void TarkistaKoksut()
+		{
+			for (int i = ValiSoluja; i < Ruutu.Columns.Count; i++)
+			{
+				TarkistaKoksut(i);
+			}
+		}
+
+		private void LaskeSarake(int RowIndex, int ColumnIndex)
+		{
+			ArrayList arrayList = new ArrayList();
+			CultureInfo cultureInfo = new CultureInfo("en-US");
+			int num = ColumnIndex;
+			if (num >= ValiSoluja)
+			{
+				int index = PelienSarakkeet.IndexOf(ColumnIndex);
+				int num2 = 0;
+				int num3 = 0;
+				for (int i = 0; i < RiviD; i++)
+				{
+					if (Ruutu.Rows[i].Cells[num].Value != null)
+					{
+						num2++;
+						num3 += (int)Ruutu.Rows[i].Cells[3].Value;
+						arrayList.Add(Ruutu.Rows[i].HeaderCell.Value);
+					}
+				}
+				Ruutu.Rows[RiviD].Cells[num].Value = num2;
+				Ruutu.Rows[RiviD + 1].Cells[num].Value = num3;
+				int num4 = 0;
+				int num5 = 0;
+				for (int j = RiviD + 2; j < RiviF; j++)
+				{
+					if (Ruutu.Rows[j].Cells[num].Value != null)
+					{
+						num4++;
+						num5 += (int)Ruutu.Rows[j].Cells[3].Value;
+						arrayList.Add(Ruutu.Rows[j].HeaderCell.Value);
+					}
+				}
+				Ruutu.Rows[RiviF].Cells[num].Value = num4;
+				Ruutu.Rows[RiviF + 1].Cells[num].Value = num5;
+				((Tallennuskokoonpanot)PelienKoksutTal[index]).Pelaajat = arrayList;
+				int num6 = 0;
+				// The array has one more slot than there are goalie rows, and filling starts at
+				// index 1. Slot 0 stays 0.0, so the strict > test below never picks it.
+				double[] array = new double[RiviG - RiviF - 1];
+				string[] array2 = new string[RiviG - RiviF - 1];
+				int num7 = 0;
+				for (int k = RiviF + 2; k < RiviG; k++)
+				{
+					num7++;
+					array2[num7] = Ruutu.Rows[k].HeaderCell.Value.ToString();
+					array[num7] = Convert.ToDouble(Ruutu.Rows[k].Cells[3].Value.ToString(), cultureInfo);
+					// When several goalies are marked, the last marked row becomes the starter.
+					// The count cell then turns Salmon.
+					if (Ruutu.Rows[k].Cells[num].Value != null)
+					{
+						num6++;
+						((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti = Ruutu.Rows[k].HeaderCell.Value.ToString();
+					}
+				}
+				// The backup goalie is the non-starter with the highest Min value. Ties keep the
+				// earlier row, and a goalie whose value is 0 is never chosen.
+				double num8 = 0.0;
+				for (int l = 0; l < array.Length; l++)
+				{
+					if (array[l] > num8 && array2[l] != ((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti)
+					{
+						num8 = array[l];
+						((Tallennuskokoonpanot)PelienKoksutTal[index]).VaraMaalivahti = array2[l];
+					}
+				}
+				Ruutu.Rows[RiviG].Cells[num].Value = num6;
+				// Skaters are compared with the K.pelaajia limit. Fewer is LightGreen, more is
+				// Salmon, and an exact match uses the default colour.
+				if ((decimal)(num2 + num4) < KenttapelaajiaSaaOlla.Value)
+				{
+					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Color.LightGreen;
+					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Color.LightGreen;
+				}
+				else if ((decimal)(num2 + num4) > KenttapelaajiaSaaOlla.Value)
+				{
+					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Color.Salmon;
+					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Color.Salmon;
+				}
+				else
+				{
+					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+				}
+				if (num6 < 1)
+				{
+					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Color.LightGreen;
+					((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti = "";
+				}
+				else if (num6 > 1)
+				{
+					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Color.Salmon;
+				}
+				else
+				{
+					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+				}
+				// Column 3 sums below 120 for defenders or below 180 for forwards are flagged
+				// LightPink.
+				if (num3 < 120)
+				{
+					Ruutu.Rows[RiviD + 1].Cells[num].Style.BackColor = Color.LightPink;
+				}
+				else
+				{
+					Ruutu.Rows[RiviD + 1].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+				}
+				if (num5 < 180)
+				{
+					Ruutu.Rows[RiviF + 1].Cells[num].Style.BackColor = Color.LightPink;
+				}
+				else
+				{
+					Ruutu.Rows[RiviF + 1].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+				}
+				TarkistaKoksut(num);
+			}
+		}
+
+		private void LataaPeluutusTaulukko()
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				string text = "Peluutustaulukot\\Peluutustaulukko_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
+				if (File.Exists(text + ".bin"))
+				{
+					BinaryFormatter binaryFormatter = new BinaryFormatter();
+					Stream serializationStream = new FileStream(text + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);
+					PeluutusTaulukonObjekti peluutusTaulukonObjekti = (PeluutusTaulukonObjekti)binaryFormatter.Deserialize(serializationStream);
+					serializationStream.Close();
+					// Duplicate names are blanked in priority order: the starter is kept over the
+					// backup, the backup over the third goalie, and the sixth-player slots are
+					// kept in the order 1, 2, 3.
+					for (int i = 0; i < peluutusTaulukonObjekti.Koksut.Count; i++)
+					{
+						Tallennuskokoonpanot tallennuskokoonpanot = (Tallennuskokoonpanot)peluutusTaulukonObjekti.Koksut[i];
+						if (tallennuskokoonpanot.AloittavaMaalivahti == tallennuskokoonpanot.VaraMaalivahti)
+						{
+							tallennuskokoonpanot.VaraMaalivahti = "";
+						}
+						if (tallennuskokoonpanot.AloittavaMaalivahti == tallennuskokoonpanot.KolmasMaalivahti)
+						{
+							tallennuskokoonpanot.KolmasMaalivahti = "";
+						}
+						if (tallennuskokoonpanot.VaraMaalivahti == tallennuskokoonpanot.KolmasMaalivahti)
+						{
+							tallennuskokoonpanot.KolmasMaalivahti = "";
+						}
+						if (tallennuskokoonpanot.KuudesPelaaja1 == tallennuskokoonpanot.KuudesPelaaja2)
+						{
+							tallennuskokoonpanot.KuudesPelaaja2 = "";
+						}
+						if (tallennuskokoonpanot.KuudesPelaaja1 == tallennuskokoonpanot.KuudesPelaaja3)
+						{
+							tallennuskokoonpanot.KuudesPelaaja3 = "";
+						}
+						if (tallennuskokoonpanot.KuudesPelaaja2 == tallennuskokoonpanot.KuudesPelaaja3)
+						{
+							tallennuskokoonpanot.KuudesPelaaja3 = "";
+						}
+					}
+					// Rows are matched by header text, that is, by player name. A player missing
+					// from the file keeps the marks built from stats, and saved rows with no
+					// matching player are dropped.
+					for (int j = 0; j < Ruutu.RowCount; j++)
+					{
+						for (int k = 0; k < peluutusTaulukonObjekti.RivienOtsikot().Count; k++)
+						{
+							if (Ruutu.Rows[j].HeaderCell.Value.ToString() != peluutusTaulukonObjekti.RivienOtsikot()[k].ToString())
+							{
+								continue;
+							}
+							// Only editable columns are copied, so played games keep their
+							// stat-derived marks. The saved row is indexed by grid column, so it
+							// must have the same column layout as the current schedule.
+							for (int l = ValiSoluja; l < Ruutu.ColumnCount; l++)
+							{
+								if (!Ruutu.Columns[l].ReadOnly)
+								{
+									ArrayList arrayList = (ArrayList)peluutusTaulukonObjekti.Rivit()[k];
+									Ruutu.Rows[j].Cells[l].Value = arrayList[l];
+								}
+							}
+							Ruutu.Rows[j].Height = (int)peluutusTaulukonObjekti.RivienKorkeudet()[k];
+						}
+					}
+					// The saved lineups are assigned after the cells. They replace the lineups
+					// that the cell-change handlers rebuilt while rows were being filled.
+					if (peluutusTaulukonObjekti.Koksut != null)
+					{
+						PelienKoksutTal = peluutusTaulukonObjekti.Koksut;
+					}
+					PerusKoksuTal = peluutusTaulukonObjekti.PerusKoksu;
+				}
+				TarkistaKoksut();
+			}
+		}
+
+		private void TallennaKoksut()
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				IFormatter formatter = new BinaryFormatter();
+				// Every game's lineup is written to "Kokoonpanot\<short name>.bin", overwriting
+				// that file. Each lineup is stamped with its round and opponent,
+				// Pelityyppi.Jalkipeli and OsaOttelu 0.
+				Stream serializationStream = new FileStream("Kokoonpanot\\" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
+				ArrayList arrayList = new ArrayList();
+				for (int i = ValiSoluja; i < Ruutu.ColumnCount; i++)
+				{
+					int index = i - ValiSoluja;
+					int kierros = (int)PelienKierrokset[index];
+					Joukkue vastustaja = (Joukkue)PelienVastustajat[index];
+					Tallennuskokoonpanot kok = (Tallennuskokoonpanot)PelienKoksutTal[index];
+					kok.Kierros = kierros;
+					kok.Vastustaja = vastustaja;
+					kok.Pelityyppi = Pelityyppi.Jalkipeli;
+					kok.OsaOttelu = 0;
+					kok = Tiedostofunktiot.TsekkaaKoksu(kok);
+					PelienKoksutTal.RemoveAt(index);
+					PelienKoksutTal.Insert(index, kok);
+					arrayList.Add(kok);
+				}
+				formatter.Serialize(serializationStream, arrayList);
+				serializationStream.Close();
+			}
+		}
+
+		private void TallennaPeluutusTaulukko()
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				// Lineups are stamped and normalized first. The backup and the main file then
+				// snapshot PelienKoksutTal with those stamped values.
+				TallennaKoksut();
+				TallennaBackUp();
+				BinaryFormatter binaryFormatter = new BinaryFormatter();
+				Stream serializationStream = new FileStream("Peluutustaulukot\\Peluutustaulukko_" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
+				PeluutusTaulukonObjekti graph = new PeluutusTaulukonObjekti(Ruutu, PerusKoksuTal, PelienKoksutTal);
+				binaryFormatter.Serialize(serializationStream, graph);
+				serializationStream.Close();
+			}
+		}
+
+		private void TallennaBackUp()
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				IFormatter formatter = new BinaryFormatter();
+				string text = "Peluutustaulukot\\Peluutustaulukko_Backup_" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi;
+				// Month and day are not zero-padded. The name changes once per day, so a second
+				// save on the same day overwrites that day's backup.
+				string text2 = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
+				Stream serializationStream = new FileStream(text + text2 + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
+				PeluutusTaulukonObjekti graph = new PeluutusTaulukonObjekti(Ruutu, PerusKoksuTal, PelienKoksutTal);
+				formatter.Serialize(serializationStream, graph);
+				serializationStream.Close();
+			}
+		}
+
+		private void Ruutu_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (MuokkausMoodi && !Ruutu.CurrentCell.ReadOnly && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Space || e.KeyCode == Keys.Back))
+			{
+				DataGridViewCell currentCell = Ruutu.CurrentCell;
+				currentCell.Value = null;
+				LaskeSarake(currentCell.RowIndex, currentCell.ColumnIndex);
+				LaskeRivi(currentCell.RowIndex, currentCell.ColumnIndex);
+			}
+		}
+
+		private void Ruutu_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			// The count rows (RiviD, RiviF, RiviG) and the minute-sum rows (RiviD+1, RiviF+1) are
+			// written by LaskeSarake itself. They are excluded here so those writes do not loop
+			// back into this handler.
+			if (MuokkausMoodi && e.RowIndex != RiviD && e.RowIndex != RiviD + 1 && e.RowIndex != RiviF && e.RowIndex != RiviF + 1 && e.RowIndex != RiviG && e.ColumnIndex >= ValiSoluja)
+			{
+				DataGridViewCell dataGridViewCell = Ruutu.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				if (dataGridViewCell.Value != null)
+				{
+					// Any entry other than empty or "0" becomes 1, so a game cell is only ever
+					// null (not dressed) or 1 (dressed).
+					if (dataGridViewCell.Value.ToString() == "" || dataGridViewCell.Value.ToString() == "0")
+					{
+						dataGridViewCell.Value = null;
+					}
+					else
+					{
+						dataGridViewCell.Value = 1;
+					}
+					// MuokkausMoodi stays false while the other goalie cells are cleared, so each
+					// cleared cell does not re-enter this handler. Only one goalie can be marked
+					// per game column.
+					MuokkausMoodi = false;
+					if (e.RowIndex > RiviF + 1 && e.RowIndex < RiviG && dataGridViewCell.Value != null)
+					{
+						for (int i = RiviF + 2; i < RiviG; i++)
+						{
+							Ruutu.Rows[i].Cells[e.ColumnIndex].Value = null;
+						}
+						dataGridViewCell.Value = 1;
+					}
+					MuokkausMoodi = true;
+					LaskeSarake(dataGridViewCell.RowIndex, dataGridViewCell.ColumnIndex);
+					LaskeRivi(dataGridViewCell.RowIndex, dataGridViewCell.ColumnIndex);
+				}
+			}
+		}
+
+		/// <summary>
+		/// VaihtoBool guards against re-entry. Cancelling writes JoukkueSelIdx back into the combo,
+		/// which fires this handler again. That second call only resets the flag, so the grid is
+		/// not rebuilt and no second save prompt appears.
+		/// </summary>
+		private void Joukkuelista_SelectedValueChanged(object sender, EventArgs e)
+		{
+			if (VaihtoBool)
+			{
+				bool flag = true;
+				if (Ruutu.ColumnCount > 0)
+				{
+					ValitusOKEiCancel valitusOKEiCancel = new ValitusOKEiCancel("Tallennatko?", "Haluatko tallentaa vielä?");
+					valitusOKEiCancel.ShowDialog();
+					if (valitusOKEiCancel.DialogResult == DialogResult.OK)
+					{
+						TallennaPeluutusTaulukko();
+						valitusOKEiCancel.Dispose();
+					}
+					else if (valitusOKEiCancel.DialogResult == DialogResult.No)
+					{
+						valitusOKEiCancel.Dispose();
+					}
+					else
+					{
+						flag = false;
+						valitusOKEiCancel.Dispose();
+					}
+				}
+				if (flag)
+				{
+					// By the time this handler runs, the combo already shows the new team. Saving
+					// therefore names its files from JoukkueSelIdx, which still holds the team
+					// whose grid is on screen until this line.
+					JoukkueSelIdx = Joukkuelista.SelectedIndex;
+					if (Joukkuelista.SelectedIndex != -1)
+					{
+						PerusKoksuTal = new Tallennuskokoonpanot();
+						LyoPelaajat();
+						LataaPeluutusTaulukko();
+					}
+				}
+				else
+				{
+					VaihtoBool = false;
+					Joukkuelista.SelectedIndex = JoukkueSelIdx;
+				}
+			}
+			else
+			{
+				VaihtoBool = true;
+			}
+		}
+
+		private void SoluVariMuutos(DataGridViewCell Solu, bool Home)
+		{
+			if (Home)
+			{
+				Solu.Style.BackColor = Color.AliceBlue;
+			}
+			else
+			{
+				Solu.Style.BackColor = Color.Beige;
+			}
+		}
+
+		private void Sarakeotsikot(DataGridView Ruudukko, int Kierrosnumero, string HomeOrAway, string Vastustaja)
+		{
+			Ruudukko.ColumnCount++;
+			Ruudukko.Columns[Ruutu.ColumnCount - 1].HeaderCell.Style.Font = new Font(FontFamily.GenericMonospace, 8f);
+			// The header holds three lines: the round, Hm or Aw, and the opponent. The caller then
+			// overrides the width of 50 with SarakeLeveysVal.
+			Ruudukko.Columns[Ruutu.ColumnCount - 1].Name = Kierrosnumero + Environment.NewLine + HomeOrAway + Environment.NewLine + Vastustaja;
+			Ruudukko.Columns[Ruutu.ColumnCount - 1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
+			Ruudukko.Columns[Ruudukko.ColumnCount - 1].Width = 50;
+		}
+
+		private void LyoPelaajat()
+		{
+			if (Joukkuelista.SelectedIndex == -1)
+			{
+				return;
+			}
+			// MuokkausMoodi stays false for the whole rebuild, so filling cells does not trigger
+			// the edit handlers. It is set back to true only at the end.
+			MuokkausMoodi = false;
+			Ruutu.Rows.Clear();
+			Ruutu.Columns.Clear();
+			Ruutu.ColumnCount = ValiSoluja;
+			Ruutu.AllowUserToAddRows = false;
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				ArrayList arrayList = new ArrayList();
+				ArrayList arrayList2 = new ArrayList();
+				ArrayList arrayList3 = new ArrayList();
+				ArrayList arrayList4 = new ArrayList();
+				ArrayList arrayList5 = new ArrayList();
+				Joukkue omajoukkue = (Joukkue)Tiedostofunktiot.Joukkueet()[Joukkuelista.SelectedIndex];
+				ArrayList arrayList6 = (ArrayList)Joukkueet[Joukkuelista.SelectedIndex];
+				ArrayList arrayList7 = (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex];
+				ArrayList arrayList8 = new ArrayList();
+				PelienSarakkeet.Clear();
+				PelienVastustajat.Clear();
+				PelienKotipelit.Clear();
+				PelienKierrokset.Clear();
+				LukittavatSarakkeet.Clear();
+				PelienKoksutTal = new ArrayList();
+				for (int i = 0; i < S.Kierroksia; i++)
+				{
+					ArrayList arrayList9 = (ArrayList)S.Kierrokset[i];
+					for (int j = 0; j < arrayList9.Count; j++)
+					{
+						SarjisOttelu sarjisOttelu = (SarjisOttelu)arrayList9[j];
+						if (sarjisOttelu.Kotijoukkue.Lyhytnimi == omajoukkue.Lyhytnimi)
+						{
+							Sarakeotsikot(Ruutu, i + 1, "Hm", sarjisOttelu.Vierasjoukkue.Lyhytnimi);
+							// arrayList8 holds one home flag per game column. It is used below to
+							// colour home and away cells.
+							arrayList8.Add(true);
+							PelienSarakkeet.Add(Ruutu.ColumnCount - 1);
+							PelienKierrokset.Add(i + 1);
+							Ruutu.Columns[Ruutu.ColumnCount - 1].Width = (int)SarakeLeveysVal.Value;
+							// Played games become read-only, grey columns.
+							if (sarjisOttelu.Pelattu)
+							{
+								LukittavatSarakkeet.Add(Ruutu.ColumnCount - 1);
+							}
+							PelienKoksutTal.Add(new Tallennuskokoonpanot());
+							PelienKotipelit.Add(true);
+							PelienVastustajat.Add(sarjisOttelu.Vierasjoukkue);
+						}
+						else if (sarjisOttelu.Vierasjoukkue.Lyhytnimi == omajoukkue.Lyhytnimi)
+						{
+							Sarakeotsikot(Ruutu, i + 1, "Aw", sarjisOttelu.Kotijoukkue.Lyhytnimi);
+							arrayList8.Add(false);
+							PelienSarakkeet.Add(Ruutu.ColumnCount - 1);
+							PelienKierrokset.Add(i + 1);
+							Ruutu.Columns[Ruutu.ColumnCount - 1].Width = (int)SarakeLeveysVal.Value;
+							if (sarjisOttelu.Pelattu)
+							{
+								LukittavatSarakkeet.Add(Ruutu.ColumnCount - 1);
+							}
+							PelienKoksutTal.Add(new Tallennuskokoonpanot());
+							PelienKotipelit.Add(false);
+							PelienVastustajat.Add(sarjisOttelu.Kotijoukkue);
+						}
+					}
+				}
+				int num = -1;
+				bool flag = true;
+				for (int k = 0; k < arrayList6.Count; k++)
+				{
+					Player pelaaja = (Player)arrayList6[k];
+					// Any position containing "D" lists the player with defenders only. The
+					// forward loop below skips such positions.
+					if (!pelaaja.Pelipaikka.Contains("D"))
+					{
+						continue;
+					}
+					PelaajanKausiTilasto pelaajanKausiTilasto = new PelaajanKausiTilasto();
+					bool flag2 = false;
+					for (int l = 0; l < Tilasto.TilastoRunkosarja.PelaajienTilastot.Count; l++)
+					{
+						PelaajanKausiTilasto pelaajanKausiTilasto2 = (PelaajanKausiTilasto)Tilasto.TilastoRunkosarja.PelaajienTilastot[l];
+						// Stats are matched on first and last name, and the first match wins. With
+						// no match, the empty stats object adds no marks and subtracts nothing.
+						if (pelaajanKausiTilasto2.FirstName == pelaaja.FirstName && pelaajanKausiTilasto2.LastName == pelaaja.LastName && !flag2)
+						{
+							pelaajanKausiTilasto = pelaajanKausiTilasto2;
+							flag2 = true;
+						}
+					}
+					int num2 = 0;
+					Ruutu.RowCount++;
+					num++;
+					for (int m = 0; m < pelaajanKausiTilasto.Ottelutilastot.Count; m++)
+					{
+						PelaajanPeliTilasto pelaajanPeliTilasto = (PelaajanPeliTilasto)pelaajanKausiTilasto.Ottelutilastot[m];
+						if (pelaajanPeliTilasto.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
+						{
+							num2++;
+							continue;
+						}
+						for (int n = 0; n < PelienKierrokset.Count; n++)
+						{
+							if (pelaajanPeliTilasto.Kierros == (int)PelienKierrokset[n])
+							{
+								Ruutu.Rows[num].Cells[(int)PelienSarakkeet[n]].Value = 1;
+							}
+						}
+					}
+					Ruutu.Rows[num].HeaderCell.Value = pelaaja.Name();
+					arrayList.Add(pelaaja.Name());
+					arrayList3.Add(num);
+					Ruutu.Rows[num].Cells[0].Value = pelaaja.Pelipaikka;
+					// Saa is AHFGP() minus the games this player's stats record for another team.
+					// For example, 40 - 5 = 35.
+					Ruutu.Rows[num].Cells[1].Value = pelaaja.AHFGP() - num2;
+					LaskeRivi(num, ValiSoluja);
+					Ruutu.Rows[num].Cells[3].Value = pelaaja.MIN;
+					Color backColor = default(Color);
+					Color backColor2 = default(Color);
+					Color backColor3 = default(Color);
+					if (flag)
+					{
+						backColor = VariDH;
+						backColor2 = VariDA;
+						backColor3 = VariDO;
+					}
+					else
+					{
+						backColor = VariDHalt;
+						backColor2 = VariDAalt;
+						backColor3 = VariDOalt;
+					}
+					// One flag alternates colours across all three sections, so banding continues
+					// from defenders through goalies.
+					flag = !flag;
+					for (int num3 = 0; num3 < Ruutu.ColumnCount - ValiSoluja; num3++)
+					{
+						if ((bool)arrayList8[num3])
+						{
+							Ruutu.Rows[num].Cells[num3 + ValiSoluja].Style.BackColor = backColor;
+						}
+						else
+						{
+							Ruutu.Rows[num].Cells[num3 + ValiSoluja].Style.BackColor = backColor2;
+						}
+					}
+					for (int num4 = 0; num4 < ValiSoluja; num4++)
+					{
+						Ruutu.Rows[num].Cells[num4].Style.BackColor = backColor3;
+					}
+					Ruutu.Rows[num].HeaderCell.Style.BackColor = backColor3;
+				}
+				Ruutu.RowCount++;
+				int num5 = num + 1;
+				Ruutu.Rows[num5].HeaderCell.Value = "Puolustajia";
+				Ruutu.Rows[num5].ReadOnly = true;
+				RiviD = num5;
+				Ruutu.RowCount++;
+				num5++;
+				Ruutu.Rows[num5].HeaderCell.Value = "MIN yht.";
+				Ruutu.Rows[num5].ReadOnly = true;
+				for (int num6 = 0; num6 < arrayList6.Count; num6++)
+				{
+					Player pelaaja2 = (Player)arrayList6[num6];
+					if (!pelaaja2.Pelipaikka.Contains("F") && !pelaaja2.Pelipaikka.Contains("W") && !pelaaja2.Pelipaikka.Contains("C") || pelaaja2.Pelipaikka.Contains("D"))
+					{
+						continue;
+					}
+					PelaajanKausiTilasto pelaajanKausiTilasto3 = new PelaajanKausiTilasto();
+					bool flag3 = false;
+					for (int num7 = 0; num7 < Tilasto.TilastoRunkosarja.PelaajienTilastot.Count; num7++)
+					{
+						PelaajanKausiTilasto pelaajanKausiTilasto4 = (PelaajanKausiTilasto)Tilasto.TilastoRunkosarja.PelaajienTilastot[num7];
+						if (pelaajanKausiTilasto4.FirstName == pelaaja2.FirstName && pelaajanKausiTilasto4.LastName == pelaaja2.LastName && !flag3)
+						{
+							pelaajanKausiTilasto3 = pelaajanKausiTilasto4;
+							flag3 = true;
+						}
+					}
+					int num8 = 0;
+					Ruutu.RowCount++;
+					num5++;
+					for (int num9 = 0; num9 < pelaajanKausiTilasto3.Ottelutilastot.Count; num9++)
+					{
+						PelaajanPeliTilasto pelaajanPeliTilasto2 = (PelaajanPeliTilasto)pelaajanKausiTilasto3.Ottelutilastot[num9];
+						if (pelaajanPeliTilasto2.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
+						{
+							num8++;
+							continue;
+						}
+						for (int num10 = 0; num10 < PelienKierrokset.Count; num10++)
+						{
+							if (pelaajanPeliTilasto2.Kierros == (int)PelienKierrokset[num10])
+							{
+								Ruutu.Rows[num5].Cells[(int)PelienSarakkeet[num10]].Value = 1;
+							}
+						}
+					}
+					Ruutu.Rows[num5].HeaderCell.Value = pelaaja2.Name();
+					arrayList.Add(pelaaja2.Name());
+					arrayList3.Add(num5);
+					Ruutu.Rows[num5].Cells[0].Value = pelaaja2.Pelipaikka;
+					Ruutu.Rows[num5].Cells[1].Value = pelaaja2.AHFGP() - num8;
+					LaskeRivi(num5, ValiSoluja);
+					Ruutu.Rows[num5].Cells[3].Value = pelaaja2.MIN;
+					Color backColor4 = default(Color);
+					Color backColor5 = default(Color);
+					Color backColor6 = default(Color);
+					if (flag)
+					{
+						backColor4 = VariFH;
+						backColor5 = VariFA;
+						backColor6 = VariFO;
+					}
+					else
+					{
+						backColor4 = VariFHalt;
+						backColor5 = VariFAalt;
+						backColor6 = VariFOalt;
+					}
+					flag = !flag;
+					for (int num11 = 0; num11 < Ruutu.ColumnCount - ValiSoluja; num11++)
+					{
+						if ((bool)arrayList8[num11])
+						{
+							Ruutu.Rows[num5].Cells[num11 + ValiSoluja].Style.BackColor = backColor4;
+						}
+						else
+						{
+							Ruutu.Rows[num5].Cells[num11 + ValiSoluja].Style.BackColor = backColor5;
+						}
+					}
+					for (int num12 = 0; num12 < ValiSoluja; num12++)
+					{
+						Ruutu.Rows[num5].Cells[num12].Style.BackColor = backColor6;
+					}
+					Ruutu.Rows[num5].HeaderCell.Style.BackColor = backColor6;
+				}
+				Ruutu.RowCount++;
+				num5++;
+				Ruutu.Rows[num5].HeaderCell.Value = "Hyökkääjiä";
+				Ruutu.Rows[num5].ReadOnly = true;
+				RiviF = num5;
+				Ruutu.RowCount++;
+				num5++;
+				Ruutu.Rows[num5].HeaderCell.Value = "MIN yht.";
+				Ruutu.Rows[num5].ReadOnly = true;
+				for (int num13 = 0; num13 < arrayList7.Count; num13++)
+				{
+					Goalie goalie = (Goalie)arrayList7[num13];
+					MaalivahdinKausiTilasto maalivahdinKausiTilasto = new MaalivahdinKausiTilasto();
+					bool flag4 = false;
+					for (int num14 = 0; num14 < Tilasto.TilastoRunkosarja.MaalivahtienTilastot.Count; num14++)
+					{
+						MaalivahdinKausiTilasto maalivahdinKausiTilasto2 = (MaalivahdinKausiTilasto)Tilasto.TilastoRunkosarja.MaalivahtienTilastot[num14];
+						if (maalivahdinKausiTilasto2.FirstName == goalie.FirstName && maalivahdinKausiTilasto2.LastName == goalie.LastName && !flag4)
+						{
+							maalivahdinKausiTilasto = maalivahdinKausiTilasto2;
+							flag4 = true;
+						}
+					}
+					int num15 = 0;
+					Ruutu.RowCount++;
+					num5++;
+					for (int num16 = 0; num16 < maalivahdinKausiTilasto.Ottelutilastot.Count; num16++)
+					{
+						MaalivahdinPeliTilasto maalivahdinPeliTilasto = (MaalivahdinPeliTilasto)maalivahdinKausiTilasto.Ottelutilastot[num16];
+						// Backup-only appearances (GPvara == 1) are ignored. They are neither
+						// marked as dressed nor subtracted from Saa.
+						if (maalivahdinPeliTilasto.GPvara != 1)
+						{
+							if (maalivahdinPeliTilasto.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
+							{
+								num15++;
+								continue;
+							}
+							for (int num17 = 0; num17 < PelienKierrokset.Count; num17++)
+							{
+								if (maalivahdinPeliTilasto.Kierros == (int)PelienKierrokset[num17])
+								{
+									Ruutu.Rows[num5].Cells[(int)PelienSarakkeet[num17]].Value = 1;
+								}
+							}
+						}
+					}
+					Ruutu.Rows[num5].HeaderCell.Value = goalie.Name();
+					arrayList2.Add(goalie.Name());
+					arrayList4.Add(num5);
+					LaskeRivi(num5, ValiSoluja);
+					Ruutu.Rows[num5].Cells[0].Value = "G";
+					Ruutu.Rows[num5].Cells[1].Value = goalie.AHFGP() - num15;
+					// For goalies, column 3 holds IRPC. It is parsed with en-US culture and drives
+					// the backup choice.
+					Ruutu.Rows[num5].Cells[3].Value = goalie.IRPC;
+					LaskeRivi(num5, ValiSoluja);
+					CultureInfo provider = new CultureInfo("en-US");
+					arrayList5.Add(Convert.ToDouble(goalie.IRPC, provider));
+					Color backColor7 = default(Color);
+					Color backColor8 = default(Color);
+					Color backColor9 = default(Color);
+					if (flag)
+					{
+						backColor7 = VariGH;
+						backColor8 = VariGA;
+						backColor9 = VariGO;
+					}
+					else
+					{
+						backColor7 = VariGHalt;
+						backColor8 = VariGAalt;
+						backColor9 = VariGOalt;
+					}
+					flag = !flag;
+					for (int num18 = 0; num18 < Ruutu.ColumnCount - ValiSoluja; num18++)
+					{
+						if ((bool)arrayList8[num18])
+						{
+							Ruutu.Rows[num5].Cells[num18 + ValiSoluja].Style.BackColor = backColor7;
+						}
+						else
+						{
+							Ruutu.Rows[num5].Cells[num18 + ValiSoluja].Style.BackColor = backColor8;
+						}
+					}
+					for (int num19 = 0; num19 < ValiSoluja; num19++)
+					{
+						Ruutu.Rows[num5].Cells[num19].Style.BackColor = backColor9;
+					}
+					Ruutu.Rows[num5].HeaderCell.Style.BackColor = backColor9;
+				}
+				Ruutu.RowCount++;
+				num5++;
+				Ruutu.Rows[num5].HeaderCell.Value = "Maalivahteja";
+				Ruutu.Rows[num5].ReadOnly = true;
+				RiviG = num5;
+				// Freezing column ValiSoluja-1 keeps Pos, Saa, Jäl and Min in view while the game
+				// columns scroll.
+				Ruutu.Columns[ValiSoluja - 1].Frozen = true;
+				Ruutu.Columns[0].Width = 50;
+				Ruutu.Columns[1].Width = 50;
+				Ruutu.Columns[2].Width = 50;
+				Ruutu.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+				Ruutu.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+				for (int num20 = ValiSoluja; num20 < Ruutu.ColumnCount; num20++)
+				{
+					// The row argument is ignored by LaskeSarake. This call fills every count and
+					// sum row and seeds each game's lineup.
+					LaskeSarake(RiviD - 1, num20);
+				}
+				Ruutu.Columns[0].Name = "Pos";
+				Ruutu.Columns[1].Name = "Saa";
+				Ruutu.Columns[2].Name = "Jäl";
+				Ruutu.Columns[3].Name = "Min";
+				for (int num21 = 0; num21 < ValiSoluja; num21++)
+				{
+					Ruutu.Columns[num21].Width = 30;
+					Ruutu.Columns[num21].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					Ruutu.Columns[num21].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
+					Ruutu.Columns[num21].ReadOnly = true;
+				}
+				Ruutu.Columns[0].Width = 45;
+				Ruutu.Columns[3].Width = 45;
+				for (int num22 = 0; num22 < LukittavatSarakkeet.Count; num22++)
+				{
+					Ruutu.Columns[(int)LukittavatSarakkeet[num22]].ReadOnly = true;
+				}
+				for (int num23 = 0; num23 < Ruutu.RowCount; num23++)
+				{
+					for (int num24 = 0; num24 < LukittavatSarakkeet.Count; num24++)
+					{
+						Ruutu.Rows[num23].Cells[(int)LukittavatSarakkeet[num24]].Style.BackColor = Color.LightGray;
+						Ruutu.Rows[num23].Cells[(int)LukittavatSarakkeet[num24]].Style.ForeColor = Color.Black;
+					}
+				}
+				for (int num25 = 0; num25 < Ruutu.ColumnCount; num25++)
+				{
+					Ruutu.Columns[num25].SortMode = DataGridViewColumnSortMode.NotSortable;
+				}
+				for (int num26 = 0; num26 < PelienKoksutTal.Count; num26++)
+				{
+					int index = num26 + ValiSoluja;
+					ArrayList arrayList10 = new ArrayList();
+					for (int num27 = 0; num27 < arrayList3.Count; num27++)
+					{
+						int index2 = (int)arrayList3[num27];
+						if (Ruutu.Rows[index2].Cells[index].Value != null)
+						{
+							arrayList10.Add(arrayList[num27]);
+						}
+					}
+					((Tallennuskokoonpanot)PelienKoksutTal[num26]).Pelaajat = arrayList10;
+					for (int num28 = 0; num28 < arrayList4.Count; num28++)
+					{
+						int index3 = (int)arrayList4[num28];
+						if (Ruutu.Rows[index3].Cells[index].Value != null)
+						{
+							((Tallennuskokoonpanot)PelienKoksutTal[num26]).AloittavaMaalivahti = (string)arrayList2[num28];
+						}
+					}
+					double num29 = 0.0;
+					for (int num30 = 0; num30 < arrayList5.Count; num30++)
+					{
+						if ((double)arrayList5[num30] > num29 && (string)arrayList2[num30] != ((Tallennuskokoonpanot)PelienKoksutTal[num26]).AloittavaMaalivahti)
+						{
+							num29 = (double)arrayList5[num30];
+							((Tallennuskokoonpanot)PelienKoksutTal[num26]).VaraMaalivahti = (string)arrayList2[num30];
+						}
+					}
+				}
+				MuokkausMoodi = true;
+			}
+		}
+
+		/// <summary>
+		/// This is the Click handler of Nappi_Rivit.
+		/// </summary>
+		private void button1_Click(object sender, EventArgs e)
+		{
+			if (Joukkuelista.SelectedIndex != -1)
+			{
+				ValitusOKCancel valitusOKCancel = new ValitusOKCancel("Rivien korkeuden muutos", "Tämä palauttaa kaikki rivit näkyviin & oletuskorkeudet. Ok?");
+				valitusOKCancel.ShowDialog();
+				if (valitusOKCancel.DialogResult == DialogResult.OK)
+				{
+					for (int i = 0; i < Ruutu.Rows.Count; i++)
+					{
+						Ruutu.Rows[i].Height = 22;
+					}
+				}
+				valitusOKCancel.Dispose();
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Peli.PeluutusTaulukko));
+			Joukkuelista = new System.Windows.Forms.ComboBox();
+			Nappi_Tallenna = new System.Windows.Forms.Button();
+			splitContainer1 = new System.Windows.Forms.SplitContainer();
+			button1 = new System.Windows.Forms.Button();
+			Nappi_Rivit = new System.Windows.Forms.Button();
+			Nappi_Tyhjenna = new System.Windows.Forms.Button();
+			Nappi_Lataa = new System.Windows.Forms.Button();
+			textBox1 = new System.Windows.Forms.TextBox();
+			SarakeLeveysVal = new System.Windows.Forms.NumericUpDown();
+			textBox2 = new System.Windows.Forms.TextBox();
+			KenttapelaajiaSaaOlla = new System.Windows.Forms.NumericUpDown();
+			KausiLaatikko = new System.Windows.Forms.NumericUpDown();
+			textBox3 = new System.Windows.Forms.TextBox();
+			KausiTeksti = new System.Windows.Forms.TextBox();
+			Nappi_PerusKentat = new System.Windows.Forms.Button();
+			Ruutu = new System.Windows.Forms.DataGridView();
+			toolTip1 = new System.Windows.Forms.ToolTip(components);
+			((System.ComponentModel.ISupportInitialize)splitContainer1).BeginInit();
+			splitContainer1.Panel1.SuspendLayout();
+			splitContainer1.Panel2.SuspendLayout();
+			splitContainer1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)SarakeLeveysVal).BeginInit();
+			((System.ComponentModel.ISupportInitialize)KenttapelaajiaSaaOlla).BeginInit();
+			((System.ComponentModel.ISupportInitialize)KausiLaatikko).BeginInit();
+			((System.ComponentModel.ISupportInitialize)Ruutu).BeginInit();
+			SuspendLayout();
+			Joukkuelista.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			Joukkuelista.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			Joukkuelista.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			Joukkuelista.FormattingEnabled = true;
+			Joukkuelista.Location = new System.Drawing.Point(3, 3);
+			Joukkuelista.Name = "Joukkuelista";
+			Joukkuelista.Size = new System.Drawing.Size(186, 21);
+			Joukkuelista.TabIndex = 1;
+			Nappi_Tallenna.Location = new System.Drawing.Point(361, 3);
+			Nappi_Tallenna.Name = "Nappi_Tallenna";
+			Nappi_Tallenna.Size = new System.Drawing.Size(73, 23);
+			Nappi_Tallenna.TabIndex = 2;
+			Nappi_Tallenna.Text = "Tallenna";
+			Nappi_Tallenna.UseVisualStyleBackColor = true;
+			splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+			splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+			splitContainer1.Location = new System.Drawing.Point(0, 0);
+			splitContainer1.Name = "splitContainer1";
+			splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+			splitContainer1.Panel1.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			splitContainer1.Panel1.Controls.Add(button1);
+			splitContainer1.Panel1.Controls.Add(Nappi_Rivit);
+			splitContainer1.Panel1.Controls.Add(Nappi_Tyhjenna);
+			splitContainer1.Panel1.Controls.Add(Nappi_Lataa);
+			splitContainer1.Panel1.Controls.Add(textBox1);
+			splitContainer1.Panel1.Controls.Add(SarakeLeveysVal);
+			splitContainer1.Panel1.Controls.Add(textBox2);
+			splitContainer1.Panel1.Controls.Add(KenttapelaajiaSaaOlla);
+			splitContainer1.Panel1.Controls.Add(KausiLaatikko);
+			splitContainer1.Panel1.Controls.Add(textBox3);
+			splitContainer1.Panel1.Controls.Add(KausiTeksti);
+			splitContainer1.Panel1.Controls.Add(Nappi_PerusKentat);
+			splitContainer1.Panel1.Controls.Add(Joukkuelista);
+			splitContainer1.Panel1.Controls.Add(Nappi_Tallenna);
+			splitContainer1.Panel2.Controls.Add(Ruutu);
+			splitContainer1.Size = new System.Drawing.Size(1102, 764);
+			splitContainer1.SplitterDistance = 30;
+			splitContainer1.TabIndex = 3;
+			button1.Location = new System.Drawing.Point(278, 3);
+			button1.Name = "button1";
+			button1.Size = new System.Drawing.Size(77, 23);
+			button1.TabIndex = 70;
+			button1.Text = "Perus. Vieras";
+			button1.UseVisualStyleBackColor = true;
+			Nappi_Rivit.Location = new System.Drawing.Point(570, 3);
+			Nappi_Rivit.Name = "Nappi_Rivit";
+			Nappi_Rivit.Size = new System.Drawing.Size(73, 23);
+			Nappi_Rivit.TabIndex = 69;
+			Nappi_Rivit.Text = "Palauta rivit";
+			Nappi_Rivit.UseVisualStyleBackColor = true;
+			Nappi_Rivit.Click += new System.EventHandler(button1_Click);
+			Nappi_Tyhjenna.Location = new System.Drawing.Point(491, 3);
+			Nappi_Tyhjenna.Name = "Nappi_Tyhjenna";
+			Nappi_Tyhjenna.Size = new System.Drawing.Size(73, 23);
+			Nappi_Tyhjenna.TabIndex = 68;
+			Nappi_Tyhjenna.Text = "Tyhjennä";
+			Nappi_Tyhjenna.UseVisualStyleBackColor = true;
+			Nappi_Lataa.Location = new System.Drawing.Point(440, 3);
+			Nappi_Lataa.Name = "Nappi_Lataa";
+			Nappi_Lataa.Size = new System.Drawing.Size(45, 23);
+			Nappi_Lataa.TabIndex = 67;
+			Nappi_Lataa.Text = "Lataa";
+			Nappi_Lataa.UseVisualStyleBackColor = true;
+			textBox1.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			textBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			textBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			textBox1.Location = new System.Drawing.Point(649, 7);
+			textBox1.Name = "textBox1";
+			textBox1.ReadOnly = true;
+			textBox1.Size = new System.Drawing.Size(60, 14);
+			textBox1.TabIndex = 66;
+			textBox1.Text = "Sar. leveys";
+			SarakeLeveysVal.BackColor = System.Drawing.SystemColors.Window;
+			SarakeLeveysVal.Location = new System.Drawing.Point(715, 5);
+			SarakeLeveysVal.Name = "SarakeLeveysVal";
+			SarakeLeveysVal.Size = new System.Drawing.Size(40, 20);
+			SarakeLeveysVal.TabIndex = 65;
+			SarakeLeveysVal.Value = new decimal(new int[4] { 30, 0, 0, 0 });
+			textBox2.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			textBox2.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			textBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			textBox2.Location = new System.Drawing.Point(760, 7);
+			textBox2.Name = "textBox2";
+			textBox2.ReadOnly = true;
+			textBox2.Size = new System.Drawing.Size(65, 14);
+			textBox2.TabIndex = 24;
+			textBox2.Text = "K.pelaajia:";
+			KenttapelaajiaSaaOlla.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			KenttapelaajiaSaaOlla.Location = new System.Drawing.Point(826, 4);
+			KenttapelaajiaSaaOlla.Name = "KenttapelaajiaSaaOlla";
+			KenttapelaajiaSaaOlla.Size = new System.Drawing.Size(35, 20);
+			KenttapelaajiaSaaOlla.TabIndex = 23;
+			KenttapelaajiaSaaOlla.Value = new decimal(new int[4] { 19, 0, 0, 0 });
+			KausiLaatikko.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			KausiLaatikko.Location = new System.Drawing.Point(985, 4);
+			KausiLaatikko.Maximum = new decimal(new int[4] { 9999, 0, 0, 0 });
+			KausiLaatikko.Name = "KausiLaatikko";
+			KausiLaatikko.Size = new System.Drawing.Size(18, 20);
+			KausiLaatikko.TabIndex = 63;
+			KausiLaatikko.Tag = "";
+			KausiLaatikko.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			KausiLaatikko.Value = new decimal(new int[4] { 9999, 0, 0, 0 });
+			textBox3.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			textBox3.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			textBox3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			textBox3.Location = new System.Drawing.Point(872, 6);
+			textBox3.Name = "textBox3";
+			textBox3.ReadOnly = true;
+			textBox3.Size = new System.Drawing.Size(39, 14);
+			textBox3.TabIndex = 62;
+			textBox3.Text = "Kausi:";
+			KausiTeksti.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			KausiTeksti.Location = new System.Drawing.Point(912, 4);
+			KausiTeksti.Name = "KausiTeksti";
+			KausiTeksti.Size = new System.Drawing.Size(75, 20);
+			KausiTeksti.TabIndex = 64;
+			KausiTeksti.Text = "2026-2027";
+			KausiTeksti.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			Nappi_PerusKentat.Location = new System.Drawing.Point(195, 3);
+			Nappi_PerusKentat.Name = "Nappi_PerusKentat";
+			Nappi_PerusKentat.Size = new System.Drawing.Size(77, 23);
+			Nappi_PerusKentat.TabIndex = 3;
+			Nappi_PerusKentat.Text = "Perus. Koti";
+			Nappi_PerusKentat.UseVisualStyleBackColor = true;
+			Ruutu.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.ColumnHeader;
+			Ruutu.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			Ruutu.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			dataGridViewCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+			dataGridViewCellStyle.BackColor = System.Drawing.SystemColors.Control;
+			dataGridViewCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			dataGridViewCellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+			dataGridViewCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			dataGridViewCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			dataGridViewCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+			Ruutu.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle;
+			Ruutu.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			Ruutu.Dock = System.Windows.Forms.DockStyle.Fill;
+			Ruutu.EnableHeadersVisualStyles = false;
+			Ruutu.Location = new System.Drawing.Point(0, 0);
+			Ruutu.Name = "Ruutu";
+			Ruutu.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+			Ruutu.RowTemplate.DefaultCellStyle.Format = "N0";
+			Ruutu.RowTemplate.DefaultCellStyle.NullValue = null;
+			Ruutu.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+			Ruutu.Size = new System.Drawing.Size(1102, 730);
+			Ruutu.TabIndex = 0;
+			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			base.ClientSize = new System.Drawing.Size(1102, 764);
+			base.Controls.Add(splitContainer1);
+			base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			base.Name = "PeluutusTaulukko";
+			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			Text = "Peluutustaulukko";
+			splitContainer1.Panel1.ResumeLayout(false);
+			splitContainer1.Panel1.PerformLayout();
+			splitContainer1.Panel2.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)splitContainer1).EndInit();
+			splitContainer1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)SarakeLeveysVal).EndInit();
+			((System.ComponentModel.ISupportInitialize)KenttapelaajiaSaaOlla).EndInit();
+			((System.ComponentModel.ISupportInitialize)KausiLaatikko).EndInit();
+			((System.ComponentModel.ISupportInitialize)Ruutu).EndInit();
+			ResumeLayout(false);
+		}
+	}
+}
