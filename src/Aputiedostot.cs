@@ -15,7 +15,7 @@ namespace Peli
         {
             // The league logo stays the result whenever no branch below matches: a null team, a
             // null short name, or a code that is not listed.
-            Image Kuva = Peli.Properties.Resources.ahf_thumb; // Oletus
+            Image Kuva = Resources.ahf_thumb; // Oletus
 
             // A null team skips every comparison and returns the league logo instead of throwing.
             if (Jou != null)
@@ -26,91 +26,91 @@ namespace Peli
                 // and in LogoH, LogoS and LogoT, with a resource of the matching suffix. Without
                 // the branch, that size shows the league logo.
                 if (Jou.Lyhytnimi == "BOS")
-                    Kuva = Peli.Properties.Resources.BOS;
+                    Kuva = Resources.BOS;
 
                 else if (Jou.Lyhytnimi == "ANA")
-                    Kuva = Peli.Properties.Resources.ANA;
+                    Kuva = Resources.ANA;
 
                 else if (Jou.Lyhytnimi == "CGY")
-                    Kuva = Peli.Properties.Resources.CGY;
+                    Kuva = Resources.CGY;
 
                 else if (Jou.Lyhytnimi == "CAR")
-                    Kuva = Peli.Properties.Resources.CAR;
+                    Kuva = Resources.CAR;
 
                 else if (Jou.Lyhytnimi == "COL")
-                    Kuva = Peli.Properties.Resources.COL;
+                    Kuva = Resources.COL;
 
                 else if (Jou.Lyhytnimi == "NJD")
-                    Kuva = Peli.Properties.Resources.NJD;
+                    Kuva = Resources.NJD;
 
                 else if (Jou.Lyhytnimi == "BUF")
-                    Kuva = Peli.Properties.Resources.BUF;
+                    Kuva = Resources.BUF;
 
                 else if (Jou.Lyhytnimi == "CHI")
-                    Kuva = Peli.Properties.Resources.CHI;
+                    Kuva = Resources.CHI;
 
                 else if (Jou.Lyhytnimi == "DAL")
-                    Kuva = Peli.Properties.Resources.DAL;
+                    Kuva = Resources.DAL;
 
                 else if (Jou.Lyhytnimi == "DET")
-                    Kuva = Peli.Properties.Resources.DET;
+                    Kuva = Resources.DET;
 
                 else if (Jou.Lyhytnimi == "EDM")
-                    Kuva = Peli.Properties.Resources.EDM;
+                    Kuva = Resources.EDM;
 
                 else if (Jou.Lyhytnimi == "HFD")
-                    Kuva = Peli.Properties.Resources.HFD;
+                    Kuva = Resources.HFD;
 
                 else if (Jou.Lyhytnimi == "LAK")
-                    Kuva = Peli.Properties.Resources.LAK;
+                    Kuva = Resources.LAK;
 
                 else if (Jou.Lyhytnimi == "MTL")
-                    Kuva = Peli.Properties.Resources.MTL;
+                    Kuva = Resources.MTL;
 
                 else if (Jou.Lyhytnimi == "NYI")
-                    Kuva = Peli.Properties.Resources.NYI;
+                    Kuva = Resources.NYI;
 
                 else if (Jou.Lyhytnimi == "NYR")
-                    Kuva = Peli.Properties.Resources.NYR;
+                    Kuva = Resources.NYR;
 
                 else if (Jou.Lyhytnimi == "OTT")
-                    Kuva = Peli.Properties.Resources.OTT;
+                    Kuva = Resources.OTT;
 
                 else if (Jou.Lyhytnimi == "PHI")
-                    Kuva = Peli.Properties.Resources.PHI;
+                    Kuva = Resources.PHI;
 
                 else if (Jou.Lyhytnimi == "PHX")
-                    Kuva = Peli.Properties.Resources.PHX;
+                    Kuva = Resources.PHX;
 
                 else if (Jou.Lyhytnimi == "PIT")
-                    Kuva = Peli.Properties.Resources.PIT;
+                    Kuva = Resources.PIT;
 
                 else if (Jou.Lyhytnimi == "QUE")
-                    Kuva = Peli.Properties.Resources.QUE;
+                    Kuva = Resources.QUE;
 
                 else if (Jou.Lyhytnimi == "SJS")
-                    Kuva = Peli.Properties.Resources.SJS;
+                    Kuva = Resources.SJS;
 
                 else if (Jou.Lyhytnimi == "STL")
-                    Kuva = Peli.Properties.Resources.STL;
+                    Kuva = Resources.STL;
 
                 else if (Jou.Lyhytnimi == "TOR")
-                    Kuva = Peli.Properties.Resources.TOR;
+                    Kuva = Resources.TOR;
 
                 else if (Jou.Lyhytnimi == "TBL")
-                    Kuva = Peli.Properties.Resources.TBL;
+                    Kuva = Resources.TBL;
 
                 else if (Jou.Lyhytnimi == "VAN")
-                    Kuva = Peli.Properties.Resources.VAN;
+                    Kuva = Resources.VAN;
 
                 else if (Jou.Lyhytnimi == "WSH")
-                    Kuva = Peli.Properties.Resources.WSH;
+                    Kuva = Resources.WSH;
 
                 else if (Jou.Lyhytnimi == "EAS")
-                    Kuva = Peli.Properties.Resources.eastern_thumb;
+                    Kuva = Resources.eastern_thumb;
 
                 else if (Jou.Lyhytnimi == "WES")
-                    Kuva = Peli.Properties.Resources.western_thumb;
+                    Kuva = Resources.western_thumb;
             }
 
             return Kuva;
@@ -125,7 +125,7 @@ namespace Peli
         {
             // The fallback is the same league thumbnail used by the other three methods. There is
             // no H-size variant of it.
-            Image Kuva = Peli.Properties.Resources.ahf_thumb; // Oletus
+            Image Kuva = Resources.ahf_thumb; // Oletus
 
             // A null team returns the league logo, as in Logo.
             if (Jou != null)
@@ -133,85 +133,85 @@ namespace Peli
                 // Matching is case-sensitive here as well. An unlisted or differently cased code
                 // gets the league logo, not an H image.
                 if (Jou.Lyhytnimi == "BOS")
-                    Kuva = Peli.Properties.Resources.BOSH;
+                    Kuva = Resources.BOSH;
 
                 else if (Jou.Lyhytnimi == "ANA")
-                    Kuva = Peli.Properties.Resources.ANAH;
+                    Kuva = Resources.ANAH;
 
                 else if (Jou.Lyhytnimi == "CGY")
-                    Kuva = Peli.Properties.Resources.CGYH;
+                    Kuva = Resources.CGYH;
 
                 else if (Jou.Lyhytnimi == "CAR")
-                    Kuva = Peli.Properties.Resources.CARH;
+                    Kuva = Resources.CARH;
 
                 else if (Jou.Lyhytnimi == "NJD")
-                    Kuva = Peli.Properties.Resources.NJDH;
+                    Kuva = Resources.NJDH;
 
                 else if (Jou.Lyhytnimi == "BUF")
-                    Kuva = Peli.Properties.Resources.BUFH;
+                    Kuva = Resources.BUFH;
 
                 else if (Jou.Lyhytnimi == "CHI")
-                    Kuva = Peli.Properties.Resources.CHIH;
+                    Kuva = Resources.CHIH;
 
                 else if (Jou.Lyhytnimi == "DET")
-                    Kuva = Peli.Properties.Resources.DETH;
+                    Kuva = Resources.DETH;
 
                 else if (Jou.Lyhytnimi == "HFD")
-                    Kuva = Peli.Properties.Resources.HFDH;
+                    Kuva = Resources.HFDH;
 
                 else if (Jou.Lyhytnimi == "EDM")
-                    Kuva = Peli.Properties.Resources.EDMH;
+                    Kuva = Resources.EDMH;
 
                 else if (Jou.Lyhytnimi == "LAK")
-                    Kuva = Peli.Properties.Resources.LAKH;
+                    Kuva = Resources.LAKH;
 
                 else if (Jou.Lyhytnimi == "MTL")
-                    Kuva = Peli.Properties.Resources.MTLH;
+                    Kuva = Resources.MTLH;
 
                 else if (Jou.Lyhytnimi == "NYI")
-                    Kuva = Peli.Properties.Resources.NYIH;
+                    Kuva = Resources.NYIH;
 
                 else if (Jou.Lyhytnimi == "NYR")
-                    Kuva = Peli.Properties.Resources.NYRH;
+                    Kuva = Resources.NYRH;
 
                 else if (Jou.Lyhytnimi == "OTT")
-                    Kuva = Peli.Properties.Resources.OTTH;
+                    Kuva = Resources.OTTH;
 
                 else if (Jou.Lyhytnimi == "PHI")
-                    Kuva = Peli.Properties.Resources.PHIH;
+                    Kuva = Resources.PHIH;
 
                 else if (Jou.Lyhytnimi == "PHX")
-                    Kuva = Peli.Properties.Resources.PHXH;
+                    Kuva = Resources.PHXH;
 
                 else if (Jou.Lyhytnimi == "PIT")
-                    Kuva = Peli.Properties.Resources.PITH;
+                    Kuva = Resources.PITH;
 
                 else if (Jou.Lyhytnimi == "QUE")
-                    Kuva = Peli.Properties.Resources.QUEH;
+                    Kuva = Resources.QUEH;
 
                 else if (Jou.Lyhytnimi == "STL")
-                    Kuva = Peli.Properties.Resources.STLH;
+                    Kuva = Resources.STLH;
 
                 else if (Jou.Lyhytnimi == "SJS")
-                    Kuva = Peli.Properties.Resources.SJSH;
+                    Kuva = Resources.SJSH;
 
                 else if (Jou.Lyhytnimi == "TOR")
-                    Kuva = Peli.Properties.Resources.TORH;
+                    Kuva = Resources.TORH;
 
                 else if (Jou.Lyhytnimi == "TBL")
-                    Kuva = Peli.Properties.Resources.TBLH;
+                    Kuva = Resources.TBLH;
 
                 else if (Jou.Lyhytnimi == "VAN")
-                    Kuva = Peli.Properties.Resources.VANH;
+                    Kuva = Resources.VANH;
 
                 else if (Jou.Lyhytnimi == "WSH")
-                    Kuva = Peli.Properties.Resources.WSHH;
+                    Kuva = Resources.WSHH;
 
                 else if (Jou.Lyhytnimi == "EAS")
-                    Kuva = Peli.Properties.Resources.eastern_thumb;
+                    Kuva = Resources.eastern_thumb;
 
                 else if (Jou.Lyhytnimi == "WES")
-                    Kuva = Peli.Properties.Resources.western_thumb;
+                    Kuva = Resources.western_thumb;
             }
 
             return Kuva;
@@ -225,7 +225,7 @@ namespace Peli
         {
             // The default is shared with every other size, so an unmatched team shows the same
             // league image whichever method draws it.
-            Image Kuva = Peli.Properties.Resources.ahf_thumb; // Oletus
+            Image Kuva = Resources.ahf_thumb; // Oletus
 
             // A null team returns the league logo without any comparison.
             if (Jou != null)
@@ -233,85 +233,85 @@ namespace Peli
                 // The codes and the case-sensitive matching are the same as in Logo. Only the
                 // resource suffix differs.
                 if (Jou.Lyhytnimi == "BOS")
-                    Kuva = Peli.Properties.Resources.BOSS;
+                    Kuva = Resources.BOSS;
 
                 else if (Jou.Lyhytnimi == "ANA")
-                    Kuva = Peli.Properties.Resources.ANAS;
+                    Kuva = Resources.ANAS;
 
                 else if (Jou.Lyhytnimi == "CGY")
-                    Kuva = Peli.Properties.Resources.CGYS;
+                    Kuva = Resources.CGYS;
 
                 else if (Jou.Lyhytnimi == "CAR")
-                    Kuva = Peli.Properties.Resources.CARS;
+                    Kuva = Resources.CARS;
 
                 else if (Jou.Lyhytnimi == "NJD")
-                    Kuva = Peli.Properties.Resources.NJDS;
+                    Kuva = Resources.NJDS;
 
                 else if (Jou.Lyhytnimi == "BUF")
-                    Kuva = Peli.Properties.Resources.BUFS;
+                    Kuva = Resources.BUFS;
 
                 else if (Jou.Lyhytnimi == "CHI")
-                    Kuva = Peli.Properties.Resources.CHIS;
+                    Kuva = Resources.CHIS;
 
                 else if (Jou.Lyhytnimi == "DET")
-                    Kuva = Peli.Properties.Resources.DETS;
+                    Kuva = Resources.DETS;
 
                 else if (Jou.Lyhytnimi == "EDM")
-                    Kuva = Peli.Properties.Resources.EDMS;
+                    Kuva = Resources.EDMS;
 
                 else if (Jou.Lyhytnimi == "HFD")
-                    Kuva = Peli.Properties.Resources.HFDS;
+                    Kuva = Resources.HFDS;
 
                 else if (Jou.Lyhytnimi == "LAK")
-                    Kuva = Peli.Properties.Resources.LAKS;
+                    Kuva = Resources.LAKS;
 
                 else if (Jou.Lyhytnimi == "MTL")
-                    Kuva = Peli.Properties.Resources.MTLS;
+                    Kuva = Resources.MTLS;
 
                 else if (Jou.Lyhytnimi == "NYI")
-                    Kuva = Peli.Properties.Resources.NYIS;
+                    Kuva = Resources.NYIS;
 
                 else if (Jou.Lyhytnimi == "NYR")
-                    Kuva = Peli.Properties.Resources.NYRS;
+                    Kuva = Resources.NYRS;
 
                 else if (Jou.Lyhytnimi == "OTT")
-                    Kuva = Peli.Properties.Resources.OTTS;
+                    Kuva = Resources.OTTS;
 
                 else if (Jou.Lyhytnimi == "PHI")
-                    Kuva = Peli.Properties.Resources.PHIS;
+                    Kuva = Resources.PHIS;
 
                 else if (Jou.Lyhytnimi == "PHX")
-                    Kuva = Peli.Properties.Resources.PHXS;
+                    Kuva = Resources.PHXS;
 
                 else if (Jou.Lyhytnimi == "PIT")
-                    Kuva = Peli.Properties.Resources.PITS;
+                    Kuva = Resources.PITS;
 
                 else if (Jou.Lyhytnimi == "QUE")
-                    Kuva = Peli.Properties.Resources.QUES;
+                    Kuva = Resources.QUES;
 
                 else if (Jou.Lyhytnimi == "SJS")
-                    Kuva = Peli.Properties.Resources.SJSS;
+                    Kuva = Resources.SJSS;
 
                 else if (Jou.Lyhytnimi == "STL")
-                    Kuva = Peli.Properties.Resources.STLS;
+                    Kuva = Resources.STLS;
 
                 else if (Jou.Lyhytnimi == "TOR")
-                    Kuva = Peli.Properties.Resources.TORS;
+                    Kuva = Resources.TORS;
 
                 else if (Jou.Lyhytnimi == "TBL")
-                    Kuva = Peli.Properties.Resources.TBLS;
+                    Kuva = Resources.TBLS;
 
                 else if (Jou.Lyhytnimi == "VAN")
-                    Kuva = Peli.Properties.Resources.VANS;
+                    Kuva = Resources.VANS;
 
                 else if (Jou.Lyhytnimi == "WSH")
-                    Kuva = Peli.Properties.Resources.WSHS;
+                    Kuva = Resources.WSHS;
 
                 else if (Jou.Lyhytnimi == "EAS")
-                    Kuva = Peli.Properties.Resources.eastern_thumb;
+                    Kuva = Resources.eastern_thumb;
 
                 else if (Jou.Lyhytnimi == "WES")
-                    Kuva = Peli.Properties.Resources.western_thumb;
+                    Kuva = Resources.western_thumb;
             }
 
             return Kuva;
@@ -325,7 +325,7 @@ namespace Peli
         public static Image LogoT(Yleisfunktiot.Joukkue Jou)
         {
             // The league thumbnail is the fallback here too. There is no separate T-size default.
-            Image Kuva = Peli.Properties.Resources.ahf_thumb; // Oletus
+            Image Kuva = Resources.ahf_thumb; // Oletus
 
             // A null team returns the league logo without any comparison.
             if (Jou != null)
@@ -333,85 +333,85 @@ namespace Peli
                 // Matching is case-sensitive as in the other sizes. A code with no branch below
                 // gets the league logo.
                 if (Jou.Lyhytnimi == "BOS")
-                    Kuva = Peli.Properties.Resources.BOST;
+                    Kuva = Resources.BOST;
 
                 else if (Jou.Lyhytnimi == "ANA")
-                    Kuva = Peli.Properties.Resources.ANAT;
+                    Kuva = Resources.ANAT;
 
                 else if (Jou.Lyhytnimi == "CGY")
-                    Kuva = Peli.Properties.Resources.CGYT;
+                    Kuva = Resources.CGYT;
 
                 else if (Jou.Lyhytnimi == "CAR")
-                    Kuva = Peli.Properties.Resources.CART;
+                    Kuva = Resources.CART;
 
                 else if (Jou.Lyhytnimi == "NJD")
-                    Kuva = Peli.Properties.Resources.NJDT;
+                    Kuva = Resources.NJDT;
 
                 else if (Jou.Lyhytnimi == "BUF")
-                    Kuva = Peli.Properties.Resources.BUFT;
+                    Kuva = Resources.BUFT;
 
                 else if (Jou.Lyhytnimi == "CHI")
-                    Kuva = Peli.Properties.Resources.CHIT;
+                    Kuva = Resources.CHIT;
 
                 else if (Jou.Lyhytnimi == "DET")
-                    Kuva = Peli.Properties.Resources.DETT;
+                    Kuva = Resources.DETT;
 
                 else if (Jou.Lyhytnimi == "HFD")
-                    Kuva = Peli.Properties.Resources.HFDT;
+                    Kuva = Resources.HFDT;
 
                 else if (Jou.Lyhytnimi == "EDM")
-                    Kuva = Peli.Properties.Resources.EDMT;
+                    Kuva = Resources.EDMT;
 
                 else if (Jou.Lyhytnimi == "LAK")
-                    Kuva = Peli.Properties.Resources.LAKT;
+                    Kuva = Resources.LAKT;
 
                 else if (Jou.Lyhytnimi == "MTL")
-                    Kuva = Peli.Properties.Resources.MTLT;
+                    Kuva = Resources.MTLT;
 
                 else if (Jou.Lyhytnimi == "NYI")
-                    Kuva = Peli.Properties.Resources.NYIT;
+                    Kuva = Resources.NYIT;
 
                 else if (Jou.Lyhytnimi == "NYR")
-                    Kuva = Peli.Properties.Resources.NYRT;
+                    Kuva = Resources.NYRT;
 
                 else if (Jou.Lyhytnimi == "OTT")
-                    Kuva = Peli.Properties.Resources.OTTT;
+                    Kuva = Resources.OTTT;
 
                 else if (Jou.Lyhytnimi == "PHI")
-                    Kuva = Peli.Properties.Resources.PHIT;
+                    Kuva = Resources.PHIT;
 
                 else if (Jou.Lyhytnimi == "PHX")
-                    Kuva = Peli.Properties.Resources.PHXT;
+                    Kuva = Resources.PHXT;
 
                 else if (Jou.Lyhytnimi == "PIT")
-                    Kuva = Peli.Properties.Resources.PITT;
+                    Kuva = Resources.PITT;
 
                 else if (Jou.Lyhytnimi == "QUE")
-                    Kuva = Peli.Properties.Resources.QUET;
+                    Kuva = Resources.QUET;
 
                 else if (Jou.Lyhytnimi == "SJS")
-                    Kuva = Peli.Properties.Resources.SJST;
+                    Kuva = Resources.SJST;
 
                 else if (Jou.Lyhytnimi == "STL")
-                    Kuva = Peli.Properties.Resources.STLT;
+                    Kuva = Resources.STLT;
 
                 else if (Jou.Lyhytnimi == "TOR")
-                    Kuva = Peli.Properties.Resources.TORT;
+                    Kuva = Resources.TORT;
 
                 else if (Jou.Lyhytnimi == "TBL")
-                    Kuva = Peli.Properties.Resources.TBLT;
+                    Kuva = Resources.TBLT;
 
                 else if (Jou.Lyhytnimi == "VAN")
-                    Kuva = Peli.Properties.Resources.VANT;
+                    Kuva = Resources.VANT;
 
                 else if (Jou.Lyhytnimi == "WSH")
-                    Kuva = Peli.Properties.Resources.WSHT;
+                    Kuva = Resources.WSHT;
 
                 else if (Jou.Lyhytnimi == "EAS")
-                    Kuva = Peli.Properties.Resources.eastern_thumb;
+                    Kuva = Resources.eastern_thumb;
 
                 else if (Jou.Lyhytnimi == "WES")
-                    Kuva = Peli.Properties.Resources.western_thumb;
+                    Kuva = Resources.western_thumb;
             }
 
             return Kuva;

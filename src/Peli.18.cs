@@ -7,8 +7,7 @@ namespace Peli
     /// <summary>
     /// Holds only a parameterless delegate type, used to run UI updates on the form's own thread.
     /// </summary>
-    [Serializable()]
-    public class Peli : System.Windows.Forms.Form
+    public partial class Peli : System.Windows.Forms.Form
     {
 
         //Jotta käyttöliittymän päivitys olisi turvallista

@@ -1,7 +1,6 @@
 using Yleisfunktiot;
 using System;
 using System.Windows.Forms;
-using TableLibrary.Database;
 using System.Drawing.Text;
 using System.Collections;
 using System.Net.Mail;

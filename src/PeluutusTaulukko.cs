@@ -285,7 +285,7 @@ namespace Peli
 
 		private void Nappi_PerusKentat_Click(object sender, EventArgs e)
 		{
-			KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon((Joukkue)Joukkuelista.SelectedItem, PerusKoksuTal, PerusKoksuTal, Peruskentta: true, "Aseta peruskokoonpanot ja -kentälliset");
+			KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon((Joukkue)Joukkuelista.SelectedItem, PerusKoksuTal, PerusKoksuTal, PerusKoksu: true, "Aseta peruskokoonpanot ja -kentälliset");
 			kokoonpanojenAsetusPeluutusTaulukkoon.ShowDialog();
 			if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.OK)
 			{
@@ -403,7 +403,7 @@ namespace Peli
 				string text = "Aseta kokoonpanot otteluun " + $"{num}" + ". ";
 				text = ((!kotipeli) ? (text + vs.Lyhytnimi + " - " + omaJoukkue.Lyhytnimi) : (text + omaJoukkue.Lyhytnimi + " - " + vs.Lyhytnimi));
 				Tallennuskokoonpanot koksu = Tiedostofunktiot.TsekkaaKoksu((Tallennuskokoonpanot)PelienKoksutTal[index]);
-				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, Peruskentta: false, text);
+				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, PerusKoksu: false, text);
 				kokoonpanojenAsetusPeluutusTaulukkoon.ShowDialog();
 				if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.OK)
 				{
@@ -1348,7 +1348,7 @@ namespace Peli
 		{
 			components = new System.ComponentModel.Container();
 			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Peli.PeluutusTaulukko));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(PeluutusTaulukko));
 			Joukkuelista = new System.Windows.Forms.ComboBox();
 			Nappi_Tallenna = new System.Windows.Forms.Button();
 			splitContainer1 = new System.Windows.Forms.SplitContainer();
