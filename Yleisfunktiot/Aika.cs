@@ -10,19 +10,24 @@ namespace Yleisfunktiot
     {
         public const int SekuntejaRuudussa = 24;
         public const int RuutujaErassa = 50;
-        private readonly decimal Ruudut;
+        private readonly decimal ruudut;
         private readonly bool Jaljella;
 
         /// <param name="Jaljella">true shows the time left of the period instead of the time played.</param>
         public Aika(decimal Ruudut, bool Jaljella = false)
         {
-            this.Ruudut = Ruudut;
+            ruudut = Ruudut;
             this.Jaljella = Jaljella;
         }
 
-        public int Sekunnit()
+        public decimal Ruudut()
         {
-            decimal Kuluneet = Jaljella ? RuutujaErassa - Ruudut : Ruudut;
+            return ruudut;
+        }
+
+        private int Sekunnit()
+        {
+            decimal Kuluneet = Jaljella ? RuutujaErassa - ruudut : ruudut;
             return (int)Math.Round(Kuluneet * SekuntejaRuudussa);
         }
 

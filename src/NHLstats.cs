@@ -746,7 +746,7 @@ namespace Peli
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             WebClient u = new WebClient();
             ArrayList NHLdata = new ArrayList();
-            byte[] ek = u.DownloadData("https://www.hockey-reference.com/leagues/NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
+            byte[] ek = u.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastojenOsoite"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
             // Decoded as UTF-8 so that accented names survive until RemoveDiacritics.
             string s = System.Text.Encoding.UTF8.GetString(ek);
             string nimi = "";
@@ -912,7 +912,7 @@ namespace Peli
             ArrayList NHLExampleData = AHFdata;
             AHFdata = Tiedostofunktiot.AHFMoket();
             WebClient v = new WebClient();
-            ek = v.DownloadData("https://www.hockey-reference.com/leagues/NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
+            ek = v.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastojenOsoite"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
             NHLdata = new ArrayList();
             s = System.Text.Encoding.UTF8.GetString(ek);
             string sarake1 = "";
