@@ -62,7 +62,13 @@ namespace Yleisfunktiot
             string Tulos = "";
             for (int i = 0; i < Maara; i++)
             {
-                Tulos += " " + (i + 1) + "-" + Arvot.GetValue(i);
+                object Arvo = Arvot.GetValue(i);
+                // A Paikka value has several names: show the first, as the XML files do.
+                if (Arvo is Enum)
+                {
+                    Arvo = Array.Find(Arvo.GetType().GetFields(), f => f.IsStatic && f.GetValue(null).Equals(Arvo)).Name;
+                }
+                Tulos += " " + (i + 1) + "-" + Arvo;
             }
             return Tulos;
         }

@@ -150,10 +150,6 @@ namespace Yleisfunktiot
     public enum Pelitapahtuma
     {
         Eiv,
-        EiMitään,
-        Pysähtynyt,
-        Rikkinäinen,
-        Karkaava,
         Maali,
         Vaara,
         NormaalinVaara,
@@ -161,12 +157,16 @@ namespace Yleisfunktiot
         Siivous,
         KiekkoMenettely,
         Maalivahtihyokkays,
-        Vajariosuma,
-        Torjunta,
-        Laukaus,
         AloitusTeoria,
         SiiirettyPenaTeoria,
-        VastustajasaaVetoTeoria
+        VastustajasaaVetoTeoria,
+        EiMitään = Eiv,
+        Pysähtynyt = AloitusTeoria,
+        Rikkinäinen = KiekkoMenettely,
+        Karkaava = Maalivahtihyokkays,
+        Vajariosuma = Vaara,
+        Torjunta = Siivous,
+        Laukaus = NormaalinVaara
     }
 
     public enum Maalivahtikooditulos
@@ -231,12 +231,14 @@ namespace Yleisfunktiot
         Erä,
         YlinErä,
         PeliJaErä,
-        Peli
+        Peli,
+        Ei
     }
 
     public enum Siivous
     {
         Vaara,
-        Kiekkomenettely
+        Kiekkomenettely,
+        Aloitus
     }
 }

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Yleisfunktiot
 {
     [Serializable]
-    public class Joukkue
+    public class Joukkue : IComparable
     {
         public int Numero;
         public string KaupunginNimi = "";
@@ -36,6 +36,8 @@ namespace Yleisfunktiot
         }
 
         public int Jarjestysluku() { return Numero; }
+
+        public int CompareTo(object obj) { return Numero.CompareTo(((Joukkue)obj).Numero); }
         public string Kaupunki() { return KaupunginNimi; }
         public string JoukkueenNimi() { return Nimi; }
         public string KutsumaNimi() { return Kutsumanimi; }

@@ -4,11 +4,13 @@ using System.Windows.Forms;
 
 // Card codes read by the rules (a dice code is {blue 1-6, white sum 2-12, red 1-6}):
 // Kortti: 11 rows (white sum 2-12) of 6 cells "ETX " (blue 1-6). T = spot L lwh, C lh, R rh,
-//   V Dvasema, O Dhyokkaa, M Mokke, - none; X = i (injury check), - none.
+//   V Dvasema, O Dhyokkaa, M Mokke, - none; X = i (injury check; Peli reads it on S, M and C
+//   skater cells and on goalie T cells), - none.
 //   Skater E: V Vaara, N NormaalinVaara, S pass to T, M puck lost to T, K opponent at T shoots,
 //   A faceoff, C icing (Siivous), R penalty, L breakaway, - nothing.
 //   Goalie E: G goal, T save + faceoff (X i = goalie hurt), R rebound to T (- = loose, ROLL),
-//   P goalie penalty, S scramble (Maskurivaara), K goalie's side gets puck at T, O shooters keep it at T.
+//   P goalie penalty, S scramble (Maskurivaara), K goalie's side gets puck at T, O shooters keep it
+//   at T (C when T is -).
 // OE: 11 rows of 2 chars (odd blue, even blue): m Minor, d DoubleMinor, D Double10, r Retaliation,
 //   R Retaliation10, M Major, X Majormisconduct, P Majorpluspelirangaistus, C Misconduct, E Erikoispena.
 // Nkoodi (even strength), Pkoodi (power play), Skoodi (short-handed), Dkoodi (defence on the power
@@ -42,12 +44,6 @@ namespace Yleisfunktiot
         internal static Paikka Paikaksi(char Merkki)
         {
             return Koodista(Merkki, "LCRVOM", new[] { Paikka.lwh, Paikka.lh, Paikka.rh, Paikka.Dvasema, Paikka.Dhyokkaa, Paikka.Mokke }, Paikka.Stakki);
-        }
-
-        // Arvot passes the position kinds; the rules read them as spots.
-        internal static Paikka Kentalle(Paikka P)
-        {
-            return P == Paikka.Laituri ? Paikka.lwh : P == Paikka.KentanKeski ? Paikka.lh : P == Paikka.Hyökkääjä ? Paikka.rh : P == Paikka.Puolustaja ? Paikka.Dvasema : P;
         }
 
         internal static bool Pakki(Paikka P)
@@ -89,7 +85,6 @@ namespace Yleisfunktiot
         // Syottosumma (+ Tahdet of a short-handed opponent); injury checked when red <= Isumma.
         public KiekkoPelaajalla(Paikka Paikka, int[] Koodi, Player P, Taktiikka Oma, Taktiikka Vastustaja, int FCsumma, int[] Darvot, int Isumma, bool Normaalipeli, bool OffZone, bool Sha, int Syottosumma, int PlkmOma, int PlkmVast, bool KuudesOma, bool KuudesVast, int Tahdet)
         {
-            Paikka = Saannot.Kentalle(Paikka);
             int Pun = Koodi[2];
             string Solu = Saannot.Solu(P.Kortti, Koodi[1] - (OffZone ? 1 : 0), Koodi[0]);
             char E = Solu[0];
@@ -155,10 +150,9 @@ namespace Yleisfunktiot
         private string Selitys;
 
         // Past the shooter's code: red <= Blokit is blocked (puck to the facing opponent), else the
-        // blue die: 1-3 on goal, 4 a pass (on goal when NVeto), 5 wide, 6 lost to the facing opponent.
+        // blue die: 1-3 on goal, 4 a pass by Syotto (on goal when NVeto), 5 wide, 6 lost to the facing opponent.
         public Veto(Paikka Kohta, Player P, int Plkm1, int Plkm2, int[] Koodi, bool NVeto, int Blokit, bool OmaKuudes, bool VastustajanKuudes, bool Delayed, Taktiikka Oma, Taktiikka Vastustaja)
         {
-            Kohta = Saannot.Kentalle(Kohta);
             string Raja = Plkm1 > Plkm2 || Delayed ? (Saannot.Pakki(Kohta) ? P.Dkoodi : P.Pkoodi) : Plkm1 < Plkm2 ? P.Skoodi : P.Nkoodi;
             OnVaara = KoodiMuunnokset.Inrange(Player.KoodiNum(Raja), Koodi);
             Blokit += (Vastustaja == Taktiikka.Puolustava ? 1 : 0) - (Oma == Taktiikka.Hyokkaava ? 1 : 0);
@@ -175,7 +169,7 @@ namespace Yleisfunktiot
             else if (!Blokattu && Sininen == 4)
             {
                 Tulos = Pelitapahtuma.YsovaaraTeoria;
-                Paikka = Saannot.Korjaa(Saannot.Paikaksi("LCRVOM"[Koodi[2] - 1]), Plkm1, OmaKuudes);
+                Paikka = Saannot.Korjaa(P.Syotto(Koodi[2], Plkm1, Plkm2, OmaKuudes), Plkm1, OmaKuudes);
             }
             else if (!Blokattu && Sininen == 5)
             {
@@ -238,7 +232,12 @@ namespace Yleisfunktiot
                 E = E == 'K' ? 'O' : 'K';
             }
             Loukkaantuminen = E == 'T' && Solu[2] == 'i';
-            Paikka = E == 'K' ? Saannot.Korjaa(Saannot.Paikaksi(Solu[1]), Plkm1, false) : Saannot.Korjaa(Saannot.Paikaksi(Solu[1]), Plkm2, false);
+            Paikka = Saannot.Paikaksi(Solu[1]);
+            if ((E == 'K' || E == 'O') && Paikka == Paikka.Stakki)
+            {
+                Paikka = Paikka.lh;
+            }
+            Paikka = Saannot.Korjaa(Paikka, E == 'K' ? Plkm1 : Plkm2, false);
             Tulos = Saannot.Koodista(E, "GRPSKO", new[] { Maalivahtikooditulos.Maali, Maalivahtikooditulos.Siivous, Maalivahtikooditulos.Veto, Maalivahtikooditulos.NormaalinVaara, Maalivahtikooditulos.NormaaliKiekkomenettely, Maalivahtikooditulos.NormaaliKiekkomenettelyMaalista }, Maalivahtikooditulos.TorjuntaJaAloitus);
             Selitys = Solu + " -> " + Tulos + (Paikka != Paikka.Stakki ? " " + Paikka : "");
         }
@@ -267,8 +266,6 @@ namespace Yleisfunktiot
     [Serializable]
     public class Clearing
     {
-        // No Siivous member names the faceoff result; any other value reads as one in Peli.
-        private const Siivous Aloitus = (Siivous)(-1);
         private Siivous Tulos;
         private string Selitys;
 
@@ -277,8 +274,8 @@ namespace Yleisfunktiot
         {
             int Hyokkays = Koodi[0] + (Siivoaja ? 1 : 0) + Plkm2 - Plkm1 - (Saannot.Pakki(Paikka) ? 1 : 0);
             int Puolustus = Koodi[2] + Clsumma;
-            Tulos = Hyokkays > Puolustus ? Siivous.Vaara : Hyokkays < Puolustus ? Siivous.Kiekkomenettely : Aloitus;
-            Selitys = "Siivous " + Hyokkays + "-" + Puolustus + " -> " + (Tulos == Aloitus ? "Aloitus" : Tulos.ToString());
+            Tulos = Hyokkays > Puolustus ? Siivous.Vaara : Hyokkays < Puolustus ? Siivous.Kiekkomenettely : Siivous.Aloitus;
+            Selitys = "Siivous " + Hyokkays + "-" + Puolustus + " -> " + Tulos;
         }
 
         public Siivous Siivoustulos()
@@ -426,14 +423,12 @@ namespace Yleisfunktiot
             "XX32-1-23XX",
             "XX321-123XX"
         };
-        // No Loukkaantumistulos member names "no injury"; Peli acts on none of the named ones.
-        private const Loukkaantumistulos EiLoukkaantumista = (Loukkaantumistulos)(-1);
         private Loukkaantumistulos Loukkaantuminen;
 
         public Loukkaantumistarkistus(int Sininen, int Summa, int Iarvot)
         {
             char Merkki = Taulukko[Math.Max(0, Math.Min(6, Iarvot))][Math.Max(2, Math.Min(12, Summa)) - 2];
-            Loukkaantuminen = Merkki == 'X' ? (Sininen <= 3 ? Loukkaantumistulos.Erä : Loukkaantumistulos.Peli) : Saannot.Koodista(Merkki, "123", new[] { Loukkaantumistulos.PeliJaErä, Loukkaantumistulos.YlinErä, Loukkaantumistulos.Toipuu }, EiLoukkaantumista);
+            Loukkaantuminen = Merkki == 'X' ? (Sininen <= 3 ? Loukkaantumistulos.Erä : Loukkaantumistulos.Peli) : Saannot.Koodista(Merkki, "123", new[] { Loukkaantumistulos.PeliJaErä, Loukkaantumistulos.YlinErä, Loukkaantumistulos.Toipuu }, Loukkaantumistulos.Ei);
         }
 
         public Loukkaantumistulos Tulos()
@@ -443,7 +438,7 @@ namespace Yleisfunktiot
 
         public string Teksti()
         {
-            return "Loukkaantuminen: " + (Loukkaantuminen == EiLoukkaantumista ? "ei" : Loukkaantuminen.ToString());
+            return "Loukkaantuminen: " + (Loukkaantuminen == Loukkaantumistulos.Ei ? "ei" : Loukkaantuminen.ToString());
         }
     }
 }

@@ -38,8 +38,8 @@ namespace Yleisfunktiot
         public Player LWV = new Player(), CV = new Player(), RWV = new Player(), LDV = new Player(), RDV = new Player(), SixthV = new Player();
         public Player KentallisetHLW, KentallisetHC, KentallisetHRW, KentallisetHLD, KentallisetHRD, KentallisetHSixth;
         public Player KentallisetVLW, KentallisetVC, KentallisetVRW, KentallisetVLD, KentallisetVRD, KentallisetVSixth;
-        public Goalie GH;
-        public Goalie GV;
+        public Goalie GH = new Goalie();
+        public Goalie GV = new Goalie();
         public bool KuudesH, KuudesV;
         public int PlkmH = 5, PlkmV = 5, PlkmHvanha = 5, PlkmVvanha = 5;
         public bool MokkeOnUlkonaH, MokkeOnUlkonaV;

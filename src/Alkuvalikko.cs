@@ -124,7 +124,7 @@ namespace Peli
 					//
 					//	Tsekataan että koksut on olemassa
 					//
-					if(System.IO.File.Exists(polkuKoko + ".bin") == true)
+					if(System.IO.File.Exists(Path.GetFullPath(polkuKoko + ".bin")) == true)
 					{
 						BinaryFormatter bformatter = new BinaryFormatter();
 						System.IO.Stream stream = new FileStream(polkuKoko + ".bin", System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.Read);
@@ -265,7 +265,7 @@ namespace Peli
 
 					bool koksutLoytyVie = true;
 
-					if(System.IO.File.Exists(polkuVieras + ".bin") == true)
+					if(System.IO.File.Exists(Path.GetFullPath(polkuVieras + ".bin")) == true)
 					{
 						BinaryFormatter bformatter = new BinaryFormatter();
 						System.IO.Stream stream = new FileStream(polkuVieras + ".bin", System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.Read);

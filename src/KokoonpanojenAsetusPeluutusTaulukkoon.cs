@@ -295,11 +295,9 @@ namespace Peli
             KuudesPelaaja2.SelectedItem = Koksu.KuudesPelaaja2;
             KuudesPelaaja3.SelectedItem = Koksu.KuudesPelaaja3;
 
-            // The backup is selected after the starter. If both name the same goalie, the
-            // Maalivahti2 handler empties box 1 and stores a new Goalie as AloittavaMaalivahti.
-            // The pruning below then compares against that new goalie's Name().
+            // The backup is selected after the starter, and only once the starter is out of its
+            // list: removing an item ahead of the selected one re-raises the box's handler.
             Maalivahti1.SelectedItem = Koksu.AloittavaMaalivahti;
-            Maalivahti2.SelectedItem = Koksu.VaraMaalivahti;
 
             // The starter is taken out of the backup list by name. Only the last matching index is
             // removed, so at most one item goes. Koksu.AloittavaMaalivahti must be non-null here
@@ -318,6 +316,7 @@ namespace Peli
             {
                 Maalivahti2.Items.RemoveAt(Poistettava);
             }
+            Maalivahti2.SelectedItem = Koksu.VaraMaalivahti;
 
             Poistettava = -1;
 

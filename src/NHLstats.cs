@@ -74,6 +74,7 @@ namespace Peli
                 {
                     Ruudukko3.Rows.Remove(r);
                     Ruudukko3.Rows.Insert(Ruudukko3.RowCount, r);
+                    break;
                 }
             }
         }
@@ -88,6 +89,7 @@ namespace Peli
                 {
                     Ruudukko2.Rows.Remove(r);
                     Ruudukko2.Rows.Insert(Ruudukko2.RowCount, r);
+                    break;
                 }
             }
         }
@@ -102,6 +104,7 @@ namespace Peli
                 {
                     Ruudukko.Rows.Remove(r);
                     Ruudukko.Rows.Insert(Ruudukko.RowCount, r);
+                    break;
                 }
             }
         }
@@ -746,7 +749,7 @@ namespace Peli
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             WebClient u = new WebClient();
             ArrayList NHLdata = new ArrayList();
-            byte[] ek = u.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastojenOsoite"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
+            byte[] ek = u.DownloadData((System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["NHLTilastojenOsoite"]?.Value ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
             // Decoded as UTF-8 so that accented names survive until RemoveDiacritics.
             string s = System.Text.Encoding.UTF8.GetString(ek);
             string nimi = "";
@@ -912,7 +915,7 @@ namespace Peli
             ArrayList NHLExampleData = AHFdata;
             AHFdata = Tiedostofunktiot.AHFMoket();
             WebClient v = new WebClient();
-            ek = v.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastojenOsoite"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
+            ek = v.DownloadData((System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["NHLTilastojenOsoite"]?.Value ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
             NHLdata = new ArrayList();
             s = System.Text.Encoding.UTF8.GetString(ek);
             string sarake1 = "";

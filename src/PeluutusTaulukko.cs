@@ -790,6 +790,7 @@ namespace Peli
 				DataGridViewCell dataGridViewCell = Ruutu.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				if (dataGridViewCell.Value != null)
 				{
+					MuokkausMoodi = false;
 					// Any entry other than empty or "0" becomes 1, so a game cell is only ever
 					// null (not dressed) or 1 (dressed).
 					if (dataGridViewCell.Value.ToString() == "" || dataGridViewCell.Value.ToString() == "0")
@@ -803,7 +804,6 @@ namespace Peli
 					// MuokkausMoodi stays false while the other goalie cells are cleared, so each
 					// cleared cell does not re-enter this handler. Only one goalie can be marked
 					// per game column.
-					MuokkausMoodi = false;
 					if (e.RowIndex > RiviF + 1 && e.RowIndex < RiviG && dataGridViewCell.Value != null)
 					{
 						for (int i = RiviF + 2; i < RiviG; i++)

@@ -1109,6 +1109,7 @@ namespace Peli
                 DataGridViewCell PCell = Ruutu.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (PCell.Value != null)
                 {
+                    MuokkausMoodi = false;
                     // Any non-empty text other than "0" is stored as 1, so "2" or "x" also become
                     // a single mark.
                     if (PCell.Value.ToString() == "" || PCell.Value.ToString() == "0")
@@ -1122,7 +1123,6 @@ namespace Peli
 
                     // With MuokkausMoodi off, clearing the other goalie cells below does not run
                     // this handler again for each of them.
-                    MuokkausMoodi = false;
 
                     // maalivahdeista vain yksi per ottelu, muut tyhjennetään ja valittu asetetaan 1
                     if (e.RowIndex > RiviF + 1 && e.RowIndex < RiviG && PCell.Value != null)

@@ -68,8 +68,9 @@ namespace Peli
             }
             catch (FileNotFoundException)
             {
-                // This adds rows to the lists of the current Tilasto object. It is then saved as
-                // this season's file.
+                // A new season starts from empty statistics of its own year, then saved as this
+                // season's file.
+                Tilasto = new KausiTilasto { Vuosi = vuosi };
                 LuoTilastot(kaikkiPelaajat, kaikkiMaalivahdit, vuosi);
                 using (Stream kirjoitus = new FileStream(tilastoPolku, FileMode.Create, FileAccess.Write, FileShare.None))
                 {

@@ -18,10 +18,10 @@ namespace Peli.Tests
             return new KiekkoPelaajalla(Paikka.lwh, new[] { 3, 7, Punainen }, P, Taktiikka.Normaali, Taktiikka.Normaali, FCsumma, new[] { 0, 0, D, 0, 0, 0 }, Isumma, true, false, false, 0, 5, 5, false, KuudesVast, 0);
         }
 
-        private static Veto Laukaus(int Plkm1, int Plkm2, int[] Koodi, bool Delayed = false, bool VastustajanKuudes = false, int Blokit = 0)
+        private static Veto Laukaus(int Plkm1, int Plkm2, int[] Koodi, bool Delayed = false, bool VastustajanKuudes = false, int Blokit = 0, bool NVeto = false)
         {
-            Player P = new Player { Nkoodi = "2-7", Pkoodi = "5-7", Skoodi = "1-2", Dkoodi = "3-7" };
-            return new Veto(Paikka.lh, P, Plkm1, Plkm2, Koodi, false, Blokit, false, VastustajanKuudes, Delayed, Taktiikka.Normaali, Taktiikka.Normaali);
+            Player P = new Player { Nkoodi = "2-7", Pkoodi = "5-7", Skoodi = "1-2", Dkoodi = "3-7", PassMat = new[] { 2, 1, 1, 1, 1, 1, 1, 1 } };
+            return new Veto(Paikka.lh, P, Plkm1, Plkm2, Koodi, NVeto, Blokit, false, VastustajanKuudes, Delayed, Taktiikka.Normaali, Taktiikka.Normaali);
         }
 
         [Fact]
@@ -69,6 +69,10 @@ namespace Peli.Tests
         {
             Assert.Equal(Paikka.Stakki, Laukaus(5, 5, new[] { 3, 9, 6 }).Tarkennuspaikka());
             Assert.Equal(Pelitapahtuma.Siivous, Laukaus(5, 5, new[] { 5, 9, 6 }).Lopputulos());
+            Veto Syotto = Laukaus(5, 5, new[] { 4, 9, 1 });
+            Assert.Equal(Pelitapahtuma.YsovaaraTeoria, Syotto.Lopputulos());
+            Assert.Equal(Paikka.C, Syotto.Tarkennuspaikka());
+            Assert.Equal(Pelitapahtuma.NormaalinVaara, Laukaus(5, 5, new[] { 4, 9, 1 }, NVeto: true).Lopputulos());
             Veto Blokattu = Laukaus(5, 5, new[] { 3, 9, 2 }, Blokit: 2);
             Assert.Equal(Pelitapahtuma.KiekkoMenettely, Blokattu.Lopputulos());
             Assert.Equal(Paikka.lh, Blokattu.Tarkennuspaikka());

@@ -108,6 +108,7 @@ namespace Peli.Tests
             {
                 Assert.Equal(11, x.OE.Length);
                 Assert.Equal(8, x.PassMat.Length);
+                Assert.All(x.PassMat, s => Assert.InRange(s, 1, 6));
                 Assert.True(x.MuutArvot.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Length >= 14);
                 Assert.NotEqual("", x.Nkoodi);
             });
