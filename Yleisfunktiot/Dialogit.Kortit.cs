@@ -63,10 +63,12 @@ namespace Yleisfunktiot
             for (int i = 0; i < Maara; i++)
             {
                 object Arvo = Arvot.GetValue(i);
-                // A Paikka value has several names: show the first, as the XML files do.
+                // A Paikka value has several names: show the first declared, as the XML files do.
                 if (Arvo is Enum)
                 {
-                    Arvo = Array.Find(Arvo.GetType().GetFields(), f => f.IsStatic && f.GetValue(null).Equals(Arvo)).Name;
+                    System.Reflection.FieldInfo[] Nimet = Arvo.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+                    Array.Sort(Nimet, (a, b) => a.MetadataToken.CompareTo(b.MetadataToken));
+                    Arvo = Array.Find(Nimet, f => f.GetValue(null).Equals(Arvo)).Name;
                 }
                 Tulos += " " + (i + 1) + "-" + Arvo;
             }

@@ -71,8 +71,8 @@ namespace Yleisfunktiot
     public enum PenanTila
     {
         Normaali, Joutuu = Normaali, EOLE = Normaali, OdottaaArpaa = Normaali,
-        Tormailyratkaisu, Sijainen = Tormailyratkaisu, RANGAISTU = Tormailyratkaisu, EIRANGAISTU = Tormailyratkaisu, Boksissa = Tormailyratkaisu,
-        Selvinvelvollinen, Ei = Selvinvelvollinen,
+        Tormailyratkaisu, Sijainen = Tormailyratkaisu, RANGAISTU = Tormailyratkaisu, EIRANGAISTU = Tormailyratkaisu, Boksissa = Tormailyratkaisu, Ei = Tormailyratkaisu,
+        Selvinvelvollinen,
         Ulos
     }
 

@@ -324,6 +324,8 @@ namespace Yleisfunktiot
             OnUusiksi = E == 'U';
             OnKoti = E == 'K' || ((E == 'A' || E == 'B') && Koodi[2] <= 3);
             Paikka = Saannot.Korjaa(Saannot.Paikaksi(Solu[1]), OnKoti ? PlkmH : PlkmV, false);
+            // With four skaters the centre spot is empty, so a draw won to C goes to the right wing.
+            if (Paikka == Paikka.lh && (OnKoti ? PlkmH : PlkmV) == 4) Paikka = Paikka.rh;
             Selitys = OnUusiksi ? "Uusiksi" : (OnKoti ? "Koti" : "Vieras") + " voittaa, " + Paikka;
         }
 

@@ -472,7 +472,7 @@ namespace Peli
         /// </summary>
         private void LisaaTeksti(string Teksti)
         {
-            Selostus.Text += Teksti;
+            Selostus.AppendText(Teksti);
             T.SelostusTeksti += Teksti;
             Selostusloppuun();
         }

@@ -11,23 +11,9 @@ namespace Peli.Tests
 {
     public class IkkunaTests
     {
-        /// <summary>
-        /// Peli.exe and Yleisfunktiot.dll read their files beside themselves, and xunit runs each
-        /// from its own shadow copy: the output folder's data files are copied to both.
-        /// </summary>
-        static IkkunaTests()
+        public IkkunaTests()
         {
-            foreach (Type t in new[] { typeof(KauppaValikko), typeof(Tiedostofunktiot) })
-            {
-                foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
-                {
-                    string k = Path.Combine(Path.GetDirectoryName(t.Assembly.Location), Path.GetFileName(f));
-                    if (!File.Exists(k))
-                    {
-                        File.Copy(f, k);
-                    }
-                }
-            }
+            Liiga.Palauta();
         }
 
         private static string Polku(string nimi)

@@ -10,19 +10,9 @@ namespace Peli.Tests
 {
     public class TiedostoTests
     {
-        // The readers look beside Yleisfunktiot.dll: copy the shipped data/ there once.
-        static TiedostoTests()
+        public TiedostoTests()
         {
-            string kohde = Path.GetDirectoryName(typeof(Tiedostofunktiot).Assembly.Location);
-            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(d.FullName, "data", "Joukkueet.xml")))
-            {
-                d = d.Parent;
-            }
-            foreach (string f in Directory.GetFiles(Path.Combine(d.FullName, "data")))
-            {
-                File.Copy(f, Path.Combine(kohde, Path.GetFileName(f)), true);
-            }
+            Liiga.Palauta();
         }
 
         [Fact]

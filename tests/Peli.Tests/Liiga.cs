@@ -1,0 +1,31 @@
+using System.IO;
+using Yleisfunktiot;
+
+namespace Peli.Tests
+{
+    /// <summary>
+    /// Puts the shipped league (data/) back into the program's folder and makes that the working
+    /// folder, as when the program starts from its output folder: each test starts from it.
+    /// </summary>
+    internal static class Liiga
+    {
+        internal static readonly string Kansio = Path.GetDirectoryName(typeof(Tiedostofunktiot).Assembly.Location);
+
+        internal static void Palauta()
+        {
+            DirectoryInfo d = new DirectoryInfo(Kansio);
+            while (!Directory.Exists(Path.Combine(d.FullName, "data")))
+            {
+                d = d.Parent;
+            }
+            string data = Path.Combine(d.FullName, "data");
+            foreach (string f in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
+            {
+                string k = Path.Combine(Kansio, f.Substring(data.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(k));
+                File.Copy(f, k, true);
+            }
+            Directory.SetCurrentDirectory(Kansio);
+        }
+    }
+}
