@@ -57,14 +57,15 @@ namespace Yleisfunktiot
             return P == Paikka.lwh ? Paikka.rh : P == Paikka.rh ? Paikka.lwh : P == Paikka.Dvasema ? Paikka.Dhyokkaa : P == Paikka.Dhyokkaa ? Paikka.Dvasema : Paikka.lh;
         }
 
-        // A spot the side has no player for: no wingers with 3 skaters, no Mokke without a sixth.
+        // A spot the side has no player for: no wingers with 3 skaters, no centre with 4 (Peli
+        // keeps that slot empty; the right wing takes it), no Mokke without a sixth.
         internal static Paikka Korjaa(Paikka P, int Plkm, bool Kuudes)
         {
             if (P == Paikka.Mokke && !Kuudes)
             {
                 return Paikka.Dhyokkaa;
             }
-            return Plkm == 3 && (P == Paikka.lwh || P == Paikka.rh) ? Paikka.lh : P;
+            return Plkm == 3 && (P == Paikka.lwh || P == Paikka.rh) ? Paikka.lh : Plkm == 4 && P == Paikka.lh ? Paikka.rh : P;
         }
     }
 
@@ -324,8 +325,6 @@ namespace Yleisfunktiot
             OnUusiksi = E == 'U';
             OnKoti = E == 'K' || ((E == 'A' || E == 'B') && Koodi[2] <= 3);
             Paikka = Saannot.Korjaa(Saannot.Paikaksi(Solu[1]), OnKoti ? PlkmH : PlkmV, false);
-            // With four skaters the centre spot is empty, so a draw won to C goes to the right wing.
-            if (Paikka == Paikka.lh && (OnKoti ? PlkmH : PlkmV) == 4) Paikka = Paikka.rh;
             Selitys = OnUusiksi ? "Uusiksi" : (OnKoti ? "Koti" : "Vieras") + " voittaa, " + Paikka;
         }
 

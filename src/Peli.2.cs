@@ -195,9 +195,9 @@ namespace Peli
         private void Nappi_Tallenna_Click(object sender, EventArgs e)
         {
             Tallenna();
-            // Disposing closes this form as soon as both save files are written. The final
-            // statistics are not written on this path.
-            this.Dispose();
+            // The form closes as soon as both save files are written (Close, so that the main
+            // menu is enabled again). The final statistics are not written on this path.
+            this.Close();
         }
         private void Tallenna()
         {

@@ -388,28 +388,28 @@ namespace Peli
                 PenaAikaV.Items.Add((string)T.PenaAjatItemsV[Rivi]);
             }
 
-            // A saved 4-on-x state removes the right-wing menu, and 3-on-x removes left wing and
-            // right defence. Any other count, including 5, leaves every menu in place.
+            // As a penalty does: a saved 4-on-x state removes the centre menu, and 3-on-x removes
+            // both wings. Any other count, including 5, leaves every menu in place.
             if (T.PlkmH == 4)
             {
-                MenunPoistoTaiPalautus(Paikka.RW, true, false);
+                MenunPoistoTaiPalautus(Paikka.C, true, false);
                 KentallisetH.MuutaPelaajienLKM(T.PlkmH);
             }
             else if (T.PlkmH == 3)
             {
                 MenunPoistoTaiPalautus(Paikka.LW, true, false);
-                MenunPoistoTaiPalautus(Paikka.RD, true, false);
+                MenunPoistoTaiPalautus(Paikka.RW, true, false);
                 KentallisetH.MuutaPelaajienLKM(T.PlkmH);
             }
             if (T.PlkmV == 4)
             {
-                MenunPoistoTaiPalautus(Paikka.RW, false, false);
+                MenunPoistoTaiPalautus(Paikka.C, false, false);
                 KentallisetV.MuutaPelaajienLKM(T.PlkmV);
             }
             else if (T.PlkmV == 3)
             {
                 MenunPoistoTaiPalautus(Paikka.LW, false, false);
-                MenunPoistoTaiPalautus(Paikka.RD, false, false);
+                MenunPoistoTaiPalautus(Paikka.RW, false, false);
                 KentallisetV.MuutaPelaajienLKM(T.PlkmV);
             }
 

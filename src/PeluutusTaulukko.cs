@@ -144,6 +144,8 @@ namespace Peli
 			Joukkuelista.SelectedValueChanged += Joukkuelista_SelectedValueChanged;
 			Ruutu.KeyDown += Ruutu_KeyDown;
 			Ruutu.CellClick += Ruutu_CellClick;
+			// Mono raises only ColumnHeaderMouseClick for a click on a game's header.
+			if (Type.GetType("Mono.Runtime") != null) Ruutu.ColumnHeaderMouseClick += (s, e) => Ruutu_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
 			Ruutu.RowHeightChanged += Ruutu_RowHeightChanged;
 			Ruutu.CellValueChanged += Ruutu_CellValueChanged;
 			SarakeLeveysVal.ValueChanged += SarakeLeveysVal_ValueChanged;
@@ -633,7 +635,7 @@ namespace Peli
 			if (Joukkuelista.SelectedIndex != -1)
 			{
 				string text = "Peluutustaulukot\\Peluutustaulukko_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
-				if (File.Exists(text + ".bin"))
+				if (File.Exists(Path.GetFullPath(text + ".bin")))
 				{
 					BinaryFormatter binaryFormatter = new BinaryFormatter();
 					Stream serializationStream = new FileStream(text + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);

@@ -115,6 +115,8 @@ namespace Peli
             Joukkuelista.SelectedValueChanged += new System.EventHandler(this.Joukkuelista_SelectedValueChanged);
             Ruutu.KeyDown += new KeyEventHandler(this.Ruutu_KeyDown);
             Ruutu.CellClick += new DataGridViewCellEventHandler(Ruutu_CellClick);
+            // Mono raises only ColumnHeaderMouseClick for a click on a game's header.
+            if (Type.GetType("Mono.Runtime") != null) Ruutu.ColumnHeaderMouseClick += (s, e) => Ruutu_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
             Ruutu.RowHeightChanged += new DataGridViewRowEventHandler(Ruutu_RowHeightChanged);
             Ruutu.CellValueChanged += new DataGridViewCellEventHandler(Ruutu_CellValueChanged);
             SarakeLeveysVal.ValueChanged += new EventHandler(SarakeLeveysVal_ValueChanged);
@@ -887,7 +889,7 @@ namespace Peli
                 string TiedNimi = "Peluutustaulukot\\Playoffs_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
 
                 // Tarkistetaan löytyykö tiedosto ja jos löytyy, aloitetaan lataus
-                if (File.Exists(TiedNimi + ".bin"))
+                if (File.Exists(Path.GetFullPath(TiedNimi + ".bin")))
                 {
                     // avataan tiedosto
                     IFormatter TiedFormatteri = new BinaryFormatter();

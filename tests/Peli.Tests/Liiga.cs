@@ -1,11 +1,14 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Yleisfunktiot;
 
 namespace Peli.Tests
 {
     /// <summary>
     /// Puts the shipped league (data/) back into the program's folder and makes that the working
-    /// folder, as when the program starts from its output folder: each test starts from it.
+    /// folder, as when the program starts from its output folder, and hides the windows earlier
+    /// tests left open: each test starts from it.
     /// </summary>
     internal static class Liiga
     {
@@ -26,6 +29,10 @@ namespace Peli.Tests
                 File.Copy(f, k, true);
             }
             Directory.SetCurrentDirectory(Kansio);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                f.Hide();
+            }
         }
     }
 }

@@ -103,13 +103,13 @@ namespace Peli.Tests
             {
                 ajastin.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != ikkuna && f.Visible).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != ikkuna && f.Visible && f.Modal).ToList())
                     {
                         if (f.Text == "Etsi tilasto")
                         {
                             f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = tiedosto;
                         }
-                        f.AcceptButton.PerformClick();
+                        f.AcceptButton?.PerformClick();
                     }
                 };
                 ajastin.Start();
