@@ -1,4 +1,6 @@
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Linq;
 using System.Windows.Forms;
 using Yleisfunktiot;
@@ -33,6 +35,19 @@ namespace Peli.Tests
             {
                 f.Hide();
             }
+        }
+
+        internal static void Kirjoita(string Nimi, object Olio)
+        {
+            using (Stream s = File.Create(Path.Combine(Kansio, Nimi)))
+            {
+                new BinaryFormatter().Serialize(s, Olio);
+            }
+        }
+
+        internal static T Kentta<T>(object Olio, string Nimi)
+        {
+            return (T)Olio.GetType().GetField(Nimi, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(Olio);
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Liiga;
 
 namespace Peli.Tests
 {
@@ -31,19 +32,6 @@ namespace Peli.Tests
             Directory.CreateDirectory(Path.Combine("Tilastot", "2627"));
             Kirjoita(KausiVuosi.VuosiRange() + ".SarjaOhjelma", new Sarjis());
             Kirjoita(KausiVuosi.VuosiRange() + ".KausiTilasto", new KausiTilasto());
-        }
-
-        private static void Kirjoita(string Nimi, object Olio)
-        {
-            using (Stream s = File.Create(Path.Combine(Kansio, Nimi)))
-            {
-                new BinaryFormatter().Serialize(s, Olio);
-            }
-        }
-
-        private static T Kentta<T>(object Olio, string Nimi)
-        {
-            return (T)Olio.GetType().GetField(Nimi, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(Olio);
         }
 
         /// <summary>
