@@ -35,10 +35,10 @@ namespace Peli.Tests
         }
 
         /// <summary>
-        /// A round-1 lineup: 19 skaters (12 forwards, 7 defenders), the first two goalies, four
-        /// lines of every situation.
+        /// A round-1 lineup (in the playoffs for the series' first game): 19 skaters (12 forwards,
+        /// 7 defenders), the first two goalies, four lines of every situation.
         /// </summary>
-        private static Kokoonpanot Kokoonpano(string Oma, string Vastustaja)
+        private static Kokoonpanot Kokoonpano(string Oma, string Vastustaja, bool Playoff = false)
         {
             List<Player> P = Tiedostofunktiot.Pelaajat().Cast<Player>().Where(p => p.NykyinenJoukkue.Lyhytnimi == Oma).ToList();
             List<Goalie> G = Tiedostofunktiot.Maalivahdit().Cast<Goalie>().Where(g => g.NykyinenJoukkue.Lyhytnimi == Oma).ToList();
@@ -59,8 +59,9 @@ namespace Peli.Tests
             Tallennuskokoonpanot T = Tiedostofunktiot.KokoonpanotToTallennuskokoonpanot(K);
             T.Kierros = 1;
             T.Vastustaja = Tiedostofunktiot.Joukkueet().Cast<Joukkue>().First(j => j.Lyhytnimi == Vastustaja);
-            T.Pelityyppi = Pelityyppi.Jalkipeli;
-            Kirjoita(Path.Combine("Kokoonpanot", Oma + ".bin"), new ArrayList { Tiedostofunktiot.TsekkaaKoksu(T) });
+            T.Pelityyppi = Playoff ? Pelityyppi.Playoff : Pelityyppi.Jalkipeli;
+            T.OsaOttelu = 1;
+            Kirjoita(Path.Combine("Kokoonpanot", (Playoff ? "Playoffs_" : "") + Oma + ".bin"), new ArrayList { Tiedostofunktiot.TsekkaaKoksu(T) });
             return K;
         }
 
@@ -70,8 +71,8 @@ namespace Peli.Tests
         }
 
         /// <summary>
-        /// Answers whatever window is on top, as a user would: the match type (regular season), the
-        /// game (round 1, KOT - SUD), line changes, the file to open, questions with OK, and the
+        /// Answers whatever window is on top, as a user would: the match type, the first game of
+        /// round 1 (KOT - SUD), line changes, the file to open, questions with OK, and the
         /// match itself one press of its button at a time until it has ended (then closed). Every
         /// question's title and text is kept in Viestit.
         /// </summary>
@@ -79,6 +80,7 @@ namespace Peli.Tests
         {
             public readonly List<string> Viestit = new List<string>();
             public Peli Ottelu;
+            public bool Playoff;
             public int Painalluksia;
             public Func<TallennusTiedosto, bool> Tallennetaan = t => false;
             public string Alussa, Tallennettu, Avattava;
@@ -100,7 +102,7 @@ namespace Peli.Tests
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !(x is Alkuvalikko));
                 if (f is RunPla)
                 {
-                    Kentta<Button>(f, "Nappi_R").PerformClick();
+                    Kentta<Button>(f, Playoff ? "Nappi_P" : "Nappi_R").PerformClick();
                 }
                 else if (f is UusiJoukkuevalinta)
                 {
@@ -161,7 +163,7 @@ namespace Peli.Tests
                     Avattava = null;
                     Kaikki(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                 }
-                else if (f != null && !(f is Peli))
+                else if (f != null && f.Modal && !(f is Peli))
                 {
                     Viestit.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Kaikki(f).OfType<Label>().Select(l => l.Text)));
                     f.DialogResult = DialogResult.OK;
@@ -216,6 +218,45 @@ namespace Peli.Tests
                     Assert.Equal(new[] { T.MaalitH, T.MaalitV, T.VedotH, T.VedotV }, new[] { Tallennettu.MaalitH, Tallennettu.MaalitV, Tallennettu.VedotH, Tallennettu.VedotV });
                 }
                 Assert.Contains("Peli päättyy lukemiin " + T.MaalitH + "-" + T.MaalitV, T.SelostusTeksti);
+            }
+        }
+
+        [Fact]
+        public void PlayoffOttelunTulosMerkitaanSarjaan()
+        {
+            // A KOT - SUD series made in the playoffs setup.
+            File.Delete(Path.Combine(Kansio, "Playoffs" + KausiVuosi.VuosiRange() + ".xml"));
+            using (PlayoffsSetup S = new PlayoffsSetup())
+            {
+                S.Show();
+                Kentta<ComboBox>(S, "Toinen").SelectedIndex = 3;
+                Kentta<Button>(S, "Nappi_Lisaa").PerformClick();
+                Kentta<Button>(S, "Nappi_Tallenna").PerformClick();
+            }
+            Kokoonpano(Koti, Vieras, true);
+            Kokoonpano(Vieras, Koti, true);
+            using (Autopilotti A = new Autopilotti { Playoff = true })
+            using (Alkuvalikko Valikko = new Alkuvalikko())
+            {
+                Valikko.Show();
+                Kentta<Button>(Valikko, "Nappi_Peli").PerformClick();
+                TallennusTiedosto T = Kentta<TallennusTiedosto>(A.Ottelu, "T");
+                Assert.True(T.Tila == Pelintila.Tilastonakyma, T.Tila + " " + T.Era + " " + T.Kellonaika.Teksti() + "; " + string.Join("; ", A.Viestit));
+                // The match's file recorded in Tilastot.
+                A.Avattava = Path.Combine(Kansio, "Tilastot", "2627", "Tilasto_2627_Playoff_kierros_1_ottelu_1_KOT-SUD_" + T.MaalitH + "-" + T.MaalitV + ".Tilasto");
+                using (Tilastoikkuna Tilastot = new Tilastoikkuna())
+                {
+                    Tilastot.Show();
+                    Kentta<Button>(Tilastot, "Nappi_LiitaTilasto").PerformClick();
+                }
+            }
+            // The series' first game is played: KOT's home games left are 2, 5 and 7.
+            using (UusiJoukkuevalinta U = new UusiJoukkuevalinta(Pelityyppi.Playoff))
+            {
+                U.Show();
+                Kentta<ComboBox>(U, "KotiManagerit").SelectedItem = "Jussi";
+                Kentta<ComboBox>(U, "VierasManagerit").SelectedItem = "Kalle";
+                Assert.Equal(new[] { 2, 5, 7 }, Kentta<ListBox>(U, "Pelit").Items.Cast<OttelunPerusTiedot>().Select(o => o.OsaOttelu));
             }
         }
 
