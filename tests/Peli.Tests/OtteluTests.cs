@@ -80,6 +80,7 @@ namespace Peli.Tests
         {
             public readonly List<string> Viestit = new List<string>();
             public Peli Ottelu;
+            private Kentalliset Vaihdot;
             public bool Playoff;
             public int Painalluksia;
             public Func<TallennusTiedosto, bool> Tallennetaan = t => false;
@@ -115,7 +116,9 @@ namespace Peli.Tests
                 else if (f is Kentalliset)
                 {
                     // The situation the counts call for, then lines and pairs in turn until OK
-                    // is accepted; with none fitting, Cancel keeps the players on the ice.
+                    // is accepted, for each side from the first; with none fitting, Cancel keeps
+                    // the players on the ice.
+                    if (f != Vaihdot) { Vaihdot = (Kentalliset)f; Yritys = 0; }
                     string Tilanne = Kentta<TextBox>(f, "TilanneKentta").Text.Split(' ')[0].Replace("Tasakentät", "Tasa");
                     Kentta<RadioButton>(f, Tilanne + Kentta<int>(f, "PLKM")).Checked = true;
                     if (Yritys == 25) Kentta<Button>(f, "Cancel").PerformClick();
@@ -194,8 +197,10 @@ namespace Peli.Tests
         [Fact]
         public void RunkosarjaOtteluPelataanLoppuunJaMaalitTilastoidaan()
         {
-            Kokoonpano(Koti, Vieras);
-            Kokoonpano(Vieras, Koti);
+            // The two teams' lineups made in Peluutus (KOT is the first team, SUD the fourth).
+            PeluutusTests.UusiKausi();
+            PeluutusTests.Suunnittele(new PeluutusTaulukko(), "", 0);
+            PeluutusTests.Suunnittele(new PeluutusTaulukko(), "", 3);
             using (Autopilotti A = new Autopilotti())
             using (Alkuvalikko Valikko = new Alkuvalikko())
             {

@@ -20,7 +20,7 @@ namespace Peli.Tests
         /// (schedule, no games played, no bracket), and the program's folder as the working folder, where
         /// the lineup tables write, without saved tables.
         /// </summary>
-        private static void UusiKausi()
+        internal static void UusiKausi()
         {
             Liiga.Palauta();
             Directory.SetCurrentDirectory(Kansio);
@@ -52,15 +52,16 @@ namespace Peli.Tests
         }
 
         /// <summary>
-        /// Plans the first game of the first team as a user does: 19 skaters and the first goalie
-        /// marked in the game's column, the lineup dialog opened from the column header with the
-        /// sixth attackers and a first-line LW chosen, then Tallenna. Returns the saved lineups.
+        /// Plans the first game of the team at Indeksi (the first one by default) as a user does: 19 skaters
+        /// and the first goalie marked in the game's column, the lineup dialog opened from the
+        /// column header with the sixth attackers and four lines of every situation chosen (each
+        /// slot a player not yet in its line), then Tallenna. Returns the saved lineups.
         /// </summary>
-        private static ArrayList Suunnittele(Form T, string Tiedosto)
+        internal static ArrayList Suunnittele(Form T, string Tiedosto, int Indeksi = 0)
         {
             T.Show();
             ComboBox Joukkuelista = Kentta<ComboBox>(T, "Joukkuelista");
-            Joukkuelista.SelectedIndex = 0;
+            Joukkuelista.SelectedIndex = Indeksi;
             DataGridView Ruutu = Kentta<DataGridView>(T, "Ruutu");
             int Sarake = Kentta<int>(T, "ValiSoluja");
             int RiviD = Kentta<int>(T, "RiviD"), RiviF = Kentta<int>(T, "RiviF");
@@ -75,7 +76,20 @@ namespace Peli.Tests
                 {
                     Kentta<ComboBox>(K, "KuudesPelaaja" + i).SelectedIndex = i - 1;
                 }
-                Kentta<ComboBox>(K, "LWmenu1").SelectedIndex = 0;
+                Kentta<TabControl>(K, "Valisivut").SelectedIndex = 1;
+                foreach (string Tilanne in new[] { "Tasa5", "Ylivoima5", "Tasa4", "Ylivoima4", "Alivoima4", "Tasa3", "Alivoima3" })
+                {
+                    Kentta<RadioButton>(K, Tilanne).PerformClick();
+                    for (int i = 1; i <= 4; i++)
+                    {
+                        ArrayList Ketjussa = new ArrayList();
+                        foreach (ComboBox M in new[] { "LD", "RD", "C", "LW", "RW" }.Select(p => Kentta<ComboBox>(K, p + "menu" + i)).Where(m => m.Visible))
+                        {
+                            M.SelectedItem = M.Items.Cast<object>().Skip(M.Name.Contains("D") ? 2 * i - 2 : i - 1).Concat(M.Items.Cast<object>()).FirstOrDefault(p => !Ketjussa.Contains(p));
+                            Ketjussa.Add(M.SelectedItem);
+                        }
+                    }
+                }
                 Kentta<Button>(K, "Lopeta").PerformClick();
             });
             // A click on the game's column header.
@@ -99,7 +113,7 @@ namespace Peli.Tests
             T.Dispose();
             T = (Form)Activator.CreateInstance(T.GetType());
             T.Show();
-            Kentta<ComboBox>(T, "Joukkuelista").SelectedIndex = 0;
+            Kentta<ComboBox>(T, "Joukkuelista").SelectedIndex = Indeksi;
             Ruutu = Kentta<DataGridView>(T, "Ruutu");
             Assert.Equal(19, (int)Ruutu.Rows[RiviD].Cells[Sarake].Value + (int)Ruutu.Rows[RiviF].Cells[Sarake].Value);
             Assert.Equal(System.Drawing.Color.LightGreen, Ruutu.Columns[Sarake].HeaderCell.Style.BackColor);
