@@ -17,21 +17,16 @@ namespace Peli.Tests
     /// </summary>
     public class OtteluTests
     {
-        private static readonly string Kansio = Path.GetDirectoryName(typeof(Peli).Assembly.Location);
         private const string Koti = "KOT", Vieras = "SUD";
 
         /// <summary>
-        /// The shipped league beside the program as its working folder, the season files, and the
-        /// two teams' lineups for round 1 (KOT - SUD) as PeluutusTaulukko writes them.
+        /// A fresh season of the shipped league beside the program as its working folder, and the
+        /// season's statistics folder where a match is recorded.
         /// </summary>
         static OtteluTests()
         {
-            Liiga.Palauta();
-            Directory.SetCurrentDirectory(Kansio);
-            Directory.CreateDirectory("Kokoonpanot");
+            PeluutusTests.UusiKausi();
             Directory.CreateDirectory(Path.Combine("Tilastot", "2627"));
-            Kirjoita(KausiVuosi.VuosiRange() + ".SarjaOhjelma", new Sarjis());
-            Kirjoita(KausiVuosi.VuosiRange() + ".KausiTilasto", new KausiTilasto());
         }
 
         /// <summary>

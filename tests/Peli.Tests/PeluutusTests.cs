@@ -13,8 +13,6 @@ namespace Peli.Tests
 {
     public class PeluutusTests
     {
-        private static readonly string Kansio = Path.GetDirectoryName(typeof(PeluutusTaulukko).Assembly.Location);
-
         /// <summary>
         /// The shipped league beside the program, a fresh season as the statistics window makes it
         /// (schedule, no games played, no bracket), and the program's folder as the working folder, where
@@ -23,7 +21,6 @@ namespace Peli.Tests
         internal static void UusiKausi()
         {
             Liiga.Palauta();
-            Directory.SetCurrentDirectory(Kansio);
             foreach (string Alikansio in new[] { "Kokoonpanot", "Peluutustaulukot" })
             {
                 Array.ForEach(Directory.CreateDirectory(Alikansio).GetFiles("*.bin"), f => f.Delete());

@@ -6,6 +6,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Liiga;
 
 namespace Peli.Tests
 {
@@ -15,8 +16,6 @@ namespace Peli.Tests
         {
             Liiga.Palauta();
         }
-
-        private static readonly string Kansio = Path.GetDirectoryName(typeof(Tilastoikkuna).Assembly.Location);
 
         private static T Ohjain<T>(Form ikkuna, string nimi) where T : Control
         {
