@@ -24,6 +24,11 @@ namespace Peli.Tests
                 d = d.Parent;
             }
             string data = Path.Combine(d.FullName, "data");
+            // Season files a window wrote go, so that only the shipped ones stand.
+            foreach (string f in Directory.GetFiles(Kansio, "*.KausiTilasto").Concat(Directory.GetFiles(Kansio, "*.SarjaOhjelma")))
+            {
+                File.Delete(f);
+            }
             foreach (string f in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
             {
                 string k = Path.Combine(Kansio, f.Substring(data.Length + 1));

@@ -14,8 +14,8 @@ namespace Peli.Tests
     public class PeluutusTests
     {
         /// <summary>
-        /// The shipped league beside the program, a fresh season as the statistics window makes it
-        /// (schedule, no games played, no bracket), and the program's folder as the working folder, where
+        /// The shipped league beside the program with its season's schedule and empty statistics (no
+        /// bracket), and the program's folder as the working folder, where
         /// the lineup tables write, without saved tables.
         /// </summary>
         internal static void UusiKausi()
@@ -26,8 +26,6 @@ namespace Peli.Tests
                 Array.ForEach(Directory.CreateDirectory(Alikansio).GetFiles("*.bin"), f => f.Delete());
             }
             File.Delete(Path.Combine(Kansio, "Playoffs" + KausiVuosi.VuosiRange() + ".xml"));
-            Kirjoita(KausiVuosi.VuosiRange() + ".SarjaOhjelma", new Sarjis());
-            Kirjoita(KausiVuosi.VuosiRange() + ".KausiTilasto", new KausiTilasto());
         }
 
         /// <summary>

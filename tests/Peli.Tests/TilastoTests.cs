@@ -119,7 +119,6 @@ namespace Peli.Tests
         [Fact]
         public void TilastotRecordsAPlayedMatchShowsItAndExportsTheHtmlPage()
         {
-            PoistaKausi("2026-2027");
             string ottelu = TeeOttelu();
             string tyokansio = Directory.GetCurrentDirectory();
             string html = Path.Combine(Path.GetTempPath(), "TilastoTests" + Guid.NewGuid().ToString("N"));
