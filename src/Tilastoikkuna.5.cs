@@ -692,6 +692,9 @@ namespace Peli
             {
                 ShowedPelaajanLukumaaraa = LKMPitaa;
             }
+            // .NET drops the values past the grid's columns, where Mono adds cells and throws: the grid
+            // takes the width of the widest table until LyoPelaajaOtsikot lays it out anew.
+            Ruutu.ColumnCount = Math.Max(Ruutu.ColumnCount, Taulukko.Columns.Count);
             for (int pituus = 0; pituus < ShowedPelaajanLukumaaraa; pituus++)
             {
                 // Rows past PelTaulukkoPit are skipped, so the last page can show fewer lines than

@@ -249,12 +249,12 @@ namespace Peli
                         {
                             Ruutu.Columns[indeksi2].Name = "Ottelu " + (indeksi2+1);
                         }
-                        Ruutu.RowCount = 3 * (maksimikierros -minimikierros+1) - 1;
+                        Ruutu.RowCount = Math.Max(0, 3 * (maksimikierros -minimikierros+1) - 1);
                         for (int kierrosnro = minimikierros;kierrosnro <= maksimikierros; kierrosnro++)
                         {
                             Ruutu.Rows[3 * (kierrosnro - minimikierros)].HeaderCell.Value = "Kierros " + kierrosnro;
                         }
-                        int[] seuraavaColumn = new int[(maksimikierros - minimikierros+1)];
+                        int[] seuraavaColumn = new int[Math.Max(0, maksimikierros - minimikierros+1)];
 
                         for (int indeksi = 0; indeksi < Tilasto.TilastoCUP.OtteluTilastot.Count; indeksi++)
                         {
@@ -398,12 +398,12 @@ namespace Peli
                                 }
                             }
                         }
-                        Ruutu.ColumnCount = maksiosaottelu - minimiosaottelu + 1;
+                        Ruutu.ColumnCount = Math.Max(0, maksiosaottelu - minimiosaottelu + 1);
                         for (int indeksi2 = 0; indeksi2 < Ruutu.ColumnCount; indeksi2++)
                         {
                             Ruutu.Columns[indeksi2].Name = "Ottelu " + (indeksi2 + 1);
                         }
-                        int[] seuraavaColumn = new int[(maksimikierros - minimikierros + 1)];
+                        int[] seuraavaColumn = new int[Math.Max(0, maksimikierros - minimikierros + 1)];
                         for (int indeksi = 0; indeksi < otteluparitLista.Count; indeksi++)
                         {
                             if (indeksi > 0)

@@ -151,6 +151,9 @@ namespace Peli.Tests
                     string sivu = File.ReadAllText(Path.Combine(html, "Joukkueet.html"));
                     Assert.Contains("Sarjataulukko<table border=\"1\"><tr><th>Team</th>", sivu);
                     Assert.Contains("<tr><td>Kotkat</td><td>1</td><td>1</td>", sivu);
+                    // The players view again, after the teams view.
+                    nakyma.SelectedIndex = 1;
+                    Assert.Equal("3", ruutu["G", 0].FormattedValue);
                 }
                 // The recorded match is saved in the season's statistics file.
                 Assert.Single(LueKausi("2026-2027").TilastoRunkosarja.OtteluTilastot);
@@ -161,6 +164,24 @@ namespace Peli.Tests
                 Directory.Delete(html, true);
                 File.Delete(ottelu);
                 PoistaKausi("2026-2027");
+            }
+        }
+
+        [Fact]
+        public void PlayoffsAndCupTablesAreEmptyBeforeAnySuchGame()
+        {
+            using (Tilastoikkuna T = new Tilastoikkuna())
+            {
+                T.Show();
+                DataGridView ruutu = Ohjain<DataGridView>(T, "Ruutu");
+                ComboBox tyyppi = Ohjain<ComboBox>(T, "Menu_PelinTyyppi");
+                foreach (int i in new[] { 1, 2 })
+                {
+                    tyyppi.SelectedIndex = i;
+                    Assert.Equal("Taulukko", Ohjain<ComboBox>(T, "Menu_Erikois").Text);
+                    Assert.Equal(0, ruutu.RowCount);
+                }
+                Assert.True(T.Visible);
             }
         }
 
