@@ -37,7 +37,7 @@ namespace Yleisfunktiot
 
         public int Jarjestysluku() { return Numero; }
 
-        public int CompareTo(object obj) { return Numero.CompareTo(((Joukkue)obj).Numero); }
+        public int CompareTo(object obj) { return string.Compare(Lyhytnimi, ((Joukkue)obj).Lyhytnimi); }
         public string Kaupunki() { return KaupunginNimi; }
         public string JoukkueenNimi() { return Nimi; }
         public string KutsumaNimi() { return Kutsumanimi; }

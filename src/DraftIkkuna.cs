@@ -262,6 +262,8 @@ namespace Peli
 					Ruutu.Rows[num20].HeaderCell.Value = num20 + 1 + ".";
 				}
 				Ruutu.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+				// Mono leaves columns added after the first layout 5 px wide, where .NET sizes them to their headers.
+				Ruutu.AutoResizeColumns();
 				return;
 			}
 			Ruutu.Rows.Clear();
@@ -329,6 +331,7 @@ namespace Peli
 			{
 				Ruutu.Columns[num29].Name = "Kierros " + (num29 + 1);
 			}
+			Ruutu.AutoResizeColumns();
 		}
 
 		protected override void Dispose(bool disposing)

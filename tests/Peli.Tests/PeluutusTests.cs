@@ -163,14 +163,23 @@ namespace Peli.Tests
             DraftIkkuna D = new DraftIkkuna();
             D.Show();
             DataGridView Ruutu = Kentta<DataGridView>(D, "Ruutu");
+            // The round columns stay readable after each switch, with no resize.
+            Action Luettavat = () => Assert.All(Ruutu.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.Width > 40, c.Name + ": " + c.Width));
             string[] Lyhyet = Joukkueet.Cast<Joukkue>().Select(j => j.Lyhytnimi).ToArray();
-            // By original team: one row per team, each owning its own picks in rounds 1-3.
-            Assert.Equal(Lyhyet, Ruutu.Rows.Cast<DataGridViewRow>().Select(r => (string)r.HeaderCell.Value));
+            // By original team in alphabetical order: one row per team, each owning its own picks in rounds 1-3.
+            Assert.Equal(new[] { "HIR", "KAR", "KOT", "SUD" }, Ruutu.Rows.Cast<DataGridViewRow>().Select(r => (string)r.HeaderCell.Value));
             Assert.Equal(3, Ruutu.ColumnCount);
             Assert.All(Ruutu.Rows.Cast<DataGridViewRow>(), r => Assert.Equal((string)r.HeaderCell.Value, (string)r.Cells[2].Value));
             Kentta<RadioButton>(D, "Nappi_Varaus").Checked = true;
             Assert.Equal(Enumerable.Reverse(Lyhyet).Select((l, i) => (i + 1) + ". " + l), Ruutu.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             Assert.Equal("5. " + Lyhyet.Last(), Ruutu.Rows[0].Cells[1].Value);
+            Luettavat();
+            Kentta<RadioButton>(D, "Nappi_Aakkos").Checked = true;
+            Luettavat();
+            Kentta<ComboBox>(D, "Vuosi").SelectedIndex = 1;
+            Kentta<ComboBox>(D, "Vuosi").SelectedIndex = 0;
+            Assert.Equal(3, Ruutu.ColumnCount);
+            Luettavat();
             D.Dispose();
         }
 
