@@ -46,9 +46,12 @@ namespace Yleisfunktiot
         {
         }
 
+        /// <summary>
+        /// An empty slot (no first and no last name) has the name "".
+        /// </summary>
         public string Name()
         {
-            return FirstName + " " + LastName;
+            return FirstName == "" && LastName == "" ? "" : FirstName + " " + LastName;
         }
 
         public override string ToString()

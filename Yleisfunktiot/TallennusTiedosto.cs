@@ -127,7 +127,8 @@ namespace Yleisfunktiot
 
         public override string ToString()
         {
-            return Kierros + ": " + KotiJoukkue.Lyhytnimi + " - " + VierasJoukkue.Lyhytnimi;
+            // A playoff game also names its game of the series, as the playoff lineup table does: "1/2: KOT - SUD".
+            return Kierros + (OsaOttelu > 0 ? "/" + OsaOttelu : "") + ": " + KotiJoukkue.Lyhytnimi + " - " + VierasJoukkue.Lyhytnimi;
         }
     }
 }

@@ -104,7 +104,23 @@ namespace Peli
 
         private static RadioButton Radio(GroupBox Ryhma, int Rivi, string Teksti)
         {
-            return Ryhma.Aseta(new RadioButton(), 8, 18 + Rivi * 25, Ryhma.Width - 16, 22, Teksti);
+            return Ryhma.Aseta(new Valintanappi(), 8, 18 + Rivi * 25, Ryhma.Width - 16, 22, Teksti);
+        }
+
+        /// <summary>
+        /// A radio button entered without the mouse, as by Select() in code, is clicked, as .NET
+        /// does and Mono does not: the form's Select() calls show their situation, line and pair.
+        /// </summary>
+        private class Valintanappi : RadioButton
+        {
+            protected override void OnEnter(System.EventArgs e)
+            {
+                if (MouseButtons == MouseButtons.None)
+                {
+                    OnClick(e);
+                }
+                base.OnEnter(e);
+            }
         }
     }
 }

@@ -256,7 +256,8 @@ namespace Peli.Tests
                 U.Show();
                 Kentta<ComboBox>(U, "KotiManagerit").SelectedItem = "Jussi";
                 Kentta<ComboBox>(U, "VierasManagerit").SelectedItem = "Kalle";
-                Assert.Equal(new[] { 2, 5, 7 }, Kentta<ListBox>(U, "Pelit").Items.Cast<OttelunPerusTiedot>().Select(o => o.OsaOttelu));
+                ListBox Pelit = Kentta<ListBox>(U, "Pelit");
+                Assert.Equal(new[] { "1/2: KOT - SUD", "1/5: KOT - SUD", "1/7: KOT - SUD" }, Pelit.Items.Cast<object>().Select(Pelit.GetItemText));
             }
         }
 
@@ -281,6 +282,37 @@ namespace Peli.Tests
                 Assert.True(T.Tila == Pelintila.Tilastonakyma, T.Tila + " " + T.Era + " " + T.Kellonaika.Teksti() + "; " + string.Join("; ", A.Viestit));
                 Assert.Equal(T.MaalitH, T.PelaajatH.Cast<Player>().Sum(p => p.Tilasto.G));
                 Assert.Equal(T.MaalitV, T.PelaajatV.Cast<Player>().Sum(p => p.Tilasto.G));
+            }
+        }
+
+        [Fact]
+        public void VaihtoikkunaAvautuuTasaviisikollaJaHylkaaKetjunTyhjallaPaikalla()
+        {
+            Kokoonpanot K = Kokoonpano(Koti, Vieras);
+            // The penalty-killing line of four has no centre.
+            K.Alivoima4.Kentta1.C = new Player();
+            using (Kentalliset V = new Kentalliset(K))
+            {
+                V.Show();
+                Assert.Equal(new object[] { K.Tasa5.Kentta1.LW, K.Tasa5.Kentta1.C, K.Tasa5.Kentta1.LD }, new[] { "LWmenu1", "Cmenu1", "LDmenu1" }.Select(m => Kentta<ComboBox>(V, m).SelectedItem));
+                // Three skaters on the ice: the line of four without a centre is refused, the line of three is accepted.
+                Kutsu(V, "MuutaPelaajienLKM", 3);
+                List<string> Vastaukset = new List<string>();
+                using (Timer Ajastin = new Timer { Interval = 50 })
+                {
+                    Ajastin.Tick += (s, e) => Application.OpenForms.OfType<ValitusOK>().Where(O => O.Visible).ToList().ForEach(O => { Vastaukset.Add(O.Text); O.DialogResult = DialogResult.OK; });
+                    Ajastin.Start();
+                    foreach (string Tilanne in new[] { "Alivoima4", "Alivoima3" })
+                    {
+                        foreach (string Nappi in new[] { Tilanne, "Ketju1", "PakkiPari1" })
+                        {
+                            Kentta<RadioButton>(V, Nappi).PerformClick();
+                        }
+                        Kentta<Button>(V, "OKnappi").PerformClick();
+                        Assert.Equal(new[] { "Pelaajia muutettava" }, Vastaukset);
+                        Assert.Equal(Tilanne == "Alivoima4" ? DialogResult.None : DialogResult.OK, V.DialogResult);
+                    }
+                }
             }
         }
 
