@@ -8,8 +8,8 @@ using Yleisfunktiot;
 namespace PelaajienSiirto
 {
     /// <summary>
-    /// Moves the chosen skater or goalie to the target team, saves Pelaajat.xml and Maalivahdit.xml,
-    /// and records the move in Kaupat.xml with today's date.
+    /// Moves the chosen skater or goalie to the target team, saves Pelaajat.xml and Maalivahdit.xml
+    /// and the league's register (AHFPelaajat.xml or AHFMoket.xml), and records the move in Kaupat.xml with today's date.
     /// </summary>
     public class PelaajienSiirto : Form
     {
@@ -41,10 +41,13 @@ namespace PelaajienSiirto
             if (Pelaajat.SelectedItem is Player p)
             {
                 p.NykyinenJoukkue = kohde;
+                Rekisteriin("AHFPelaajat.xml", Tiedostofunktiot.AHFPelaajat(), typeof(AHFpelaaja), p.ID, kohde);
             }
             else
             {
-                ((Goalie)Pelaajat.SelectedItem).NykyinenJoukkue = kohde;
+                Goalie g = (Goalie)Pelaajat.SelectedItem;
+                g.NykyinenJoukkue = kohde;
+                Rekisteriin("AHFMoket.xml", Tiedostofunktiot.AHFMoket(), typeof(AHFmokke), g.ID, kohde);
             }
             Tallenna("Pelaajat.xml", new XmlSerializer(typeof(ArrayList), new Type[] { typeof(Player) }), Kenttapelaajat);
             Tallenna("Maalivahdit.xml", new XmlSerializer(typeof(ArrayList), new Type[] { typeof(Goalie) }), Maalivahdit);
@@ -52,6 +55,22 @@ namespace PelaajienSiirto
             kaupat.Kaupat.Add(new Kauppa { Pvm = DateTime.Today, Teksti = kauppa });
             Tallenna("Kaupat.xml", new XmlSerializer(typeof(LiiganKaupat)), kaupat);
             Joukkueet_SelectedIndexChanged(null, null);
+        }
+
+        /// <summary>
+        /// The league's register, where the NHL statistics window reads the team, gives the moved
+        /// player's new owner too.
+        /// </summary>
+        private void Rekisteriin(string nimi, ArrayList rekisteri, Type tyyppi, string id, Joukkue kohde)
+        {
+            foreach (AHFrekisteri r in rekisteri)
+            {
+                if (r.ID == id)
+                {
+                    r.Omistaja = kohde;
+                }
+            }
+            Tallenna(nimi, new XmlSerializer(typeof(ArrayList), new Type[] { tyyppi }), rekisteri);
         }
 
         private void Tallenna(string nimi, XmlSerializer xs, object sisalto)

@@ -81,6 +81,8 @@ namespace Peli.Tests
         [Fact]
         public void PelaajienSiirtoMovesThePlayerAndRecordsTheTrade()
         {
+            ArrayList rekisteri = Tiedostofunktiot.AHFPelaajat();
+            rekisteri.AddRange(Tiedostofunktiot.AHFMoket());
             PelaajienSiirto.PelaajienSiirto s = new PelaajienSiirto.PelaajienSiirto();
             Ohjain<ComboBox>(s, "Joukkueet").SelectedIndex = 0;
             ListBox pelaajat = Ohjain<ListBox>(s, "Pelaajat");
@@ -88,6 +90,7 @@ namespace Peli.Tests
             ComboBox kohde = Ohjain<ComboBox>(s, "Kohde");
             kohde.SelectedIndex = 1;
             string nimi = pelaajat.SelectedItem.ToString();
+            string pelaaja = ((Player)pelaajat.SelectedItem).ID;
             string lyhytnimi = ((Joukkue)kohde.SelectedItem).Lyhytnimi;
             Klikkaa(s, "Nappi_Siirra");
             ArrayList tallennetut = (ArrayList)Lue("Pelaajat.xml", new XmlSerializer(typeof(ArrayList), new[] { typeof(Player) }));
@@ -97,6 +100,13 @@ namespace Peli.Tests
             Assert.Equal(DateTime.Today, viimeinen.Pvm);
             Assert.Contains(nimi, viimeinen.Teksti);
             Assert.Contains(lyhytnimi, viimeinen.Teksti);
+            // Then the team's last goalie: the league's register gives the new owner for exactly the two moved.
+            pelaajat.SelectedIndex = pelaajat.Items.Count - 1;
+            string mokki = ((Goalie)pelaajat.SelectedItem).ID;
+            Klikkaa(s, "Nappi_Siirra");
+            ArrayList nyt = Tiedostofunktiot.AHFPelaajat();
+            nyt.AddRange(Tiedostofunktiot.AHFMoket());
+            Assert.Equal(rekisteri.Cast<AHFrekisteri>().Select(r => r.ID == pelaaja || r.ID == mokki ? lyhytnimi : r.Omistaja.Lyhytnimi), nyt.Cast<AHFrekisteri>().Select(r => r.Omistaja.Lyhytnimi));
         }
 
         [Fact]
