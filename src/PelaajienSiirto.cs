@@ -9,7 +9,8 @@ namespace PelaajienSiirto
 {
     /// <summary>
     /// Moves the chosen skater or goalie to the target team, saves Pelaajat.xml and Maalivahdit.xml
-    /// and the league's register (AHFPelaajat.xml or AHFMoket.xml), and records the move in Kaupat.xml with today's date.
+    /// and the league's register (AHFPelaajat.xml or AHFMoket.xml), and records the move in
+    /// Kaupat.xml with today's date.
     /// </summary>
     public class PelaajienSiirto : Form
     {
