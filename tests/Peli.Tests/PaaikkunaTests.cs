@@ -45,6 +45,9 @@ namespace Peli.Tests
             {
                 using (Peli Ottelu = new Peli(2026, Joukkueet[0], Joukkueet[1], Kokoonpano(Joukkueet[0]), Kokoonpano(Joukkueet[1]), 1, 0, new[] { 3, 6, 0 }, new[] { 3, 6, 0 }, Pelityyppi.Runkosarja))
                 {
+                    // The start's too-many-men roll is random: none falls in these ticks, so no penalty dialog opens.
+                    TallennusTiedosto T = Kentta<TallennusTiedosto>(Ottelu, "T");
+                    T.BenchOnTulossaH = T.BenchOnTulossaV = false;
                     TextBox AikaBox = Kentta<TextBox>(Ottelu, "AikaBox");
                     Assert.Equal("20:00", AikaBox.Text);
                     MethodInfo Askel = typeof(Peli).GetMethod("Ruutuvahennys", BindingFlags.NonPublic | BindingFlags.Instance);
