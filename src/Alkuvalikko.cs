@@ -242,6 +242,10 @@ namespace Peli
 							}
 							kokoonpanot = Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(tkP, fetslista, maalishytkerit);
 						}
+						else
+						{
+							joukkueLoytyi = false;
+						}
 					}
 					else
 					{
@@ -391,6 +395,10 @@ namespace Peli
 							}
 
 							kokoonpanotV = Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(tkP, fetslista, maalishytkerit);
+						}
+						else
+						{
+							koksutLoytyVie = false;
 						}
 					}
 					else
