@@ -634,7 +634,7 @@ namespace Peli
                 // The centre is not on the ice with four skaters.
                 C = new Player { }; 
                 // With four skaters only the two wingers and the two defenders must all differ.
-                if (LW == RW || LW == LD || LW == RD || LD == RD)
+                if (LW == RW || LW == LD || LW == RD || RW == LD || RW == RD || LD == RD)
                 {
                     OnkoKunnossa = false;
                 }
