@@ -1634,6 +1634,14 @@ namespace Peli
             KuudesPelaaja1.Items.Clear();
             KuudesPelaaja2.Items.Clear();
             KuudesPelaaja3.Items.Clear();
+            // A new team starts from a fresh lineup with the same forward flags as the constructor
+            // sets.
+            Koksu = new Kokoonpanot();
+            LaitaVaaranPaikanRuksit(Koksu.Tasa4);
+            LaitaVaaranPaikanRuksit(Koksu.Tasa3);
+            LaitaVaaranPaikanRuksit(Koksu.Ylivoima4);
+            LaitaVaaranPaikanRuksit(Koksu.Alivoima4);
+            LaitaVaaranPaikanRuksit(Koksu.Alivoima3);
 
             // Lisätään pelaajat pelaajalistaan pelaajalistasta
             Joukkue tamakoksu = (Joukkue)Joukkuelista.SelectedItem;
