@@ -79,8 +79,9 @@ namespace Peli
             Valisivut.SelectedIndexChanged += Valisivut_SelectedIndexChanged;
 
             // Every chain lookup in this form depends on which situation radio button is checked.
-            // Tasa5 is given focus here before PelaajatListaan fills the line menus.
+            // Tasa5 is given focus and checked here before PelaajatListaan fills the line menus.
             Tasa5.Select();
+            Tasa5.Checked = true;
 
             LWvaara1.Click += LWvaara1_Click;
             LWvaara2.Click += LWvaara2_Click;
@@ -171,6 +172,15 @@ namespace Peli
             Yleisfunktiot.Tiedostofunktiot.TsekkaaKoksu(TallennusKoksu);
 
             PelaajatListaan();
+
+            LaitaVaaranPaikanRuksit(Koksu.Tasa4);
+            LaitaVaaranPaikanRuksit(Koksu.Tasa3);
+            LaitaVaaranPaikanRuksit(Koksu.Ylivoima4);
+            LaitaVaaranPaikanRuksit(Koksu.Alivoima4);
+            LaitaVaaranPaikanRuksit(Koksu.Alivoima3);
+
+            LisaaKaikkiPelaajatMenuihin();
+            ValitutMenuihin();
         }
 
         /// <summary>
