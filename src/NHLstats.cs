@@ -261,8 +261,8 @@ namespace Peli
                 for (c = 0; c < defenders.Count; c++)
                 {
                     NHLTilasto taso = (NHLTilasto)defenders[c];
-                    // Players under 10 games get 0 in the AHF column and a plain 0 instead of a
-                    // TilastoOlio in the PlOff column, and they add nothing to totalAHF.
+                    // Players under 10 games get 0 in the AHF column and a TilastoOlio of 0 in the
+                    // PlOff column, and they add nothing to totalAHF.
                     if (taso.GP >= GPlimit)
                     {
                         // Scales NHL games to a 48-game season out of 82. For example, 41 GP gives
@@ -310,7 +310,7 @@ namespace Peli
                     }
                     else
                     {// 0
-                        Ruudukko2.Rows[c].Cells[4].Value = 0;
+                        Ruudukko2.Rows[c].Cells[4].Value = new TilastoOlio("0", 0m, 0m, 0m);
                     }
                     Ruudukko2.Rows[c].Cells[4].Style.BackColor = Color.LightPink;
                     Ruudukko2.Rows[c].Cells[4].Style.SelectionBackColor = Color.LightPink;
@@ -345,7 +345,7 @@ namespace Peli
                         Ruudukko2.Rows[c].Cells[13].Value = Math.Round(((double)taso.G) * 100 / taso.Shots, 1);
                     }
                     else
-                    { Ruudukko2.Rows[c].Cells[13].Value = 0; }
+                    { Ruudukko2.Rows[c].Cells[13].Value = 0.0; }
                     Ruudukko2.Rows[c].Cells[13].Style.BackColor = Color.LightGoldenrodYellow;
                     Ruudukko2.Rows[c].Cells[13].Style.SelectionBackColor = Color.LightGoldenrodYellow;
                     Ruudukko2.Rows[c].Cells[14].Value = taso.Aika();
@@ -446,7 +446,7 @@ namespace Peli
                     }
                     else
                     {
-                        Ruudukko.Rows[c].Cells[4].Value = 0;
+                        Ruudukko.Rows[c].Cells[4].Value = new TilastoOlio("0", 0m, 0m, 0m);
                     }
                     Ruudukko.Rows[c].Cells[4].Style.BackColor = Color.LightPink;
                     Ruudukko.Rows[c].Cells[4].Style.SelectionBackColor = Color.LightPink;
@@ -479,7 +479,7 @@ namespace Peli
                         Ruudukko.Rows[c].Cells[13].Value = Math.Round(((double)taso.G) * 100 / taso.Shots, 1);
                     }
                     else
-                    { Ruudukko.Rows[c].Cells[13].Value = 0; }
+                    { Ruudukko.Rows[c].Cells[13].Value = 0.0; }
                     Ruudukko.Rows[c].Cells[13].Style.BackColor = Color.LightGoldenrodYellow;
                     Ruudukko.Rows[c].Cells[13].Style.SelectionBackColor = Color.LightGoldenrodYellow;
                     Ruudukko.Rows[c].Cells[14].Value = taso.Aika();
@@ -697,6 +697,7 @@ namespace Peli
                 NHLPlayerMatching.Save(Path.GetDirectoryName(typeof(AHFpelaaja).Assembly.Location), players, NHLarr, goalies, NHLarrG);
                 PopulateStats();
                 // Regenerates the HTML page so it matches the merged data.
+                Nappi_HTML.Show();
                 Nappi_HTML.PerformClick();
                 MessageBox.Show(this,
                     "Yhdistettiin " + applied + " hyväksyttyä duplikaattia. Alkuperäiset XML-tiedostot on varmuuskopioitu.",
@@ -1061,6 +1062,7 @@ namespace Peli
             // refreshed only after saving.
             NHLPlayerMatching.Save(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), NHLExampleData, NHLuudetdata, NHLExampleDataG, NHLmoetdata);
             this.PopulateStats();
+            this.Nappi_HTML.Show();
             this.Nappi_HTML.PerformClick();
 
         }
