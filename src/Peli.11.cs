@@ -644,7 +644,7 @@ namespace Peli
                 T.Tilasto.Penat.Add(new PenaTilasto(T.Era, T.KotiJoukkue, new Aika(T.Kokonaisruudut + 1, false))); T.BenchOnTulossaH = false;
                 T.Tilasto.JoukkueenPeliTilastoH.BenchMinors++;
                 TilaOnAloitus();
-                // Only the home branch resets both teams' offensive-zone flags.
+                // Both teams' offensive-zone flags are reset at the faceoff.
                 T.OffZoneH = false; T.OffZoneV = false;
                 T.BenchTuleeNyt = true;
             }
@@ -655,6 +655,7 @@ namespace Peli
                 T.Tilasto.Penat.Add(new PenaTilasto(T.Era, T.VierasJoukkue, new Aika(T.Kokonaisruudut + 1, false))); T.BenchOnTulossaV = false;
                 T.Tilasto.JoukkueenPeliTilastoV.BenchMinors++;
                 TilaOnAloitus();
+                T.OffZoneH = false; T.OffZoneV = false;
                 T.BenchTuleeNyt = true;
             }
         }
