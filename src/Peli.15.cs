@@ -63,9 +63,9 @@ namespace Peli
                 case Penaluokka.MajorMinorMajor: { MajorTaiMajorMinorTodeksi(Penaluokka.Major, GGG, true); break; }
                 case Penaluokka.MajorMinorMajorMinor: { MajorTaiMajorMinorTodeksi(Penaluokka.MajorMinor, GGG, true); break; }
             }
-            // A power play is counted only when the home team was already down in skaters and the
-            // gap widened. Going from 5 against 3 to 3 against 3 counts as two power plays, any
-            // other widening as one.
+            // A power play is counted when a side that was up in skaters sees its lead cut, as in
+            // the penalty roll and when penalties expire. Going from 5 against 3 to 3 against 3
+            // counts as two power plays, any other cut as one.
             if (EnnenH1 > EnnenV1 && T.PlkmH - T.PlkmV < EnnenH1 - EnnenV1)
             {
                 if (EnnenH1 == 5 && EnnenV1 == 3 && T.PlkmH == 3)
@@ -206,7 +206,7 @@ namespace Peli
                         }
                     }
                     PenanSaajaH.Tilasto.Rangaistukset.Penantyyppi = Penaluokka.Misconduct;
-                    Rangaistus(PenanSaajaH, true, Penaluokka.MajorMinorMajor, PenanTila.Boksissa, Penaluokka.Misconduct);
+                    Rangaistus(PenanSaajaH, true, Penaluokka.Misconduct, PenanTila.Boksissa, Penaluokka.Misconduct);
                 }
             }
             else
