@@ -79,6 +79,7 @@ namespace Peli
                 else
                 {
                     PenaAikaH.Items[indeksi] = new Aika(penaRanko.Tilasto.Rangaistukset.Penaruudut, false).Teksti();
+                    T.PenaAjatItemsH[indeksi] = new Aika(penaRanko.Tilasto.Rangaistukset.Penaruudut, false).Teksti();
                 }
                 // This is checked after the decrement, so it fires on the step where the remaining
                 // count reaches 5. Each such change counts as a new shorthanded stretch for this
