@@ -116,12 +116,14 @@ namespace Peli
                   LisaaTeksti(Environment.NewLine + "Kukaan kolmesta esivalitusta pelaajasta ei voi tulla kuudenneksi. Valitse joku muu." + Environment.NewLine);
                 Pelaajavalinta Valinta = new Pelaajavalinta(KuudenVaihtoehdot);
                 Valinta.ShowDialog();
-                // If the dialog is cancelled, SixthV keeps its previous value and MaalivahtiOK
-                // stays true. Whoever is already in SixthV is then put on the ice.
+                // If the dialog is cancelled, the goalie is not pulled and the pulled flag is
+                // cleared.
                 if(Valinta.DialogResult == DialogResult.OK)
                 {
                   T.SixthV = Valinta.Pelaaja();
                 } 
+                else
+                  MaalivahtiOK = false;
               }
             }
           }
@@ -239,11 +241,14 @@ namespace Peli
                    LisaaTeksti(Environment.NewLine + "Kukaan kolmesta esivalitusta pelaajasta ei voi tulla kuudenneksi. Valitse joku muu." + Environment.NewLine);
                  Pelaajavalinta Valinta = new Pelaajavalinta(KuudenVaihtoehdot);
                 Valinta.ShowDialog();
-                // If the dialog is cancelled, the existing SixthH is put on the ice.
+                // If the dialog is cancelled, the goalie is not pulled and the pulled flag is
+                // cleared.
                 if(Valinta.DialogResult == DialogResult.OK)
                 {
                   T.SixthH = Valinta.Pelaaja();
                 }
+                else
+                  MaalivahtiOK = false;
               }
             }
           }
