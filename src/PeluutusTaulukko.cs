@@ -263,11 +263,13 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// This handler is attached to both FormClosing and Disposed. It prompts to save only when
-		/// a team is selected.
+		/// This handler is attached to both FormClosing and Disposed, and detaches from Disposed on
+		/// its first run, so a form that is closed asks once. It prompts to save only when a team
+		/// is selected.
 		/// </summary>
 		private void PeluutusTaulukko_Disposed(object sender, EventArgs e)
 		{
+			base.Disposed -= PeluutusTaulukko_Disposed;
 			if (Joukkuelista.SelectedIndex != -1)
 			{
 				ValitusOKCancel valitusOKCancel = new ValitusOKCancel("Tallennatko?", "Haluatko tallentaa vielä?");
