@@ -529,6 +529,7 @@ namespace Peli
                 }
 
                 // tarkistetaan koksu pätee nykyiseen listaan
+                while (PelienKoksutTal.Count <= e.ColumnIndex - ValiSoluja) PelienKoksutTal.Add(new Tallennuskokoonpanot());
                 Tallennuskokoonpanot TarkistusKoksu = Tiedostofunktiot.TsekkaaKoksu((Tallennuskokoonpanot)PelienKoksutTal[e.ColumnIndex - ValiSoluja]);
 
                 // kokoonpanojen asetusruutu
@@ -776,6 +777,7 @@ namespace Peli
                 Ruutu.Rows[RiviF].Cells[ColIdx].Value = kpelf;
                 Ruutu.Rows[RiviF + 1].Cells[ColIdx].Value = maalk;
 
+                while (PelienKoksutTal.Count <= Sar) PelienKoksutTal.Add(new Tallennuskokoonpanot());
                 ((Tallennuskokoonpanot)PelienKoksutTal[Sar]).Pelaajat = KokoonpanteihinPelaajat;
 
                 // maalivahdin kanssa täytyy vähän apuilla
@@ -2259,8 +2261,10 @@ namespace Peli
         // suljettaessa kysytään vielä tallennusta
         private void PeluutusTaulukko_Disposed(object sender, EventArgs e)
         {
-            // Attached to both FormClosing and Disposed. The cancel button reads "Ei", so every
+            // Attached to both FormClosing and Disposed, and detached from Disposed on the first
+            // run, so a form that is closed asks once. The cancel button reads "Ei", so every
             // answer other than OK leaves without saving, and closing is not cancelled here.
+            this.Disposed -= new EventHandler(this.PeluutusTaulukko_Disposed);
             if (Joukkuelista.SelectedIndex != -1)
             {
 
