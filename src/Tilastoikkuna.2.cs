@@ -31,6 +31,7 @@ namespace Peli
 					{
 						string Tiedostonsijainti = Avaa.FileNames[j];
 						IFormatter Muotoilija = new BinaryFormatter();
+						Muotoilija.Binder = new TilastoBinder();
 						TallennusTiedosto Lisattava = new TallennusTiedosto(); // Täytetään tiedoston tiedoilla
 						Stream Tiedosto = new FileStream(Tiedostonsijainti, FileMode.Open, FileAccess.Read, FileShare.Read);
 						// Tiedoston Avaaminen
@@ -639,6 +640,49 @@ namespace Peli
 			}
 			Menu_JoukkueetTaiPelaajat.SelectedIndex = 2;
 			Menu_JoukkueetTaiPelaajat.SelectedIndex = 0;
+		}
+
+		// Sallii tilastotiedostossa vain pelin omat tyypit ja perustyypit
+		private sealed class TilastoBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type Tyyppi = Type.GetType(typeName + ", " + assemblyName, false);
+				if (Tyyppi == null || !Sallittu(Tyyppi))
+				{
+					throw new SerializationException("Tuntematon tyyppi: " + typeName);
+				}
+				return Tyyppi;
+			}
+
+			private static bool Sallittu(Type t)
+			{
+				if (t.IsArray)
+				{
+					return Sallittu(t.GetElementType());
+				}
+				if (t.IsGenericType)
+				{
+					foreach (Type Arg in t.GetGenericArguments())
+					{
+						if (!Sallittu(Arg))
+						{
+							return false;
+						}
+					}
+					t = t.GetGenericTypeDefinition();
+				}
+				System.Reflection.Assembly A = t.Assembly;
+				if (A == typeof(TallennusTiedosto).Assembly || A == typeof(Joukkue).Assembly || A == typeof(Tiedostofunktiot).Assembly || A == typeof(Tilastoikkuna).Assembly || A == typeof(System.Drawing.Color).Assembly)
+				{
+					return true;
+				}
+				if (A != typeof(object).Assembly)
+				{
+					return false;
+				}
+				return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid) || t == typeof(Nullable<>) || t.Namespace == "System.Collections" || t.Namespace == "System.Collections.Generic";
+			}
 		}
 	}
 }
