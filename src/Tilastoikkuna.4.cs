@@ -389,14 +389,14 @@ namespace Peli
 					}
 				}
 			}
-			if (Menu_Erikois.SelectedIndex==0)
+			if (Ruutu.ColumnCount > 0 && Menu_Erikois.SelectedIndex==0)
 			{
                 // Column 11 is SV%, so the full stats view lists the best save percentage first.
                 // The other views sort by column 0, the goalie name, which is the first column in
                 // every layout.
                 Ruutu.Sort(Ruutu.Columns[11],ListSortDirection.Descending);
             }
-			else
+			else if (Ruutu.ColumnCount > 0)
 			{
                 Ruutu.Sort(Ruutu.Columns[0],ListSortDirection.Ascending);
 			}
