@@ -334,16 +334,19 @@ namespace Peli
                         for (int i = 0; i < PK.Sarjat.Length; i++)
                         {
                             PlayoffSarja PS = PK.Sarjat[i];
+                            // Earlier rounds count the games of the series (a finished one keeps
+                            // only its played games); the chosen round counts up to the chosen game.
+                            int Pelatut = (k == OttelunTiedot.Kierros - 1) ? OttelunTiedot.OsaOttelu : PS.Ottelut.Length;
                             if (PS.KotietuJoukkue.Lyhytnimi == OttelunTiedot.KotiJoukkue.Lyhytnimi || PS.ToinenJoukkue.Lyhytnimi == OttelunTiedot.KotiJoukkue.Lyhytnimi)
                             {
-                                for (int j = 0; j < OttelunTiedot.OsaOttelu; j++)
+                                for (int j = 0; j < Pelatut; j++)
                                 {
                                     KotiJoukkueenPelinJarjestysNumero = KotiJoukkueenPelinJarjestysNumero + 1;
                                 }
                             }
                             if (PS.KotietuJoukkue.Lyhytnimi == OttelunTiedot.VierasJoukkue.Lyhytnimi || PS.ToinenJoukkue.Lyhytnimi == OttelunTiedot.VierasJoukkue.Lyhytnimi)
                             {
-                                for (int j = 0; j < OttelunTiedot.OsaOttelu; j++)
+                                for (int j = 0; j < Pelatut; j++)
                                 {
                                     VierasJoukkueenPelinJarjestysNumero = VierasJoukkueenPelinJarjestysNumero + 1;
                                 }
