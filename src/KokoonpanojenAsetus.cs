@@ -280,6 +280,7 @@ namespace Peli
             LaitaVaaranPaikanRuksit(Koksu.Alivoima4);
             LaitaVaaranPaikanRuksit(Koksu.Alivoima3);
             Tasa5.Select();
+            Tasa5.Checked = true;
 
             LWvaara1.Click += LWvaara1_Click;
             LWvaara2.Click += LWvaara2_Click;
