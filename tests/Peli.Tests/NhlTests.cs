@@ -95,6 +95,9 @@ namespace Peli.Tests
                     }
                 };
                 ikkuna.Show();
+                // Exported once before the update, which writes the page again.
+                Liiga.Kentta<Button>(ikkuna, "Nappi_HTML").PerformClick();
+                File.Delete("NHLstatistics.html");
                 dialogi.Start();
                 typeof(NHLstats).GetMethod("UpdateNhlStats", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ikkuna, null);
             }

@@ -286,32 +286,59 @@ namespace Peli.Tests
         }
 
         [Fact]
+        public void OtteluEiAlaIlmanKierroksenKokoonpanoa()
+        {
+            // The home team's lineups hold only a round-2 game.
+            Kokoonpano(Koti, Vieras);
+            Kokoonpano(Vieras, Koti);
+            string Polku = Path.Combine("Kokoonpanot", Koti + ".bin");
+            ArrayList Koksut;
+            using (Stream s = File.OpenRead(Polku))
+            {
+                Koksut = (ArrayList)new BinaryFormatter().Deserialize(s);
+            }
+            ((Tallennuskokoonpanot)Koksut[0]).Kierros = 2;
+            Kirjoita(Polku, Koksut);
+            // A match window that opens all the same is closed at once.
+            using (Autopilotti A = new Autopilotti { Painalluksia = 5001 })
+            using (Alkuvalikko Valikko = new Alkuvalikko())
+            {
+                Valikko.Show();
+                Kentta<Button>(Valikko, "Nappi_Peli").PerformClick();
+                Assert.Null(A.Ottelu);
+            }
+        }
+
+        [Fact]
         public void VaihtoikkunaAvautuuTasaviisikollaJaHylkaaKetjunTyhjallaPaikalla()
         {
             Kokoonpanot K = Kokoonpano(Koti, Vieras);
-            // The penalty-killing line of four has no centre.
+            // The penalty-killing line of four has no centre; in the even-strength four the right
+            // wing also plays left defence.
             K.Alivoima4.Kentta1.C = new Player();
+            K.Tasa4.Kentta1.LD = K.Tasa4.Kentta1.RW;
             using (Kentalliset V = new Kentalliset(K))
             {
                 V.Show();
                 Assert.Equal(new object[] { K.Tasa5.Kentta1.LW, K.Tasa5.Kentta1.C, K.Tasa5.Kentta1.LD }, new[] { "LWmenu1", "Cmenu1", "LDmenu1" }.Select(m => Kentta<ComboBox>(V, m).SelectedItem));
-                // Three skaters on the ice: the line of four without a centre is refused, the line of three is accepted.
-                Kutsu(V, "MuutaPelaajienLKM", 3);
+                // Four skaters on the ice: the four with a player twice is refused. Three: the line
+                // of four without a centre is refused, the line of three is accepted.
                 List<string> Vastaukset = new List<string>();
                 using (Timer Ajastin = new Timer { Interval = 50 })
                 {
                     Ajastin.Tick += (s, e) => Application.OpenForms.OfType<ValitusOK>().Where(O => O.Visible).ToList().ForEach(O => { Vastaukset.Add(O.Text); O.DialogResult = DialogResult.OK; });
                     Ajastin.Start();
-                    foreach (string Tilanne in new[] { "Alivoima4", "Alivoima3" })
+                    foreach ((int Lkm, string Tilanne) in new[] { (4, "Tasa4"), (3, "Alivoima4"), (3, "Alivoima3") })
                     {
+                        Kutsu(V, "MuutaPelaajienLKM", Lkm);
                         foreach (string Nappi in new[] { Tilanne, "Ketju1", "PakkiPari1" })
                         {
                             Kentta<RadioButton>(V, Nappi).PerformClick();
                         }
                         Kentta<Button>(V, "OKnappi").PerformClick();
-                        Assert.Equal(new[] { "Pelaajia muutettava" }, Vastaukset);
-                        Assert.Equal(Tilanne == "Alivoima4" ? DialogResult.None : DialogResult.OK, V.DialogResult);
+                        Assert.Equal(Tilanne == "Alivoima3" ? DialogResult.OK : DialogResult.None, V.DialogResult);
                     }
+                    Assert.Equal(new[] { "Pelaajia muutettava", "Pelaajia muutettava" }, Vastaukset);
                 }
             }
         }
@@ -354,16 +381,20 @@ namespace Peli.Tests
             using (Autopilotti A = new Autopilotti())
             using (Peli P = new Peli(KausiVuosi.Vuosi1(), J.First(j => j.Lyhytnimi == Koti), J.First(j => j.Lyhytnimi == Vieras), KH, KV, 1, 0, new[] { 1, 5, 2 }, new[] { 1, 5, 3 }, Pelityyppi.Runko))
             {
-                // Two home minors: three skaters, the centre and two defenders. Saved, then loaded
-                // as the Tallennetut button does.
+                // Two home minors: three skaters, the centre and two defenders. Two time steps,
+                // saved, then loaded as the Tallennetut button does.
                 Kutsu(P, "Rangaistus", KH.Pelaajat[0], true, Penaluokka.Minor, PenanTila.Joutuu, Penaluokka.Minor);
                 Kutsu(P, "Rangaistus", KH.Pelaajat[1], true, Penaluokka.Minor, PenanTila.Joutuu, Penaluokka.Minor);
+                Kutsu(P, "Ruutuvahennys");
+                Kutsu(P, "Ruutuvahennys");
+                string[] Ajat = Kentta<ListBox>(P, "PenaAikaH").Items.Cast<string>().ToArray();
                 Kutsu(P, "Tallenna");
                 TallennusTiedosto t = Alkuvalikko.DeserializeObj(Path.Combine(Kansio, "Tilastot", "2627", "Tilasto_2627_Runkosarja_kierros_1_KOT-SUD_Tallennustiedosto.bin"));
                 using (Peli Q = new Peli(t, Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(t.KokoonpanotH, t.PelaajatH, t.MaalivahditH), Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(t.KokoonpanotV, t.PelaajatV, t.MaalivahditV)))
                 {
                     Q.Show();
                     Assert.Equal(new[] { false, true, false }, new[] { "LWHmenu", "CHmenu", "RWHmenu" }.Select(n => Kentta<ComboBox>(Q, n).Visible));
+                    Assert.Equal(Ajat, Kentta<ListBox>(Q, "PenaAikaH").Items.Cast<string>());
                 }
             }
         }

@@ -112,8 +112,15 @@ namespace Peli.Tests
             Ruutu = Kentta<DataGridView>(T, "Ruutu");
             Assert.Equal(19, (int)Ruutu.Rows[RiviD].Cells[Sarake].Value + (int)Ruutu.Rows[RiviF].Cells[Sarake].Value);
             Assert.Equal(System.Drawing.Color.LightGreen, Ruutu.Columns[Sarake].HeaderCell.Style.BackColor);
-            Vastaa<ValitusOKCancel>(V => V.DialogResult = DialogResult.Cancel);
-            T.Dispose();
+            // Closed by the user: asked once whether to save.
+            int Kysymyksia = 0;
+            using (Timer Ajastin = new Timer { Interval = 50 })
+            {
+                Ajastin.Tick += (s, e) => Application.OpenForms.OfType<ValitusOKCancel>().Where(V => V.Visible).ToList().ForEach(V => { Kysymyksia++; V.DialogResult = DialogResult.Cancel; });
+                Ajastin.Start();
+                T.Close();
+            }
+            Assert.Equal(1, Kysymyksia);
             return Koksut;
         }
 
