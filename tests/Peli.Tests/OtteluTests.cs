@@ -81,7 +81,7 @@ namespace Peli.Tests
             public Func<TallennusTiedosto, bool> Tallennetaan = t => false;
             public string Alussa, Tallennettu, Avattava;
             private readonly Timer Ajastin = new Timer { Interval = 1 };
-            private bool Painaa;
+            private bool Painaa, Vaihtaa;
             private int Yritys;
 
             public Autopilotti()
@@ -112,7 +112,9 @@ namespace Peli.Tests
                 {
                     // The situation the counts call for, then lines and pairs in turn until OK
                     // is accepted, for each side from the first; with none fitting, Cancel keeps
-                    // the players on the ice.
+                    // the players on the ice. A refusal's message is answered before the next
+                    // try.
+                    if (Vaihtaa) return;
                     if (f != Vaihdot) { Vaihdot = (Kentalliset)f; Yritys = 0; }
                     string Tilanne = Kentta<TextBox>(f, "TilanneKentta").Text.Split(' ')[0].Replace("Tasakentät", "Tasa");
                     Kentta<RadioButton>(f, Tilanne + Kentta<int>(f, "PLKM")).Checked = true;
@@ -122,7 +124,9 @@ namespace Peli.Tests
                         Kentta<RadioButton>(f, "Ketju" + (Yritys / 5 + 1)).Checked = true;
                         Kentta<RadioButton>(f, "PakkiPari" + (Yritys % 5 + 1)).Checked = true;
                         Yritys++;
-                        Kentta<Button>(f, "OKnappi").PerformClick();
+                        Vaihtaa = true;
+                        try { Kentta<Button>(f, "OKnappi").PerformClick(); }
+                        finally { Vaihtaa = false; }
                     }
                 }
                 else if (f is Peli && !Painaa)
