@@ -529,93 +529,93 @@ namespace Peli
                 {
                     Player P1 = (Player)Pelaajat[i];
 
-                    int SSS = 0;
-                    int TTT = 0;
-                    int VVV = 0;
-                    int XXX = 0;
-                    int YYY = 0;
-                    int ZZZ = 0;
-                    int aaa = 0;
-                    int ccc = 0;
-                    int ddd = 0;
-                    int eee = 0;
-                    int fff = 0;
-                    int ggg = 0;
-                    int hhh = 0;
-                    int iii = 0;
-                    int jjj = 0;
-                    int kkk = 0;
+                    int VastustajanMaalit = 0;
+                    int OmatMaalit = 0;
+                    int OmatKarkaavat = 0;
+                    int VastustajanKarkaavat = 0;
+                    int MolempienKarkaavat = 0;
+                    int VastustajanTorjunnat = 0;
+                    int Rikkinaiset = 0;
+                    int Laukaukset = 0;
+                    int AlivoimaVaarat = 0;
+                    int Pysahtyneet = 0;
+                    int TasaVaarat = 0;
+                    int YlivoimaVaarat = 0;
+                    int PuolustajanVaarat = 0;
+                    int NeljastoistaKentta = 0;
+                    int Heitot = 0;
+                    int Rikkeet = 0;
 
                     // Defence takes precedence over C, and C over RW. A pure LW, or a player with
                     // no position flag, stays Laituri.
-                    Paikka Kottikulta = Paikka.Laituri;
+                    Paikka PelaajanPaikka = Paikka.Laituri;
                     if (P1.LD() || P1.RD())
                     {
-                        Kottikulta = Paikka.Puolustaja;
+                        PelaajanPaikka = Paikka.Puolustaja;
                     }
                     else if (P1.C())
                     {
-                        Kottikulta = Paikka.KentanKeski;
+                        PelaajanPaikka = Paikka.KentanKeski;
                     }
                     else if (P1.RW())
                     {
-                        Kottikulta = Paikka.Hyökkääjä;
+                        PelaajanPaikka = Paikka.Hyökkääjä;
                     }
 
                     // The first three slots take the FD value and the last two take the DD value.
-                    int[] Siis = new int[] { EDK, EDK, EDK, FDK, FDK };
-                    Taktiikka foo = Taktiikka.Vapas;
-                    Taktiikka bar = Taktiikka.Vapas;
+                    int[] Darvot = new int[] { EDK, EDK, EDK, FDK, FDK };
+                    Taktiikka OmaTaktiikka = Taktiikka.Vapas;
+                    Taktiikka VastustajanTaktiikka = Taktiikka.Vapas;
                     // Tactics are read only at 5 against 5. Every other strength uses Vapas for
                     // both sides.
                     if ((int)ARLA.Vastustajia.Value == 5 && (int)ARLA.Omia.Value == 5)
                     {
                         if (ARLA.OmaP.Checked)
                         {
-                            foo = Taktiikka.Puolustava;
+                            OmaTaktiikka = Taktiikka.Puolustava;
                         }
                         else if (ARLA.OmaC1.Checked)
                         {
-                            foo = Taktiikka.KB;
+                            OmaTaktiikka = Taktiikka.KB;
                         }
                         else if (ARLA.OmaC2.Checked)
                         {
-                            foo = Taktiikka.TB;
+                            OmaTaktiikka = Taktiikka.TB;
                         }
 
                         if (ARLA.VasP.Checked)
                         {
-                            bar = Taktiikka.Puolustava;
+                            VastustajanTaktiikka = Taktiikka.Puolustava;
                         }
                         else if (ARLA.VasC1.Checked)
                         {
-                            bar = Taktiikka.KB;
+                            VastustajanTaktiikka = Taktiikka.KB;
                         }
                         else if (ARLA.VasC2.Checked)
                         {
-                            bar = Taktiikka.TB;
+                            VastustajanTaktiikka = Taktiikka.TB;
                         }
                     }
 
-                    // Aaa is nonzero only when the opponents have fewer players than the own side.
-                    // With exactly 4 opponents it takes the full Tahdet value; with fewer it is
-                    // capped at 3, so Tahdet 5 against 3 opponents gives 3.
-                    int Aaa = 0;
+                    // TahtiLisa is nonzero only when the opponents have fewer players than the own
+                    // side. With exactly 4 opponents it takes the full Tahdet value; with fewer it
+                    // is capped at 3, so Tahdet 5 against 3 opponents gives 3.
+                    int TahtiLisa = 0;
                     if ((int)ARLA.Vastustajia.Value < (int)ARLA.Omia.Value)
                     {
                         if ((int)ARLA.Vastustajia.Value == 4)
                         {
-                            Aaa = (int)ARLA.Tahdet.Value;
+                            TahtiLisa = (int)ARLA.Tahdet.Value;
                         }
                         else
                         {
-                            Aaa = Math.Min((int)ARLA.Tahdet.Value, 3);
+                            TahtiLisa = Math.Min((int)ARLA.Tahdet.Value, 3);
                         }
                     }
 
-                    // The four nested dice of 1 to 6 enumerate all 6^4 = 1296 outcomes. So jjj
-                    // always ends at 1296 for every player, and each counter divided by jjj is an
-                    // exact share rather than a random sample.
+                    // The four nested dice of 1 to 6 enumerate all 6^4 = 1296 outcomes. So Heitot
+                    // always ends at 1296 for every player, and each counter divided by Heitot is
+                    // an exact share rather than a random sample.
                     for (int x = 1; x < 7; x++)
                     {
                         for (int y = 1; y < 7; y++)
@@ -624,70 +624,71 @@ namespace Peli
                             {
                                 for (int w = 1; w < 7; w++)
                                 {
-                                    jjj++;
-                                    int[] Jotain = new int[4];
-                                    Jotain[0] = x;
+                                    Heitot++;
+                                    int[] Noppakoodi = new int[4];
+                                    Noppakoodi[0] = x;
                                     // The middle slot holds the sum of two dice, from 2 to 12.
-                                    // Jotain[3] stays 0.
-                                    Jotain[1] = y + z;
-                                    Jotain[2] = w;
+                                    // Noppakoodi[3] stays 0.
+                                    Noppakoodi[1] = y + z;
+                                    Noppakoodi[2] = w;
 
-                                    KiekkoPelaajalla Omat = new KiekkoPelaajalla(Kottikulta, Jotain, P1, foo, bar, (int)ARLA.FC.Value, Siis, (int)ARLA.I.Value, true, false, ARLA.Shadow.Checked, (int)ARLA.Passit.Value, (int)ARLA.Omia.Value, (int)ARLA.Vastustajia.Value, false, false, Aaa);
+                                    KiekkoPelaajalla Omat = new KiekkoPelaajalla(PelaajanPaikka, Noppakoodi, P1, OmaTaktiikka, VastustajanTaktiikka, (int)ARLA.FC.Value, Darvot, (int)ARLA.I.Value, true, false, ARLA.Shadow.Checked, (int)ARLA.Passit.Value, (int)ARLA.Omia.Value, (int)ARLA.Vastustajia.Value, false, false, TahtiLisa);
                                     // This uses the same inputs as Omat except that the ninth
                                     // argument is false. The two objects therefore give the own
                                     // side's and the opponents' result for the same roll.
-                                    KiekkoPelaajalla Vastustajat = new KiekkoPelaajalla(Kottikulta, Jotain, P1, foo, bar, (int)ARLA.FC.Value, Siis, (int)ARLA.I.Value, false, false, ARLA.Shadow.Checked, (int)ARLA.Passit.Value, (int)ARLA.Omia.Value, (int)ARLA.Vastustajia.Value, false, false, Aaa);
+                                    KiekkoPelaajalla Vastustajat = new KiekkoPelaajalla(PelaajanPaikka, Noppakoodi, P1, OmaTaktiikka, VastustajanTaktiikka, (int)ARLA.FC.Value, Darvot, (int)ARLA.I.Value, false, false, ARLA.Shadow.Checked, (int)ARLA.Passit.Value, (int)ARLA.Omia.Value, (int)ARLA.Vastustajia.Value, false, false, TahtiLisa);
 
                                     if (Vastustajat.Lopputulos() == Pelitapahtuma.Maali || Vastustajat.Lopputulos() == Pelitapahtuma.Vajariosuma)
                                     {
-                                        SSS++;
+                                        VastustajanMaalit++;
                                     }
                                     else if (Vastustajat.Lopputulos() == Pelitapahtuma.Torjunta)
                                     {
-                                        ZZZ++;
+                                        VastustajanTorjunnat++;
                                     }
                                     else if (Vastustajat.Lopputulos() == Pelitapahtuma.Rikkinäinen)
                                     {
-                                        aaa++;
+                                        Rikkinaiset++;
                                     }
                                     else if (Vastustajat.Lopputulos() == Pelitapahtuma.EiMitään || Vastustajat.Lopputulos() == Pelitapahtuma.Pysähtynyt)
                                     {
-                                        eee++;
+                                        Pysahtyneet++;
                                     }
                                     else if (Vastustajat.Lopputulos() == Pelitapahtuma.Laukaus)
                                     {
-                                        ccc++;
+                                        Laukaukset++;
                                     }
 
                                     if (Omat.Lopputulos() == Pelitapahtuma.Maali || Omat.Lopputulos() == Pelitapahtuma.Vajariosuma)
                                     {
-                                        // An own goal counts only when the opponents' result on
-                                        // the same roll is not a goal, so TTT and SSS never count
-                                        // the same roll.
+                                        // An own goal counts only when the opponents' result on the
+                                        // same roll is not a goal, so OmatMaalit and
+                                        // VastustajanMaalit never count the same roll.
                                         if (!(Vastustajat.Lopputulos() == Pelitapahtuma.Maali || Vastustajat.Lopputulos() == Pelitapahtuma.Vajariosuma))
                                         {
-                                            TTT++;
+                                            OmatMaalit++;
                                         }
                                     }
                                     // These branches split Karkaava results three ways: on both
-                                    // sides (YYY), only on the own side (VVV), or only on the
-                                    // opponents' side (XXX). At most one of the three counters
+                                    // sides (MolempienKarkaavat), only on the own side
+                                    // (OmatKarkaavat), or only on the opponents' side
+                                    // (VastustajanKarkaavat). At most one of the three counters
                                     // grows per roll.
                                     if (Vastustajat.Lopputulos() == Pelitapahtuma.Karkaava && Omat.Lopputulos() == Pelitapahtuma.Karkaava)
                                     {
-                                        YYY++;
+                                        MolempienKarkaavat++;
                                     }
                                     else
                                     {
                                         if (Vastustajat.Lopputulos() != Pelitapahtuma.Karkaava && Omat.Lopputulos() == Pelitapahtuma.Karkaava)
                                         {
-                                            VVV++;
+                                            OmatKarkaavat++;
                                         }
                                         else
                                         {
                                             if (Vastustajat.Lopputulos() == Pelitapahtuma.Karkaava && Omat.Lopputulos() != Pelitapahtuma.Karkaava)
                                             {
-                                                XXX++;
+                                                VastustajanKarkaavat++;
                                             }
                                         }
                                     }
@@ -695,29 +696,29 @@ namespace Peli
                                     // These checks use fixed strengths of 5v5, 5v4 and 4v5, all
                                     // with Vapas tactics. The last check always runs as Puolustaja
                                     // at 5v4, whatever the player's position.
-                                    if (new Veto(Kottikulta, P1, 5, 5, Jotain, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
+                                    if (new Veto(PelaajanPaikka, P1, 5, 5, Noppakoodi, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
                                     {
-                                        fff++;
+                                        TasaVaarat++;
                                     }
-                                    if (new Veto(Kottikulta, P1, 5, 4, Jotain, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
+                                    if (new Veto(PelaajanPaikka, P1, 5, 4, Noppakoodi, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
                                     {
-                                        ggg++;
+                                        YlivoimaVaarat++;
                                     }
-                                    if (new Veto(Kottikulta, P1, 4, 5, Jotain, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
+                                    if (new Veto(PelaajanPaikka, P1, 4, 5, Noppakoodi, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
                                     {
-                                        ddd++;
+                                        AlivoimaVaarat++;
                                     }
-                                    if (new Veto(Paikka.Puolustaja, P1, 5, 4, Jotain, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
+                                    if (new Veto(Paikka.Puolustaja, P1, 5, 4, Noppakoodi, false, 0, false, false, false, Taktiikka.Vapas, Taktiikka.Vapas).Vaara())
                                     {
-                                        hhh++;
+                                        PuolustajanVaarat++;
                                     }
 
-                                    Penakoodit PPK = new Penakoodit(P1, Jotain);
+                                    Penakoodit PPK = new Penakoodit(P1, Noppakoodi);
                                     if (PPK.Penatyyppi() == Pena.Hooking ||
                                         PPK.Penatyyppi() == Pena.ReIs ||
                                         PPK.Penatyyppi() == Pena.Katkominen ||
                                         PPK.Penatyyppi() == Pena.MediaSauna ||
-                                        PPK.Penatyyppi() == Pena.Tönintä) { kkk++; }
+                                        PPK.Penatyyppi() == Pena.Tönintä) { Rikkeet++; }
                                 }
                             }
                         }
@@ -729,7 +730,7 @@ namespace Peli
                     // strength both factors stay 1 and P1.BA keeps its earlier value.
                     if ((int)ARLA.Omia.Value == 5 && (int)ARLA.Vastustajia.Value == 5)
                     {
-                        if (bar == Taktiikka.Puolustava && (int)ARLA.Omia.Value == 5 && (int)ARLA.Vastustajia.Value == 5)
+                        if (VastustajanTaktiikka == Taktiikka.Puolustava && (int)ARLA.Omia.Value == 5 && (int)ARLA.Vastustajia.Value == 5)
                         {
                             if (P1.LD() || P1.RD())
                             {
@@ -742,7 +743,7 @@ namespace Peli
                                 P1.BA = 3;
                             }
                         }
-                        else if (foo == Taktiikka.Puolustava)
+                        else if (OmaTaktiikka == Taktiikka.Puolustava)
                         {
                             P1.BA = 0;
                             if (P1.LD() || P1.RD())
@@ -760,38 +761,41 @@ namespace Peli
                         }
                     }
 
-                    // Worked example with both factors at 1: SSS 130, aaa 50, ccc 200, eee 300 and
-                    // YYY 16 leave 600 of 1296 rolls, giving 46.30.
-                    double SSD = 100d * Korva * Vaarmuus * ((double)jjj - SSS - aaa - ccc - eee - YYY) / jjj;
+                    // Worked example with both factors at 1: VastustajanMaalit 130, Rikkinaiset 50,
+                    // Laukaukset 200, Pysahtyneet 300 and MolempienKarkaavat 16 leave 600 of 1296
+                    // rolls, giving 46.30.
+                    double SSD = 100d * Korva * Vaarmuus * ((double)Heitot - VastustajanMaalit - Rikkinaiset - Laukaukset - Pysahtyneet - MolempienKarkaavat) / Heitot;
 
                     string Tulos = "";
-                    // The fields are written in the order PelaajienArvoLaitto reads them back: fff
-                    // to N, ggg to P, ddd to S, hhh to D, SSS to SH, ccc to PC, eee to IF, YYY to
-                    // PN, SSD to IN, kkk to RT, TTT to HI, VVV to HP and XXX to VP. Reordering
-                    // them here moves values into other grid columns. The fourteenth field is not
-                    // read back, but it keeps a space after the VP value. The first four fields
-                    // scale to 50, so 648 of 1296 gives 25. Every value stays at 100 or below, so
-                    // PadRight(4) always leaves at least one space. Math.Round rounds halves to
-                    // even, so 12.5 gives 12.
-                    Tulos = Tulos + (Math.Round((double)fff / jjj * 50)).ToString().PadRight(4) +
-                    (Math.Round((double)ggg / jjj * 50)).ToString().PadRight(4) +
-                    (Math.Round((double)ddd / jjj * 50)).ToString().PadRight(4) +
-                    (Math.Round((double)hhh / jjj * 50)).ToString().PadRight(4) +
-                    (Math.Round((double)(SSS) / jjj * 100 * Vaarmuus * Korva + 100 * (1 - Korva))).ToString().PadRight(4) +
-                    (Math.Round((double)(ccc) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(eee) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(YYY) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    // The fields are written in the order PelaajienArvoLaitto reads them back:
+                    // TasaVaarat to N, YlivoimaVaarat to P, AlivoimaVaarat to S, PuolustajanVaarat
+                    // to D, VastustajanMaalit to SH, Laukaukset to PC, Pysahtyneet to IF,
+                    // MolempienKarkaavat to PN, SSD to IN, Rikkeet to RT, OmatMaalit to HI,
+                    // OmatKarkaavat to HP and VastustajanKarkaavat to VP. Reordering them here
+                    // moves values into other grid columns. The fourteenth field is not read back,
+                    // but it keeps a space after the VP value. The first four fields scale to 50,
+                    // so 648 of 1296 gives 25. Every value stays at 100 or below, so PadRight(4)
+                    // always leaves at least one space. Math.Round rounds halves to even, so 12.5
+                    // gives 12.
+                    Tulos = Tulos + (Math.Round((double)TasaVaarat / Heitot * 50)).ToString().PadRight(4) +
+                    (Math.Round((double)YlivoimaVaarat / Heitot * 50)).ToString().PadRight(4) +
+                    (Math.Round((double)AlivoimaVaarat / Heitot * 50)).ToString().PadRight(4) +
+                    (Math.Round((double)PuolustajanVaarat / Heitot * 50)).ToString().PadRight(4) +
+                    (Math.Round((double)(VastustajanMaalit) / Heitot * 100 * Vaarmuus * Korva + 100 * (1 - Korva))).ToString().PadRight(4) +
+                    (Math.Round((double)(Laukaukset) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(Pysahtyneet) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(MolempienKarkaavat) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
                     (Math.Round(SSD)).ToString().PadRight(4) +
-                    (Math.Round((double)(kkk) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(TTT) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(VVV) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(XXX) / jjj * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
-                    (Math.Round((double)(iii) / jjj * 100)).ToString().PadRight(4);
+                    (Math.Round((double)(Rikkeet) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(OmatMaalit) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(OmatKarkaavat) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(VastustajanKarkaavat) / Heitot * 100 * Vaarmuus * Korva)).ToString().PadRight(4) +
+                    (Math.Round((double)(NeljastoistaKentta) / Heitot * 100)).ToString().PadRight(4);
 
                     P1.MuutArvot = Tulos;
-                    // INS is stored on the player from aaa, scaled like the other percentages.
-                    // PelaajienArvoLaitto reads INS from P1.INS, not from MuutArvot.
-                    P1.INS = (int)Math.Round((double)(aaa) / jjj * 100 * Vaarmuus * Korva);
+                    // INS is stored on the player from Rikkinaiset, scaled like the other
+                    // percentages. PelaajienArvoLaitto reads INS from P1.INS, not from MuutArvot.
+                    P1.INS = (int)Math.Round((double)(Rikkinaiset) / Heitot * 100 * Vaarmuus * Korva);
                 }
             }
 
