@@ -13,7 +13,7 @@ using static Peli.Tests.Liiga;
 namespace Peli.Tests
 {
     /// <summary>
-    /// Issue 11: a regular-season match from the main menu to the end, and a saved one resumed.
+    /// A regular-season match from the main menu to the end, and a saved one resumed.
     /// </summary>
     public class OtteluTests
     {
