@@ -160,37 +160,37 @@ namespace Peli
 			toolTip.SetToolTip(Nappi_Tallenna, "Tallenna peluutukset." + Environment.NewLine + "Myös ajankohdan mukainen varmuuskopio tallennetaan." + Environment.NewLine + "Jos haluat palauttaa aiemman varmuuskopion, kysy neuvoa Kallelta.");
 			toolTip.SetToolTip(Nappi_Tyhjenna, "Tyhjentää peluutukset." + Environment.NewLine + "Jo pelattuja pelejä ei voi tietenkään muuttaa.");
 			toolTip.SetToolTip(Nappi_PerusKentat, "Tällä napilla pääset tekemään peruskentällistä." + Environment.NewLine + "Peruskenttä kannattaa tehdä heti aluksi jotta" + Environment.NewLine + "jokaiseen peliin ei tarvitse tehdä kenttiä erikseen." + Environment.NewLine + "Peruskentällisestä kannattaa tehdä mahdollisimman täydelliset.");
-			int num = 15;
-			int num2 = 25;
-			int num3 = 15;
-			int num4 = 40;
+			int KotiSavy = 15;
+			int VierasSavy = 25;
+			int VuoroSavy = 15;
+			int TietoSavy = 40;
 			// Each row type has its own colour: red tint for defenders, green for forwards, blue
 			// for goalies. Away cells are darker than home cells (offset 25 vs 15), and info cells
 			// darker still (40). The alt shades darken every channel by another 15. For example,
 			// VariDH = (255,240,240), VariDA = (255,230,230), VariDHalt = (240,225,225).
-			VariDH = Color.FromArgb(255, 255 - num, 255 - num);
-			VariDA = Color.FromArgb(255, 255 - num2, 255 - num2);
-			VariFH = Color.FromArgb(255 - num, 255, 255 - num);
-			VariFA = Color.FromArgb(255 - num2, 255, 255 - num2);
-			VariGH = Color.FromArgb(255 - num, 255 - num, 255);
-			VariGA = Color.FromArgb(255 - num2, 255 - num2, 255);
-			VariDO = Color.FromArgb(255, 255 - num4, 255 - num4);
-			VariFO = Color.FromArgb(255 - num4, 255, 255 - num4);
-			VariGO = Color.FromArgb(255 - num4, 255 - num4, 255);
-			VariDHalt = Color.FromArgb(255 - num3, 255 - num - num3, 255 - num - num3);
-			VariDAalt = Color.FromArgb(255 - num3, 255 - num2 - num3, 255 - num2 - num3);
-			VariFHalt = Color.FromArgb(255 - num - num3, 255 - num3, 255 - num - num3);
-			VariFAalt = Color.FromArgb(255 - num2 - num3, 255 - num3, 255 - num2 - num3);
-			VariGHalt = Color.FromArgb(255 - num - num3, 255 - num - num3, 255 - num3);
-			VariGAalt = Color.FromArgb(255 - num2 - num3, 255 - num2 - num3, 255 - num3);
-			VariDOalt = Color.FromArgb(255 - num3, 255 - num4 - num3, 255 - num4 - num3);
-			VariFOalt = Color.FromArgb(255 - num4 - num3, 255 - num3, 255 - num4 - num3);
-			VariGOalt = Color.FromArgb(255 - num4 - num3, 255 - num4 - num3, 255 - num3);
-			int num5 = KausiVuosi.Vuosi1();
+			VariDH = Color.FromArgb(255, 255 - KotiSavy, 255 - KotiSavy);
+			VariDA = Color.FromArgb(255, 255 - VierasSavy, 255 - VierasSavy);
+			VariFH = Color.FromArgb(255 - KotiSavy, 255, 255 - KotiSavy);
+			VariFA = Color.FromArgb(255 - VierasSavy, 255, 255 - VierasSavy);
+			VariGH = Color.FromArgb(255 - KotiSavy, 255 - KotiSavy, 255);
+			VariGA = Color.FromArgb(255 - VierasSavy, 255 - VierasSavy, 255);
+			VariDO = Color.FromArgb(255, 255 - TietoSavy, 255 - TietoSavy);
+			VariFO = Color.FromArgb(255 - TietoSavy, 255, 255 - TietoSavy);
+			VariGO = Color.FromArgb(255 - TietoSavy, 255 - TietoSavy, 255);
+			VariDHalt = Color.FromArgb(255 - VuoroSavy, 255 - KotiSavy - VuoroSavy, 255 - KotiSavy - VuoroSavy);
+			VariDAalt = Color.FromArgb(255 - VuoroSavy, 255 - VierasSavy - VuoroSavy, 255 - VierasSavy - VuoroSavy);
+			VariFHalt = Color.FromArgb(255 - KotiSavy - VuoroSavy, 255 - VuoroSavy, 255 - KotiSavy - VuoroSavy);
+			VariFAalt = Color.FromArgb(255 - VierasSavy - VuoroSavy, 255 - VuoroSavy, 255 - VierasSavy - VuoroSavy);
+			VariGHalt = Color.FromArgb(255 - KotiSavy - VuoroSavy, 255 - KotiSavy - VuoroSavy, 255 - VuoroSavy);
+			VariGAalt = Color.FromArgb(255 - VierasSavy - VuoroSavy, 255 - VierasSavy - VuoroSavy, 255 - VuoroSavy);
+			VariDOalt = Color.FromArgb(255 - VuoroSavy, 255 - TietoSavy - VuoroSavy, 255 - TietoSavy - VuoroSavy);
+			VariFOalt = Color.FromArgb(255 - TietoSavy - VuoroSavy, 255 - VuoroSavy, 255 - TietoSavy - VuoroSavy);
+			VariGOalt = Color.FromArgb(255 - TietoSavy - VuoroSavy, 255 - TietoSavy - VuoroSavy, 255 - VuoroSavy);
+			int AlkuVuosi = KausiVuosi.Vuosi1();
 			// Season files are named "Y-(Y+1)" and found next to the executable, where Y is the
 			// first year of the season.
-			string filename = path + "\\" + $"{num5}-{(num5 + 1)}" + ".KausiTilasto";
-			string filename2 = path + "\\" + $"{num5}-{(num5 + 1)}" + ".SarjaOhjelma";
+			string filename = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".KausiTilasto";
+			string filename2 = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".SarjaOhjelma";
 			IFormatter formatter = new BinaryFormatter();
 			Stream serializationStream = new FileStream(filename2, FileMode.Open, FileAccess.Read, FileShare.Read);
 			S = (Sarjis)formatter.Deserialize(serializationStream);
@@ -198,14 +198,14 @@ namespace Peli
 			serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
 			Tilasto = (KausiTilasto)formatter.Deserialize(serializationStream);
 			serializationStream.Close();
-			Tilasto.Vuosi = num5;
+			Tilasto.Vuosi = AlkuVuosi;
 			// Results already played are written back into the schedule. Rounds are 1-based, hence
 			// Kierrokset[kierros - 1], and the match position passed to LisaaOttelu is 1-based
 			// too.
 			for (int i = 0; i < Tilasto.TilastoRunkosarja.OtteluTilastot.Count; i++)
 			{
 				PelinTilasto ase = (PelinTilasto)Tilasto.TilastoRunkosarja.OtteluTilastot[i];
-				ase.Kausi = num5;
+				ase.Kausi = AlkuVuosi;
 				bool lisaPiste = false;
 				// The extra-point flag is set when the home side lost or won in overtime.
 				if (ase.JoukkueenPeliTilastoH.OTL == 1)
@@ -229,35 +229,35 @@ namespace Peli
 				}
 			}
 			ArrayList arrayList3 = new ArrayList();
-			for (int num6 = 0; num6 < arrayList.Count; num6++)
+			for (int JoukkueNro = 0; JoukkueNro < arrayList.Count; JoukkueNro++)
 			{
-				arrayList3.Add((Joukkue)arrayList[num6]);
+				arrayList3.Add((Joukkue)arrayList[JoukkueNro]);
 			}
 			Pelaajat = Tiedostofunktiot.Pelaajat();
 			Maalivahdit = Tiedostofunktiot.Maalivahdit();
-			for (int num7 = 0; num7 < arrayList.Count; num7++)
+			for (int ListaNro = 0; ListaNro < arrayList.Count; ListaNro++)
 			{
 				Joukkueet.Add(new ArrayList());
 				JoukkueetM.Add(new ArrayList());
 			}
-			for (int num8 = 0; num8 < Pelaajat.Count; num8++)
+			for (int PelaajaNro = 0; PelaajaNro < Pelaajat.Count; PelaajaNro++)
 			{
-				Player player = (Player)Pelaajat[num8];
+				Player player = (Player)Pelaajat[PelaajaNro];
 				// Players and goalies whose team order number is outside the team list are not
 				// added to any team.
-				int num9 = player.NykyinenJoukkue.Jarjestysluku();
-				if (num9 < Joukkueet.Count)
+				int PelaajanJoukkueNro = player.NykyinenJoukkue.Jarjestysluku();
+				if (PelaajanJoukkueNro < Joukkueet.Count)
 				{
-					((ArrayList)Joukkueet[num9]).Add(player);
+					((ArrayList)Joukkueet[PelaajanJoukkueNro]).Add(player);
 				}
 			}
-			for (int num10 = 0; num10 < Maalivahdit.Count; num10++)
+			for (int MaalivahtiNro = 0; MaalivahtiNro < Maalivahdit.Count; MaalivahtiNro++)
 			{
-				Goalie goalie = (Goalie)Maalivahdit[num10];
-				int num11 = goalie.NykyinenJoukkue.Jarjestysluku();
-				if (num11 < Joukkueet.Count)
+				Goalie goalie = (Goalie)Maalivahdit[MaalivahtiNro];
+				int MaalivahdinJoukkueNro = goalie.NykyinenJoukkue.Jarjestysluku();
+				if (MaalivahdinJoukkueNro < Joukkueet.Count)
 				{
-					((ArrayList)JoukkueetM[num11]).Add(goalie);
+					((ArrayList)JoukkueetM[MaalivahdinJoukkueNro]).Add(goalie);
 				}
 			}
 		}
@@ -366,17 +366,17 @@ namespace Peli
 			if (Joukkuelista.SelectedIndex != -1 && e.ColumnIndex == -1 && e.RowIndex != -1 && Ruutu.Rows[e.RowIndex].HeaderCell.Value != null)
 			{
 				string userName = Ruutu.Rows[e.RowIndex].HeaderCell.Value.ToString();
-				bool flag = false;
+				bool Loytyi = false;
 				Player player = new Player();
 				foreach (Player item in (ArrayList)Joukkueet[Joukkuelista.SelectedIndex])
 				{
 					if (item.Name() == userName)
 					{
 						player = item;
-						flag = true;
+						Loytyi = true;
 					}
 				}
-				if (flag)
+				if (Loytyi)
 				{
 					new KorttiJaArvot(player).ShowDialog();
 					return;
@@ -387,10 +387,10 @@ namespace Peli
 					if (item2.Name() == userName)
 					{
 						goalie = item2;
-						flag = true;
+						Loytyi = true;
 					}
 				}
-				if (flag)
+				if (Loytyi)
 				{
 					new KorttiJaArvot(goalie).ShowDialog();
 				}
@@ -401,10 +401,10 @@ namespace Peli
 				// Column header clicks open the editor for that game. The game index is the column
 				// index minus ValiSoluja.
 				int index = e.ColumnIndex - ValiSoluja;
-				int num = (int)PelienKierrokset[index];
+				int KierrosNro = (int)PelienKierrokset[index];
 				Joukkue vs = (Joukkue)PelienVastustajat[index];
 				bool kotipeli = (bool)PelienKotipelit[index];
-				string text = "Aseta kokoonpanot otteluun " + $"{num}" + ". ";
+				string text = "Aseta kokoonpanot otteluun " + $"{KierrosNro}" + ". ";
 				text = ((!kotipeli) ? (text + vs.Lyhytnimi + " - " + omaJoukkue.Lyhytnimi) : (text + omaJoukkue.Lyhytnimi + " - " + vs.Lyhytnimi));
 				Tallennuskokoonpanot koksu = Tiedostofunktiot.TsekkaaKoksu((Tallennuskokoonpanot)PelienKoksutTal[index]);
 				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, PerusKoksu: false, text);
@@ -427,12 +427,12 @@ namespace Peli
 			if (ColumnIndex >= ValiSoluja)
 			{
 				int index = RowIndex;
-				int num = 0;
+				int Merkittyja = 0;
 				for (int i = ValiSoluja; i < Ruutu.ColumnCount; i++)
 				{
 					if (Ruutu.Rows[index].Cells[i].Value != null)
 					{
-						num++;
+						Merkittyja++;
 					}
 				}
 				// Summary rows have no Saa value, so they are skipped.
@@ -440,7 +440,7 @@ namespace Peli
 				{
 					// Jäl equals Saa minus the number of marked games. For example, Saa 35 with 37
 					// marks gives -2, which paints the header and the Jäl cell red.
-					Ruutu.Rows[index].Cells[2].Value = (int)Ruutu.Rows[index].Cells[1].Value - num;
+					Ruutu.Rows[index].Cells[2].Value = (int)Ruutu.Rows[index].Cells[1].Value - Merkittyja;
 					if ((int)Ruutu.Rows[index].Cells[2].Value < 0)
 					{
 						Ruutu.Rows[index].HeaderCell.Style.BackColor = Color.Red;
@@ -460,30 +460,30 @@ namespace Peli
 			// Columns are appended one per game in order, so IndexOf(Sarake) equals Sarake -
 			// ValiSoluja.
 			Tallennuskokoonpanot r = (Tallennuskokoonpanot)PelienKoksutTal[PelienSarakkeet.IndexOf(Sarake)];
-			bool flag = true;
+			bool KoksuKunnossa = true;
 			if (r.AloittavaMaalivahti == null || r.AloittavaMaalivahti == "")
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else if (r.VaraMaalivahti == null || r.VaraMaalivahti == "")
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else if (r.KuudesPelaaja1 == null || r.KuudesPelaaja1 == "")
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else if (r.KuudesPelaaja2 == null || r.KuudesPelaaja2 == "")
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else if (r.KuudesPelaaja3 == null || r.KuudesPelaaja3 == "")
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else if (r.Pelaajat.Count != 19)
 			{
-				flag = false;
+				KoksuKunnossa = false;
 			}
 			else
 			{
@@ -492,11 +492,11 @@ namespace Peli
 					string text = (string)r.Pelaajat[i];
 					if (text == null || text == "")
 					{
-						flag = false;
+						KoksuKunnossa = false;
 					}
 				}
 			}
-			if (flag)
+			if (KoksuKunnossa)
 			{
 				Ruutu.Columns[Sarake].HeaderCell.Style.BackColor = Color.LightGreen;
 			}
@@ -518,117 +518,117 @@ namespace Peli
 		{
 			ArrayList arrayList = new ArrayList();
 			CultureInfo cultureInfo = new CultureInfo("en-US");
-			int num = ColumnIndex;
-			if (num >= ValiSoluja)
+			int Sarake = ColumnIndex;
+			if (Sarake >= ValiSoluja)
 			{
 				int index = PelienSarakkeet.IndexOf(ColumnIndex);
-				int num2 = 0;
-				int num3 = 0;
+				int PuolustajienMaara = 0;
+				int PuolustajienMin = 0;
 				for (int i = 0; i < RiviD; i++)
 				{
-					if (Ruutu.Rows[i].Cells[num].Value != null)
+					if (Ruutu.Rows[i].Cells[Sarake].Value != null)
 					{
-						num2++;
-						num3 += (int)Ruutu.Rows[i].Cells[3].Value;
+						PuolustajienMaara++;
+						PuolustajienMin += (int)Ruutu.Rows[i].Cells[3].Value;
 						arrayList.Add(Ruutu.Rows[i].HeaderCell.Value);
 					}
 				}
-				Ruutu.Rows[RiviD].Cells[num].Value = num2;
-				Ruutu.Rows[RiviD + 1].Cells[num].Value = num3;
-				int num4 = 0;
-				int num5 = 0;
+				Ruutu.Rows[RiviD].Cells[Sarake].Value = PuolustajienMaara;
+				Ruutu.Rows[RiviD + 1].Cells[Sarake].Value = PuolustajienMin;
+				int HyokkaajienMaara = 0;
+				int HyokkaajienMin = 0;
 				for (int j = RiviD + 2; j < RiviF; j++)
 				{
-					if (Ruutu.Rows[j].Cells[num].Value != null)
+					if (Ruutu.Rows[j].Cells[Sarake].Value != null)
 					{
-						num4++;
-						num5 += (int)Ruutu.Rows[j].Cells[3].Value;
+						HyokkaajienMaara++;
+						HyokkaajienMin += (int)Ruutu.Rows[j].Cells[3].Value;
 						arrayList.Add(Ruutu.Rows[j].HeaderCell.Value);
 					}
 				}
-				Ruutu.Rows[RiviF].Cells[num].Value = num4;
-				Ruutu.Rows[RiviF + 1].Cells[num].Value = num5;
+				Ruutu.Rows[RiviF].Cells[Sarake].Value = HyokkaajienMaara;
+				Ruutu.Rows[RiviF + 1].Cells[Sarake].Value = HyokkaajienMin;
 				((Tallennuskokoonpanot)PelienKoksutTal[index]).Pelaajat = arrayList;
-				int num6 = 0;
+				int MaalivahtienMaara = 0;
 				// The array has one more slot than there are goalie rows, and filling starts at
 				// index 1. Slot 0 stays 0.0, so the strict > test below never picks it.
 				double[] array = new double[RiviG - RiviF - 1];
 				string[] array2 = new string[RiviG - RiviF - 1];
-				int num7 = 0;
+				int MaalivahtiNro = 0;
 				for (int k = RiviF + 2; k < RiviG; k++)
 				{
-					num7++;
-					array2[num7] = Ruutu.Rows[k].HeaderCell.Value.ToString();
-					array[num7] = Convert.ToDouble(Ruutu.Rows[k].Cells[3].Value.ToString(), cultureInfo);
+					MaalivahtiNro++;
+					array2[MaalivahtiNro] = Ruutu.Rows[k].HeaderCell.Value.ToString();
+					array[MaalivahtiNro] = Convert.ToDouble(Ruutu.Rows[k].Cells[3].Value.ToString(), cultureInfo);
 					// When several goalies are marked, the last marked row becomes the starter.
 					// The count cell then turns Salmon.
-					if (Ruutu.Rows[k].Cells[num].Value != null)
+					if (Ruutu.Rows[k].Cells[Sarake].Value != null)
 					{
-						num6++;
+						MaalivahtienMaara++;
 						((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti = Ruutu.Rows[k].HeaderCell.Value.ToString();
 					}
 				}
 				// The backup goalie is the non-starter with the highest Min value. Ties keep the
 				// earlier row, and a goalie whose value is 0 is never chosen.
-				double num8 = 0.0;
+				double SuurinArvo = 0.0;
 				for (int l = 0; l < array.Length; l++)
 				{
-					if (array[l] > num8 && array2[l] != ((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti)
+					if (array[l] > SuurinArvo && array2[l] != ((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti)
 					{
-						num8 = array[l];
+						SuurinArvo = array[l];
 						((Tallennuskokoonpanot)PelienKoksutTal[index]).VaraMaalivahti = array2[l];
 					}
 				}
-				Ruutu.Rows[RiviG].Cells[num].Value = num6;
+				Ruutu.Rows[RiviG].Cells[Sarake].Value = MaalivahtienMaara;
 				// Skaters are compared with the K.pelaajia limit. Fewer is LightGreen, more is
 				// Salmon, and an exact match uses the default colour.
-				if ((decimal)(num2 + num4) < KenttapelaajiaSaaOlla.Value)
+				if ((decimal)(PuolustajienMaara + HyokkaajienMaara) < KenttapelaajiaSaaOlla.Value)
 				{
-					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Color.LightGreen;
-					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Color.LightGreen;
+					Ruutu.Rows[RiviD].Cells[Sarake].Style.BackColor = Color.LightGreen;
+					Ruutu.Rows[RiviF].Cells[Sarake].Style.BackColor = Color.LightGreen;
 				}
-				else if ((decimal)(num2 + num4) > KenttapelaajiaSaaOlla.Value)
+				else if ((decimal)(PuolustajienMaara + HyokkaajienMaara) > KenttapelaajiaSaaOlla.Value)
 				{
-					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Color.Salmon;
-					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Color.Salmon;
+					Ruutu.Rows[RiviD].Cells[Sarake].Style.BackColor = Color.Salmon;
+					Ruutu.Rows[RiviF].Cells[Sarake].Style.BackColor = Color.Salmon;
 				}
 				else
 				{
-					Ruutu.Rows[RiviD].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
-					Ruutu.Rows[RiviF].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviD].Cells[Sarake].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviF].Cells[Sarake].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
 				}
-				if (num6 < 1)
+				if (MaalivahtienMaara < 1)
 				{
-					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Color.LightGreen;
+					Ruutu.Rows[RiviG].Cells[Sarake].Style.BackColor = Color.LightGreen;
 					((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti = "";
 				}
-				else if (num6 > 1)
+				else if (MaalivahtienMaara > 1)
 				{
-					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Color.Salmon;
+					Ruutu.Rows[RiviG].Cells[Sarake].Style.BackColor = Color.Salmon;
 				}
 				else
 				{
-					Ruutu.Rows[RiviG].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviG].Cells[Sarake].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
 				}
 				// Column 3 sums below 120 for defenders or below 180 for forwards are flagged
 				// LightPink.
-				if (num3 < 120)
+				if (PuolustajienMin < 120)
 				{
-					Ruutu.Rows[RiviD + 1].Cells[num].Style.BackColor = Color.LightPink;
+					Ruutu.Rows[RiviD + 1].Cells[Sarake].Style.BackColor = Color.LightPink;
 				}
 				else
 				{
-					Ruutu.Rows[RiviD + 1].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviD + 1].Cells[Sarake].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
 				}
-				if (num5 < 180)
+				if (HyokkaajienMin < 180)
 				{
-					Ruutu.Rows[RiviF + 1].Cells[num].Style.BackColor = Color.LightPink;
+					Ruutu.Rows[RiviF + 1].Cells[Sarake].Style.BackColor = Color.LightPink;
 				}
 				else
 				{
-					Ruutu.Rows[RiviF + 1].Cells[num].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
+					Ruutu.Rows[RiviF + 1].Cells[Sarake].Style.BackColor = Ruutu.DefaultCellStyle.BackColor;
 				}
-				TarkistaKoksut(num);
+				TarkistaKoksut(Sarake);
 			}
 		}
 
@@ -832,7 +832,7 @@ namespace Peli
 		{
 			if (VaihtoBool)
 			{
-				bool flag = true;
+				bool Jatketaan = true;
 				if (Ruutu.ColumnCount > 0)
 				{
 					ValitusOKEiCancel valitusOKEiCancel = new ValitusOKEiCancel("Tallennatko?", "Haluatko tallentaa vielä?");
@@ -848,11 +848,11 @@ namespace Peli
 					}
 					else
 					{
-						flag = false;
+						Jatketaan = false;
 						valitusOKEiCancel.Dispose();
 					}
 				}
-				if (flag)
+				if (Jatketaan)
 				{
 					// By the time this handler runs, the combo already shows the new team. Saving
 					// therefore names its files from JoukkueSelIdx, which still holds the team
@@ -971,8 +971,8 @@ namespace Peli
 						}
 					}
 				}
-				int num = -1;
-				bool flag = true;
+				int PuolustajaRivi = -1;
+				bool PerusVari = true;
 				for (int k = 0; k < arrayList6.Count; k++)
 				{
 					Player pelaaja = (Player)arrayList6[k];
@@ -983,50 +983,50 @@ namespace Peli
 						continue;
 					}
 					PelaajanKausiTilasto pelaajanKausiTilasto = new PelaajanKausiTilasto();
-					bool flag2 = false;
+					bool PuolustajanTilastoLoytyi = false;
 					for (int l = 0; l < Tilasto.TilastoRunkosarja.PelaajienTilastot.Count; l++)
 					{
 						PelaajanKausiTilasto pelaajanKausiTilasto2 = (PelaajanKausiTilasto)Tilasto.TilastoRunkosarja.PelaajienTilastot[l];
 						// Stats are matched on first and last name, and the first match wins. With
 						// no match, the empty stats object adds no marks and subtracts nothing.
-						if (pelaajanKausiTilasto2.FirstName == pelaaja.FirstName && pelaajanKausiTilasto2.LastName == pelaaja.LastName && !flag2)
+						if (pelaajanKausiTilasto2.FirstName == pelaaja.FirstName && pelaajanKausiTilasto2.LastName == pelaaja.LastName && !PuolustajanTilastoLoytyi)
 						{
 							pelaajanKausiTilasto = pelaajanKausiTilasto2;
-							flag2 = true;
+							PuolustajanTilastoLoytyi = true;
 						}
 					}
-					int num2 = 0;
+					int PuolustajanMuutPelit = 0;
 					Ruutu.RowCount++;
-					num++;
+					PuolustajaRivi++;
 					for (int m = 0; m < pelaajanKausiTilasto.Ottelutilastot.Count; m++)
 					{
 						PelaajanPeliTilasto pelaajanPeliTilasto = (PelaajanPeliTilasto)pelaajanKausiTilasto.Ottelutilastot[m];
 						if (pelaajanPeliTilasto.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
 						{
-							num2++;
+							PuolustajanMuutPelit++;
 							continue;
 						}
 						for (int n = 0; n < PelienKierrokset.Count; n++)
 						{
 							if (pelaajanPeliTilasto.Kierros == (int)PelienKierrokset[n])
 							{
-								Ruutu.Rows[num].Cells[(int)PelienSarakkeet[n]].Value = 1;
+								Ruutu.Rows[PuolustajaRivi].Cells[(int)PelienSarakkeet[n]].Value = 1;
 							}
 						}
 					}
-					Ruutu.Rows[num].HeaderCell.Value = pelaaja.Name();
+					Ruutu.Rows[PuolustajaRivi].HeaderCell.Value = pelaaja.Name();
 					arrayList.Add(pelaaja.Name());
-					arrayList3.Add(num);
-					Ruutu.Rows[num].Cells[0].Value = pelaaja.Pelipaikka;
+					arrayList3.Add(PuolustajaRivi);
+					Ruutu.Rows[PuolustajaRivi].Cells[0].Value = pelaaja.Pelipaikka;
 					// Saa is AHFGP() minus the games this player's stats record for another team.
 					// For example, 40 - 5 = 35.
-					Ruutu.Rows[num].Cells[1].Value = pelaaja.AHFGP() - num2;
-					LaskeRivi(num, ValiSoluja);
-					Ruutu.Rows[num].Cells[3].Value = pelaaja.MIN;
+					Ruutu.Rows[PuolustajaRivi].Cells[1].Value = pelaaja.AHFGP() - PuolustajanMuutPelit;
+					LaskeRivi(PuolustajaRivi, ValiSoluja);
+					Ruutu.Rows[PuolustajaRivi].Cells[3].Value = pelaaja.MIN;
 					Color backColor = default(Color);
 					Color backColor2 = default(Color);
 					Color backColor3 = default(Color);
-					if (flag)
+					if (PerusVari)
 					{
 						backColor = VariDH;
 						backColor2 = VariDA;
@@ -1040,81 +1040,81 @@ namespace Peli
 					}
 					// One flag alternates colours across all three sections, so banding continues
 					// from defenders through goalies.
-					flag = !flag;
-					for (int num3 = 0; num3 < Ruutu.ColumnCount - ValiSoluja; num3++)
+					PerusVari = !PerusVari;
+					for (int PeliSarakeD = 0; PeliSarakeD < Ruutu.ColumnCount - ValiSoluja; PeliSarakeD++)
 					{
-						if ((bool)arrayList8[num3])
+						if ((bool)arrayList8[PeliSarakeD])
 						{
-							Ruutu.Rows[num].Cells[num3 + ValiSoluja].Style.BackColor = backColor;
+							Ruutu.Rows[PuolustajaRivi].Cells[PeliSarakeD + ValiSoluja].Style.BackColor = backColor;
 						}
 						else
 						{
-							Ruutu.Rows[num].Cells[num3 + ValiSoluja].Style.BackColor = backColor2;
+							Ruutu.Rows[PuolustajaRivi].Cells[PeliSarakeD + ValiSoluja].Style.BackColor = backColor2;
 						}
 					}
-					for (int num4 = 0; num4 < ValiSoluja; num4++)
+					for (int TietoSarakeD = 0; TietoSarakeD < ValiSoluja; TietoSarakeD++)
 					{
-						Ruutu.Rows[num].Cells[num4].Style.BackColor = backColor3;
+						Ruutu.Rows[PuolustajaRivi].Cells[TietoSarakeD].Style.BackColor = backColor3;
 					}
-					Ruutu.Rows[num].HeaderCell.Style.BackColor = backColor3;
+					Ruutu.Rows[PuolustajaRivi].HeaderCell.Style.BackColor = backColor3;
 				}
 				Ruutu.RowCount++;
-				int num5 = num + 1;
-				Ruutu.Rows[num5].HeaderCell.Value = "Puolustajia";
-				Ruutu.Rows[num5].ReadOnly = true;
-				RiviD = num5;
+				int Rivi = PuolustajaRivi + 1;
+				Ruutu.Rows[Rivi].HeaderCell.Value = "Puolustajia";
+				Ruutu.Rows[Rivi].ReadOnly = true;
+				RiviD = Rivi;
 				Ruutu.RowCount++;
-				num5++;
-				Ruutu.Rows[num5].HeaderCell.Value = "MIN yht.";
-				Ruutu.Rows[num5].ReadOnly = true;
-				for (int num6 = 0; num6 < arrayList6.Count; num6++)
+				Rivi++;
+				Ruutu.Rows[Rivi].HeaderCell.Value = "MIN yht.";
+				Ruutu.Rows[Rivi].ReadOnly = true;
+				for (int HyokkaajaNro = 0; HyokkaajaNro < arrayList6.Count; HyokkaajaNro++)
 				{
-					Player pelaaja2 = (Player)arrayList6[num6];
+					Player pelaaja2 = (Player)arrayList6[HyokkaajaNro];
 					if (!pelaaja2.Pelipaikka.Contains("F") && !pelaaja2.Pelipaikka.Contains("W") && !pelaaja2.Pelipaikka.Contains("C") || pelaaja2.Pelipaikka.Contains("D"))
 					{
 						continue;
 					}
 					PelaajanKausiTilasto pelaajanKausiTilasto3 = new PelaajanKausiTilasto();
-					bool flag3 = false;
-					for (int num7 = 0; num7 < Tilasto.TilastoRunkosarja.PelaajienTilastot.Count; num7++)
+					bool HyokkaajanTilastoLoytyi = false;
+					for (int TilastoNroF = 0; TilastoNroF < Tilasto.TilastoRunkosarja.PelaajienTilastot.Count; TilastoNroF++)
 					{
-						PelaajanKausiTilasto pelaajanKausiTilasto4 = (PelaajanKausiTilasto)Tilasto.TilastoRunkosarja.PelaajienTilastot[num7];
-						if (pelaajanKausiTilasto4.FirstName == pelaaja2.FirstName && pelaajanKausiTilasto4.LastName == pelaaja2.LastName && !flag3)
+						PelaajanKausiTilasto pelaajanKausiTilasto4 = (PelaajanKausiTilasto)Tilasto.TilastoRunkosarja.PelaajienTilastot[TilastoNroF];
+						if (pelaajanKausiTilasto4.FirstName == pelaaja2.FirstName && pelaajanKausiTilasto4.LastName == pelaaja2.LastName && !HyokkaajanTilastoLoytyi)
 						{
 							pelaajanKausiTilasto3 = pelaajanKausiTilasto4;
-							flag3 = true;
+							HyokkaajanTilastoLoytyi = true;
 						}
 					}
-					int num8 = 0;
+					int HyokkaajanMuutPelit = 0;
 					Ruutu.RowCount++;
-					num5++;
-					for (int num9 = 0; num9 < pelaajanKausiTilasto3.Ottelutilastot.Count; num9++)
+					Rivi++;
+					for (int OtteluNroF = 0; OtteluNroF < pelaajanKausiTilasto3.Ottelutilastot.Count; OtteluNroF++)
 					{
-						PelaajanPeliTilasto pelaajanPeliTilasto2 = (PelaajanPeliTilasto)pelaajanKausiTilasto3.Ottelutilastot[num9];
+						PelaajanPeliTilasto pelaajanPeliTilasto2 = (PelaajanPeliTilasto)pelaajanKausiTilasto3.Ottelutilastot[OtteluNroF];
 						if (pelaajanPeliTilasto2.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
 						{
-							num8++;
+							HyokkaajanMuutPelit++;
 							continue;
 						}
-						for (int num10 = 0; num10 < PelienKierrokset.Count; num10++)
+						for (int KierrosNroF = 0; KierrosNroF < PelienKierrokset.Count; KierrosNroF++)
 						{
-							if (pelaajanPeliTilasto2.Kierros == (int)PelienKierrokset[num10])
+							if (pelaajanPeliTilasto2.Kierros == (int)PelienKierrokset[KierrosNroF])
 							{
-								Ruutu.Rows[num5].Cells[(int)PelienSarakkeet[num10]].Value = 1;
+								Ruutu.Rows[Rivi].Cells[(int)PelienSarakkeet[KierrosNroF]].Value = 1;
 							}
 						}
 					}
-					Ruutu.Rows[num5].HeaderCell.Value = pelaaja2.Name();
+					Ruutu.Rows[Rivi].HeaderCell.Value = pelaaja2.Name();
 					arrayList.Add(pelaaja2.Name());
-					arrayList3.Add(num5);
-					Ruutu.Rows[num5].Cells[0].Value = pelaaja2.Pelipaikka;
-					Ruutu.Rows[num5].Cells[1].Value = pelaaja2.AHFGP() - num8;
-					LaskeRivi(num5, ValiSoluja);
-					Ruutu.Rows[num5].Cells[3].Value = pelaaja2.MIN;
+					arrayList3.Add(Rivi);
+					Ruutu.Rows[Rivi].Cells[0].Value = pelaaja2.Pelipaikka;
+					Ruutu.Rows[Rivi].Cells[1].Value = pelaaja2.AHFGP() - HyokkaajanMuutPelit;
+					LaskeRivi(Rivi, ValiSoluja);
+					Ruutu.Rows[Rivi].Cells[3].Value = pelaaja2.MIN;
 					Color backColor4 = default(Color);
 					Color backColor5 = default(Color);
 					Color backColor6 = default(Color);
-					if (flag)
+					if (PerusVari)
 					{
 						backColor4 = VariFH;
 						backColor5 = VariFA;
@@ -1126,87 +1126,87 @@ namespace Peli
 						backColor5 = VariFAalt;
 						backColor6 = VariFOalt;
 					}
-					flag = !flag;
-					for (int num11 = 0; num11 < Ruutu.ColumnCount - ValiSoluja; num11++)
+					PerusVari = !PerusVari;
+					for (int PeliSarakeF = 0; PeliSarakeF < Ruutu.ColumnCount - ValiSoluja; PeliSarakeF++)
 					{
-						if ((bool)arrayList8[num11])
+						if ((bool)arrayList8[PeliSarakeF])
 						{
-							Ruutu.Rows[num5].Cells[num11 + ValiSoluja].Style.BackColor = backColor4;
+							Ruutu.Rows[Rivi].Cells[PeliSarakeF + ValiSoluja].Style.BackColor = backColor4;
 						}
 						else
 						{
-							Ruutu.Rows[num5].Cells[num11 + ValiSoluja].Style.BackColor = backColor5;
+							Ruutu.Rows[Rivi].Cells[PeliSarakeF + ValiSoluja].Style.BackColor = backColor5;
 						}
 					}
-					for (int num12 = 0; num12 < ValiSoluja; num12++)
+					for (int TietoSarakeF = 0; TietoSarakeF < ValiSoluja; TietoSarakeF++)
 					{
-						Ruutu.Rows[num5].Cells[num12].Style.BackColor = backColor6;
+						Ruutu.Rows[Rivi].Cells[TietoSarakeF].Style.BackColor = backColor6;
 					}
-					Ruutu.Rows[num5].HeaderCell.Style.BackColor = backColor6;
+					Ruutu.Rows[Rivi].HeaderCell.Style.BackColor = backColor6;
 				}
 				Ruutu.RowCount++;
-				num5++;
-				Ruutu.Rows[num5].HeaderCell.Value = "Hyökkääjiä";
-				Ruutu.Rows[num5].ReadOnly = true;
-				RiviF = num5;
+				Rivi++;
+				Ruutu.Rows[Rivi].HeaderCell.Value = "Hyökkääjiä";
+				Ruutu.Rows[Rivi].ReadOnly = true;
+				RiviF = Rivi;
 				Ruutu.RowCount++;
-				num5++;
-				Ruutu.Rows[num5].HeaderCell.Value = "MIN yht.";
-				Ruutu.Rows[num5].ReadOnly = true;
-				for (int num13 = 0; num13 < arrayList7.Count; num13++)
+				Rivi++;
+				Ruutu.Rows[Rivi].HeaderCell.Value = "MIN yht.";
+				Ruutu.Rows[Rivi].ReadOnly = true;
+				for (int MaalivahtiNro = 0; MaalivahtiNro < arrayList7.Count; MaalivahtiNro++)
 				{
-					Goalie goalie = (Goalie)arrayList7[num13];
+					Goalie goalie = (Goalie)arrayList7[MaalivahtiNro];
 					MaalivahdinKausiTilasto maalivahdinKausiTilasto = new MaalivahdinKausiTilasto();
-					bool flag4 = false;
-					for (int num14 = 0; num14 < Tilasto.TilastoRunkosarja.MaalivahtienTilastot.Count; num14++)
+					bool MaalivahdinTilastoLoytyi = false;
+					for (int TilastoNroG = 0; TilastoNroG < Tilasto.TilastoRunkosarja.MaalivahtienTilastot.Count; TilastoNroG++)
 					{
-						MaalivahdinKausiTilasto maalivahdinKausiTilasto2 = (MaalivahdinKausiTilasto)Tilasto.TilastoRunkosarja.MaalivahtienTilastot[num14];
-						if (maalivahdinKausiTilasto2.FirstName == goalie.FirstName && maalivahdinKausiTilasto2.LastName == goalie.LastName && !flag4)
+						MaalivahdinKausiTilasto maalivahdinKausiTilasto2 = (MaalivahdinKausiTilasto)Tilasto.TilastoRunkosarja.MaalivahtienTilastot[TilastoNroG];
+						if (maalivahdinKausiTilasto2.FirstName == goalie.FirstName && maalivahdinKausiTilasto2.LastName == goalie.LastName && !MaalivahdinTilastoLoytyi)
 						{
 							maalivahdinKausiTilasto = maalivahdinKausiTilasto2;
-							flag4 = true;
+							MaalivahdinTilastoLoytyi = true;
 						}
 					}
-					int num15 = 0;
+					int MaalivahdinMuutPelit = 0;
 					Ruutu.RowCount++;
-					num5++;
-					for (int num16 = 0; num16 < maalivahdinKausiTilasto.Ottelutilastot.Count; num16++)
+					Rivi++;
+					for (int OtteluNroG = 0; OtteluNroG < maalivahdinKausiTilasto.Ottelutilastot.Count; OtteluNroG++)
 					{
-						MaalivahdinPeliTilasto maalivahdinPeliTilasto = (MaalivahdinPeliTilasto)maalivahdinKausiTilasto.Ottelutilastot[num16];
+						MaalivahdinPeliTilasto maalivahdinPeliTilasto = (MaalivahdinPeliTilasto)maalivahdinKausiTilasto.Ottelutilastot[OtteluNroG];
 						// Backup-only appearances (GPvara == 1) are ignored. They are neither
 						// marked as dressed nor subtracted from Saa.
 						if (maalivahdinPeliTilasto.GPvara != 1)
 						{
 							if (maalivahdinPeliTilasto.Joukkueessa.Lyhytnimi != omajoukkue.Lyhytnimi)
 							{
-								num15++;
+								MaalivahdinMuutPelit++;
 								continue;
 							}
-							for (int num17 = 0; num17 < PelienKierrokset.Count; num17++)
+							for (int KierrosNroG = 0; KierrosNroG < PelienKierrokset.Count; KierrosNroG++)
 							{
-								if (maalivahdinPeliTilasto.Kierros == (int)PelienKierrokset[num17])
+								if (maalivahdinPeliTilasto.Kierros == (int)PelienKierrokset[KierrosNroG])
 								{
-									Ruutu.Rows[num5].Cells[(int)PelienSarakkeet[num17]].Value = 1;
+									Ruutu.Rows[Rivi].Cells[(int)PelienSarakkeet[KierrosNroG]].Value = 1;
 								}
 							}
 						}
 					}
-					Ruutu.Rows[num5].HeaderCell.Value = goalie.Name();
+					Ruutu.Rows[Rivi].HeaderCell.Value = goalie.Name();
 					arrayList2.Add(goalie.Name());
-					arrayList4.Add(num5);
-					LaskeRivi(num5, ValiSoluja);
-					Ruutu.Rows[num5].Cells[0].Value = "G";
-					Ruutu.Rows[num5].Cells[1].Value = goalie.AHFGP() - num15;
+					arrayList4.Add(Rivi);
+					LaskeRivi(Rivi, ValiSoluja);
+					Ruutu.Rows[Rivi].Cells[0].Value = "G";
+					Ruutu.Rows[Rivi].Cells[1].Value = goalie.AHFGP() - MaalivahdinMuutPelit;
 					// For goalies, column 3 holds IRPC. It is parsed with en-US culture and drives
 					// the backup choice.
-					Ruutu.Rows[num5].Cells[3].Value = goalie.IRPC;
-					LaskeRivi(num5, ValiSoluja);
+					Ruutu.Rows[Rivi].Cells[3].Value = goalie.IRPC;
+					LaskeRivi(Rivi, ValiSoluja);
 					CultureInfo provider = new CultureInfo("en-US");
 					arrayList5.Add(Convert.ToDouble(goalie.IRPC, provider));
 					Color backColor7 = default(Color);
 					Color backColor8 = default(Color);
 					Color backColor9 = default(Color);
-					if (flag)
+					if (PerusVari)
 					{
 						backColor7 = VariGH;
 						backColor8 = VariGA;
@@ -1218,29 +1218,29 @@ namespace Peli
 						backColor8 = VariGAalt;
 						backColor9 = VariGOalt;
 					}
-					flag = !flag;
-					for (int num18 = 0; num18 < Ruutu.ColumnCount - ValiSoluja; num18++)
+					PerusVari = !PerusVari;
+					for (int PeliSarakeG = 0; PeliSarakeG < Ruutu.ColumnCount - ValiSoluja; PeliSarakeG++)
 					{
-						if ((bool)arrayList8[num18])
+						if ((bool)arrayList8[PeliSarakeG])
 						{
-							Ruutu.Rows[num5].Cells[num18 + ValiSoluja].Style.BackColor = backColor7;
+							Ruutu.Rows[Rivi].Cells[PeliSarakeG + ValiSoluja].Style.BackColor = backColor7;
 						}
 						else
 						{
-							Ruutu.Rows[num5].Cells[num18 + ValiSoluja].Style.BackColor = backColor8;
+							Ruutu.Rows[Rivi].Cells[PeliSarakeG + ValiSoluja].Style.BackColor = backColor8;
 						}
 					}
-					for (int num19 = 0; num19 < ValiSoluja; num19++)
+					for (int TietoSarakeG = 0; TietoSarakeG < ValiSoluja; TietoSarakeG++)
 					{
-						Ruutu.Rows[num5].Cells[num19].Style.BackColor = backColor9;
+						Ruutu.Rows[Rivi].Cells[TietoSarakeG].Style.BackColor = backColor9;
 					}
-					Ruutu.Rows[num5].HeaderCell.Style.BackColor = backColor9;
+					Ruutu.Rows[Rivi].HeaderCell.Style.BackColor = backColor9;
 				}
 				Ruutu.RowCount++;
-				num5++;
-				Ruutu.Rows[num5].HeaderCell.Value = "Maalivahteja";
-				Ruutu.Rows[num5].ReadOnly = true;
-				RiviG = num5;
+				Rivi++;
+				Ruutu.Rows[Rivi].HeaderCell.Value = "Maalivahteja";
+				Ruutu.Rows[Rivi].ReadOnly = true;
+				RiviG = Rivi;
 				// Freezing column ValiSoluja-1 keeps Pos, Saa, Jäl and Min in view while the game
 				// columns scroll.
 				Ruutu.Columns[ValiSoluja - 1].Frozen = true;
@@ -1249,69 +1249,69 @@ namespace Peli
 				Ruutu.Columns[2].Width = 50;
 				Ruutu.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 				Ruutu.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-				for (int num20 = ValiSoluja; num20 < Ruutu.ColumnCount; num20++)
+				for (int PeliSarake = ValiSoluja; PeliSarake < Ruutu.ColumnCount; PeliSarake++)
 				{
 					// The row argument is ignored by LaskeSarake. This call fills every count and
 					// sum row and seeds each game's lineup.
-					LaskeSarake(RiviD - 1, num20);
+					LaskeSarake(RiviD - 1, PeliSarake);
 				}
 				Ruutu.Columns[0].Name = "Pos";
 				Ruutu.Columns[1].Name = "Saa";
 				Ruutu.Columns[2].Name = "Jäl";
 				Ruutu.Columns[3].Name = "Min";
-				for (int num21 = 0; num21 < ValiSoluja; num21++)
+				for (int TietoSarake = 0; TietoSarake < ValiSoluja; TietoSarake++)
 				{
-					Ruutu.Columns[num21].Width = 30;
-					Ruutu.Columns[num21].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-					Ruutu.Columns[num21].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
-					Ruutu.Columns[num21].ReadOnly = true;
+					Ruutu.Columns[TietoSarake].Width = 30;
+					Ruutu.Columns[TietoSarake].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					Ruutu.Columns[TietoSarake].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
+					Ruutu.Columns[TietoSarake].ReadOnly = true;
 				}
 				Ruutu.Columns[0].Width = 45;
 				Ruutu.Columns[3].Width = 45;
-				for (int num22 = 0; num22 < LukittavatSarakkeet.Count; num22++)
+				for (int LukittavaNro = 0; LukittavaNro < LukittavatSarakkeet.Count; LukittavaNro++)
 				{
-					Ruutu.Columns[(int)LukittavatSarakkeet[num22]].ReadOnly = true;
+					Ruutu.Columns[(int)LukittavatSarakkeet[LukittavaNro]].ReadOnly = true;
 				}
-				for (int num23 = 0; num23 < Ruutu.RowCount; num23++)
+				for (int RiviNro = 0; RiviNro < Ruutu.RowCount; RiviNro++)
 				{
-					for (int num24 = 0; num24 < LukittavatSarakkeet.Count; num24++)
+					for (int HarmaaSarakeNro = 0; HarmaaSarakeNro < LukittavatSarakkeet.Count; HarmaaSarakeNro++)
 					{
-						Ruutu.Rows[num23].Cells[(int)LukittavatSarakkeet[num24]].Style.BackColor = Color.LightGray;
-						Ruutu.Rows[num23].Cells[(int)LukittavatSarakkeet[num24]].Style.ForeColor = Color.Black;
+						Ruutu.Rows[RiviNro].Cells[(int)LukittavatSarakkeet[HarmaaSarakeNro]].Style.BackColor = Color.LightGray;
+						Ruutu.Rows[RiviNro].Cells[(int)LukittavatSarakkeet[HarmaaSarakeNro]].Style.ForeColor = Color.Black;
 					}
 				}
-				for (int num25 = 0; num25 < Ruutu.ColumnCount; num25++)
+				for (int SarakeNro = 0; SarakeNro < Ruutu.ColumnCount; SarakeNro++)
 				{
-					Ruutu.Columns[num25].SortMode = DataGridViewColumnSortMode.NotSortable;
+					Ruutu.Columns[SarakeNro].SortMode = DataGridViewColumnSortMode.NotSortable;
 				}
-				for (int num26 = 0; num26 < PelienKoksutTal.Count; num26++)
+				for (int PeliNro = 0; PeliNro < PelienKoksutTal.Count; PeliNro++)
 				{
-					int index = num26 + ValiSoluja;
+					int index = PeliNro + ValiSoluja;
 					ArrayList arrayList10 = new ArrayList();
-					for (int num27 = 0; num27 < arrayList3.Count; num27++)
+					for (int KenttapelaajaNro = 0; KenttapelaajaNro < arrayList3.Count; KenttapelaajaNro++)
 					{
-						int index2 = (int)arrayList3[num27];
+						int index2 = (int)arrayList3[KenttapelaajaNro];
 						if (Ruutu.Rows[index2].Cells[index].Value != null)
 						{
-							arrayList10.Add(arrayList[num27]);
+							arrayList10.Add(arrayList[KenttapelaajaNro]);
 						}
 					}
-					((Tallennuskokoonpanot)PelienKoksutTal[num26]).Pelaajat = arrayList10;
-					for (int num28 = 0; num28 < arrayList4.Count; num28++)
+					((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).Pelaajat = arrayList10;
+					for (int AloittavaNro = 0; AloittavaNro < arrayList4.Count; AloittavaNro++)
 					{
-						int index3 = (int)arrayList4[num28];
+						int index3 = (int)arrayList4[AloittavaNro];
 						if (Ruutu.Rows[index3].Cells[index].Value != null)
 						{
-							((Tallennuskokoonpanot)PelienKoksutTal[num26]).AloittavaMaalivahti = (string)arrayList2[num28];
+							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti = (string)arrayList2[AloittavaNro];
 						}
 					}
-					double num29 = 0.0;
-					for (int num30 = 0; num30 < arrayList5.Count; num30++)
+					double SuurinArvo = 0.0;
+					for (int VaraNro = 0; VaraNro < arrayList5.Count; VaraNro++)
 					{
-						if ((double)arrayList5[num30] > num29 && (string)arrayList2[num30] != ((Tallennuskokoonpanot)PelienKoksutTal[num26]).AloittavaMaalivahti)
+						if ((double)arrayList5[VaraNro] > SuurinArvo && (string)arrayList2[VaraNro] != ((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti)
 						{
-							num29 = (double)arrayList5[num30];
-							((Tallennuskokoonpanot)PelienKoksutTal[num26]).VaraMaalivahti = (string)arrayList2[num30];
+							SuurinArvo = (double)arrayList5[VaraNro];
+							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).VaraMaalivahti = (string)arrayList2[VaraNro];
 						}
 					}
 				}
