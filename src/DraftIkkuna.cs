@@ -62,22 +62,22 @@ namespace Peli
 
 		private void IkkunaanMars()
 		{
-			// Start year of the season; picks are read for the following year (num + 1).
-			int num = Vuosi.SelectedIndex + KausiVuosi.Vuosi1();
+			// Start year of the season; picks are read for the following year (AlkuVuosi + 1).
+			int AlkuVuosi = Vuosi.SelectedIndex + KausiVuosi.Vuosi1();
 			if (Nappi_Varaus.Checked)
 			{
-				// Example: for num 2027 this reads "2027-2028.KausiTilasto" beside the executable.
+				// Example: for AlkuVuosi 2027 this reads "2027-2028.KausiTilasto" beside the executable.
 				// If the file is missing, pick order is left as it was before sorting.
-				string filename = this.path + "\\" + num + "-" + (num + 1) + ".KausiTilasto";
+				string filename = this.path + "\\" + AlkuVuosi + "-" + (AlkuVuosi + 1) + ".KausiTilasto";
 				IFormatter formatter = new BinaryFormatter();
-				ArrayList arrayList = new ArrayList();
-				ArrayList arrayList2 = new ArrayList();
+				ArrayList Sijoitukset = new ArrayList();
+				ArrayList SijoitetutJoukkueet = new ArrayList();
 				if (File.Exists(filename))
 				{
 					Stream serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
 					Tilasto = (KausiTilasto)formatter.Deserialize(serializationStream);
 					serializationStream.Close();
-					Tilasto.Vuosi = num;
+					Tilasto.Vuosi = AlkuVuosi;
 					int count = Tilasto.TilastoRunkosarja.JoukkueidenTilastot.Count;
 					for (int i = 0; i < count; i++)
 					{
@@ -88,31 +88,31 @@ namespace Peli
 						// Points are W*3 + OTW*2 + OTL, then shown as a percentage of 3 points per
 						// game. Example: GP 10, W 5, OTW 1, OTL 2 gives 19 / 30 = 63.33. Zero
 						// games played gives 0 rather than dividing by zero.
-						int num2 = joukkueenKausiTilasto.YhteisTilasto.W * 3 + joukkueenKausiTilasto.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto.YhteisTilasto.OTL;
+						int Pisteet = joukkueenKausiTilasto.YhteisTilasto.W * 3 + joukkueenKausiTilasto.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto.YhteisTilasto.OTL;
 						decimal d = 0m;
 						if (gP > 0)
 						{
-							d = ((decimal)num2 / (decimal)(3 * gP) * 100m);
+							d = ((decimal)Pisteet / (decimal)(3 * gP) * 100m);
 							d = Math.Round(d, 2);
 						}
 						int maalitFor = joukkueenKausiTilasto.YhteisTilasto.MaalitFor;
 						int maalitAg = joukkueenKausiTilasto.YhteisTilasto.MaalitAg;
 						Joukkue tamaJoukkue = joukkueenKausiTilasto.TamaJoukkue;
-						Sijoitusvertailu obj = new Sijoitusvertailu(tamaJoukkue, d, w, otW, maalitFor, maalitAg);
+						Sijoitusvertailu Vertailu = new Sijoitusvertailu(tamaJoukkue, d, w, otW, maalitFor, maalitAg);
 						// Rank is 1 plus the number of other teams comparing >= this one. Two tied
 						// teams count each other, so a tie for first gives both rank 2.
-						int num3 = 0;
+						int EdellaTaiTasan = 0;
 						for (int j = 0; j < count; j++)
 						{
 							JoukkueenKausiTilasto joukkueenKausiTilasto2 = (JoukkueenKausiTilasto)Tilasto.TilastoRunkosarja.JoukkueidenTilastot[j];
 							int gP2 = joukkueenKausiTilasto2.YhteisTilasto.GP;
 							int w2 = joukkueenKausiTilasto2.YhteisTilasto.W;
 							int otW2 = joukkueenKausiTilasto2.YhteisTilasto.OTW;
-							int num4 = joukkueenKausiTilasto2.YhteisTilasto.W * 3 + joukkueenKausiTilasto2.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto2.YhteisTilasto.OTL;
+							int MuunPisteet = joukkueenKausiTilasto2.YhteisTilasto.W * 3 + joukkueenKausiTilasto2.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto2.YhteisTilasto.OTL;
 							decimal d2 = 0m;
 							if (gP2 > 0)
 							{
-								d2 = ((decimal)num4 / (decimal)(3 * gP2) * 100m);
+								d2 = ((decimal)MuunPisteet / (decimal)(3 * gP2) * 100m);
 								d2 = Math.Round(d2, 2);
 							}
 							int maalitFor2 = joukkueenKausiTilasto2.YhteisTilasto.MaalitFor;
@@ -122,74 +122,74 @@ namespace Peli
 							// itself.
 							if (tamaJoukkue2.Lyhytnimi != tamaJoukkue.Lyhytnimi)
 							{
-								Sijoitusvertailu obj2 = new Sijoitusvertailu(tamaJoukkue2, d2, w2, otW2, maalitFor2, maalitAg2);
-								if (obj2.CompareTo(obj) >= 0)
+								Sijoitusvertailu MuunVertailu = new Sijoitusvertailu(tamaJoukkue2, d2, w2, otW2, maalitFor2, maalitAg2);
+								if (MuunVertailu.CompareTo(Vertailu) >= 0)
 								{
-									num3++;
+									EdellaTaiTasan++;
 								}
 							}
 						}
-						int num5 = num3 + 1;
-						arrayList.Add(num5);
-						arrayList2.Add(tamaJoukkue);
+						int Sijoitus = EdellaTaiTasan + 1;
+						Sijoitukset.Add(Sijoitus);
+						SijoitetutJoukkueet.Add(tamaJoukkue);
 					}
 					// This team gets fixed figures instead of figures from the file, and is ranked
 					// against the file's teams the same way.
-					Joukkue value = new Joukkue(20, "Florida", "Panthers", "FLA", "Florida", "Florida", "Eastern", "---");
+					Joukkue LisattyJoukkue = new Joukkue(20, "Florida", "Panthers", "FLA", "Florida", "Florida", "Eastern", "---");
 					decimal d3 = 42.59m;
 					int w3 = 14;
 					int otW3 = 4;
 					int maalitFor3 = 130;
 					int maalitAg3 = 151;
-					Sijoitusvertailu obj3 = new Sijoitusvertailu(value, d3, w3, otW3, maalitFor3, maalitAg3);
-					int num6 = 0;
+					Sijoitusvertailu LisatynVertailu = new Sijoitusvertailu(LisattyJoukkue, d3, w3, otW3, maalitFor3, maalitAg3);
+					int LisattyaEdellaTaiTasan = 0;
 					for (int k = 0; k < count; k++)
 					{
 						JoukkueenKausiTilasto joukkueenKausiTilasto3 = (JoukkueenKausiTilasto)Tilasto.TilastoRunkosarja.JoukkueidenTilastot[k];
 						int gP3 = joukkueenKausiTilasto3.YhteisTilasto.GP;
 						int w4 = joukkueenKausiTilasto3.YhteisTilasto.W;
 						int otW4 = joukkueenKausiTilasto3.YhteisTilasto.OTW;
-						int num7 = joukkueenKausiTilasto3.YhteisTilasto.W * 3 + joukkueenKausiTilasto3.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto3.YhteisTilasto.OTL;
+						int VerrattavanPisteet = joukkueenKausiTilasto3.YhteisTilasto.W * 3 + joukkueenKausiTilasto3.YhteisTilasto.OTW * 2 + joukkueenKausiTilasto3.YhteisTilasto.OTL;
 						decimal d4 = 0m;
 						if (gP3 > 0)
 						{
-							d4 = ((decimal)num7 / (decimal)(3 * gP3) * 100m);
+							d4 = ((decimal)VerrattavanPisteet / (decimal)(3 * gP3) * 100m);
 							d4 = Math.Round(d4, 2);
 						}
 						int maalitFor4 = joukkueenKausiTilasto3.YhteisTilasto.MaalitFor;
 						int maalitAg4 = joukkueenKausiTilasto3.YhteisTilasto.MaalitAg;
 						Joukkue tamaJoukkue3 = joukkueenKausiTilasto3.TamaJoukkue;
-						if (tamaJoukkue3.Lyhytnimi != value.Lyhytnimi)
+						if (tamaJoukkue3.Lyhytnimi != LisattyJoukkue.Lyhytnimi)
 						{
-							Sijoitusvertailu obj4 = new Sijoitusvertailu(tamaJoukkue3, d4, w4, otW4, maalitFor4, maalitAg4);
-							if (obj4.CompareTo(obj3) >= 0)
+							Sijoitusvertailu VerrattavanVertailu = new Sijoitusvertailu(tamaJoukkue3, d4, w4, otW4, maalitFor4, maalitAg4);
+							if (VerrattavanVertailu.CompareTo(LisatynVertailu) >= 0)
 							{
-								num6++;
+								LisattyaEdellaTaiTasan++;
 							}
 						}
 					}
-					int num8 = num6 + 1;
-					arrayList.Add(num8);
-					arrayList2.Add(value);
+					int LisatynSijoitus = LisattyaEdellaTaiTasan + 1;
+					Sijoitukset.Add(LisatynSijoitus);
+					SijoitetutJoukkueet.Add(LisattyJoukkue);
 					// Moves every file team ranked at or after the added team down one place, so
 					// its rank is not shared. The last entry is the added team and is skipped.
 					// Example: added at 5, then 5 becomes 6 and 7 becomes 8.
-					for (int l = 0; l < arrayList.Count - 1; l++)
+					for (int l = 0; l < Sijoitukset.Count - 1; l++)
 					{
-						int num9 = (int)arrayList[l];
-						if (num9 >= num8)
+						int VanhaSijoitus = (int)Sijoitukset[l];
+						if (VanhaSijoitus >= LisatynSijoitus)
 						{
-							arrayList.Insert(l, num9 + 1);
-							arrayList.RemoveAt(l + 1);
+							Sijoitukset.Insert(l, VanhaSijoitus + 1);
+							Sijoitukset.RemoveAt(l + 1);
 						}
 					}
 					// Largest rank, so that the order can be reversed below.
-					int num10 = 0;
-					for (int m = 0; m < arrayList.Count; m++)
+					int SuurinSijoitus = 0;
+					for (int m = 0; m < Sijoitukset.Count; m++)
 					{
-						if ((int)arrayList[m] > num10)
+						if ((int)Sijoitukset[m] > SuurinSijoitus)
 						{
-							num10 = (int)arrayList[m];
+							SuurinSijoitus = (int)Sijoitukset[m];
 						}
 					}
 					// Extra picks keep their existing order number. Other picks get 99 if their
@@ -204,12 +204,12 @@ namespace Peli
 						}
 						varaus.Jarjestysluku = 99;
 						string lyhytnimi = varaus.Alkuperainen.Lyhytnimi;
-						for (int num11 = 0; num11 < arrayList2.Count; num11++)
+						for (int JoukkueIndeksi = 0; JoukkueIndeksi < SijoitetutJoukkueet.Count; JoukkueIndeksi++)
 						{
-							string lyhytnimi2 = ((Joukkue)arrayList2[num11]).Lyhytnimi;
+							string lyhytnimi2 = ((Joukkue)SijoitetutJoukkueet[JoukkueIndeksi]).Lyhytnimi;
 							if (lyhytnimi == lyhytnimi2)
 							{
-								varaus.Jarjestysluku = num10 - (int)arrayList[num11] + 1;
+								varaus.Jarjestysluku = SuurinSijoitus - (int)Sijoitukset[JoukkueIndeksi] + 1;
 							}
 						}
 					}
@@ -218,48 +218,48 @@ namespace Peli
 				Varaukset.Varaukset.Sort();
 				Ruutu.Rows.Clear();
 				Ruutu.Columns.Clear();
-				int num12 = 1;
-				int num13 = 0;
-				int num14 = 0;
-				// Each round becomes one column, and rounds continue until one has no picks. num14
+				int Jatketaan = 1;
+				int Kierros = 0;
+				int VarausNumero = 0;
+				// Each round becomes one column, and rounds continue until one has no picks. VarausNumero
 				// keeps counting across rounds, so the numbers are overall pick numbers.
-				while (num12 == 1)
+				while (Jatketaan == 1)
 				{
-					num13++;
-					ArrayList arrayList3 = Varaukset.KierroksenVaraukset(num + 1, num13);
-					if (arrayList3.Count == 0)
+					Kierros++;
+					ArrayList KierrosVaraukset = Varaukset.KierroksenVaraukset(AlkuVuosi + 1, Kierros);
+					if (KierrosVaraukset.Count == 0)
 					{
-						num12 = 0;
+						Jatketaan = 0;
 						break;
 					}
 					// Rows only grow, so the grid is as tall as the largest round.
-					for (int num15 = Ruutu.RowCount; num15 < arrayList3.Count; num15++)
+					for (int LisattavaRivi = Ruutu.RowCount; LisattavaRivi < KierrosVaraukset.Count; LisattavaRivi++)
 					{
 						DataGridView ruutu = Ruutu;
-						int num16 = ruutu.RowCount;
-						ruutu.RowCount = num16 + 1;
+						int RivienMaara = ruutu.RowCount;
+						ruutu.RowCount = RivienMaara + 1;
 					}
 					// Columns were cleared above, so each round adds exactly one column, and the
 					// last column is the current round.
-					if (Ruutu.ColumnCount < num13)
+					if (Ruutu.ColumnCount < Kierros)
 					{
 						DataGridView ruutu2 = Ruutu;
-						int num17 = ruutu2.ColumnCount;
-						ruutu2.ColumnCount = num17 + 1;
+						int SarakkeidenMaara = ruutu2.ColumnCount;
+						ruutu2.ColumnCount = SarakkeidenMaara + 1;
 					}
-					for (int num18 = 0; num18 < arrayList3.Count; num18++)
+					for (int KierrosRivi = 0; KierrosRivi < KierrosVaraukset.Count; KierrosRivi++)
 					{
-						num14++;
-						Ruutu.Rows[num18].Cells[Ruutu.ColumnCount - 1].Value = num14 + ". " + ((Varaus)arrayList3[num18]).Omistaja.Lyhytnimi;
+						VarausNumero++;
+						Ruutu.Rows[KierrosRivi].Cells[Ruutu.ColumnCount - 1].Value = VarausNumero + ". " + ((Varaus)KierrosVaraukset[KierrosRivi]).Omistaja.Lyhytnimi;
 					}
 				}
-				for (int num19 = 0; num19 < Ruutu.ColumnCount; num19++)
+				for (int Sarake = 0; Sarake < Ruutu.ColumnCount; Sarake++)
 				{
-					Ruutu.Columns[num19].Name = "Kierros " + (num19 + 1);
+					Ruutu.Columns[Sarake].Name = "Kierros " + (Sarake + 1);
 				}
-				for (int num20 = 0; num20 < Ruutu.RowCount; num20++)
+				for (int Rivi = 0; Rivi < Ruutu.RowCount; Rivi++)
 				{
-					Ruutu.Rows[num20].HeaderCell.Value = num20 + 1 + ".";
+					Ruutu.Rows[Rivi].HeaderCell.Value = Rivi + 1 + ".";
 				}
 				Ruutu.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 				// Mono leaves columns added after the first layout 5 px wide, where .NET sizes them to their headers.
@@ -268,68 +268,68 @@ namespace Peli
 			}
 			Ruutu.Rows.Clear();
 			Ruutu.Columns.Clear();
-			int num21 = 1;
-			int num22 = 0;
-			ArrayList arrayList4 = new ArrayList();
+			int AakkosJatketaan = 1;
+			int AakkosKierros = 0;
+			ArrayList AlkuperaisetJoukkueet = new ArrayList();
 			// Lists each original team once for the draft year, matching on short name. The sort
 			// then uses Joukkue's own ordering.
-			for (int num23 = 0; num23 < Varaukset.VuodenVaraukset(num + 1).Count; num23++)
+			for (int VarausIndeksi = 0; VarausIndeksi < Varaukset.VuodenVaraukset(AlkuVuosi + 1).Count; VarausIndeksi++)
 			{
-				Varaus varaus2 = (Varaus)Varaukset.VuodenVaraukset(num + 1)[num23];
-				bool flag = false;
-				for (int num24 = 0; num24 < arrayList4.Count; num24++)
+				Varaus varaus2 = (Varaus)Varaukset.VuodenVaraukset(AlkuVuosi + 1)[VarausIndeksi];
+				bool Loytyi = false;
+				for (int ListattuIndeksi = 0; ListattuIndeksi < AlkuperaisetJoukkueet.Count; ListattuIndeksi++)
 				{
-					if (varaus2.Alkuperainen.Lyhytnimi == ((Joukkue)arrayList4[num24]).Lyhytnimi)
+					if (varaus2.Alkuperainen.Lyhytnimi == ((Joukkue)AlkuperaisetJoukkueet[ListattuIndeksi]).Lyhytnimi)
 					{
-						flag = true;
+						Loytyi = true;
 					}
 				}
-				if (!flag)
+				if (!Loytyi)
 				{
-					arrayList4.Add(varaus2.Alkuperainen);
+					AlkuperaisetJoukkueet.Add(varaus2.Alkuperainen);
 				}
 			}
-			arrayList4.Sort();
-			Ruutu.RowCount = arrayList4.Count;
-			for (int num25 = 0; num25 < Ruutu.RowCount; num25++)
+			AlkuperaisetJoukkueet.Sort();
+			Ruutu.RowCount = AlkuperaisetJoukkueet.Count;
+			for (int AakkosRivi = 0; AakkosRivi < Ruutu.RowCount; AakkosRivi++)
 			{
-				Ruutu.Rows[num25].HeaderCell.Value = ((Joukkue)arrayList4[num25]).Lyhytnimi;
+				Ruutu.Rows[AakkosRivi].HeaderCell.Value = ((Joukkue)AlkuperaisetJoukkueet[AakkosRivi]).Lyhytnimi;
 			}
 			Ruutu.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
-			while (num21 == 1)
+			while (AakkosJatketaan == 1)
 			{
-				num22++;
-				ArrayList arrayList5 = Varaukset.KierroksenVaraukset(num + 1, num22);
-				if (arrayList5.Count == 0)
+				AakkosKierros++;
+				ArrayList AakkosKierrosVaraukset = Varaukset.KierroksenVaraukset(AlkuVuosi + 1, AakkosKierros);
+				if (AakkosKierrosVaraukset.Count == 0)
 				{
-					num21 = 0;
+					AakkosJatketaan = 0;
 					break;
 				}
-				if (Ruutu.ColumnCount < num22)
+				if (Ruutu.ColumnCount < AakkosKierros)
 				{
 					DataGridView ruutu3 = Ruutu;
-					int num26 = ruutu3.ColumnCount;
-					ruutu3.ColumnCount = num26 + 1;
+					int AakkosSarakkeidenMaara = ruutu3.ColumnCount;
+					ruutu3.ColumnCount = AakkosSarakkeidenMaara + 1;
 				}
-				for (int num27 = 0; num27 < Ruutu.RowCount; num27++)
+				for (int JoukkueRivi = 0; JoukkueRivi < Ruutu.RowCount; JoukkueRivi++)
 				{
 					// The header holds the short name and is the key for matching picks. Extra
 					// picks are never placed, so their cells stay empty.
-					string text = (string)Ruutu.Rows[num27].HeaderCell.Value;
-					for (int num28 = 0; num28 < arrayList5.Count; num28++)
+					string RivinLyhytnimi = (string)Ruutu.Rows[JoukkueRivi].HeaderCell.Value;
+					for (int KierrosVarausIndeksi = 0; KierrosVarausIndeksi < AakkosKierrosVaraukset.Count; KierrosVarausIndeksi++)
 					{
-						Varaus varaus3 = (Varaus)arrayList5[num28];
-						if (varaus3.Alkuperainen.Lyhytnimi == text && !varaus3.YlimaarainenAlku && !varaus3.YlimaarainenLoppu)
+						Varaus varaus3 = (Varaus)AakkosKierrosVaraukset[KierrosVarausIndeksi];
+						if (varaus3.Alkuperainen.Lyhytnimi == RivinLyhytnimi && !varaus3.YlimaarainenAlku && !varaus3.YlimaarainenLoppu)
 						{
 							// The cell shows the current owner of the original team's pick.
-							Ruutu.Rows[num27].Cells[Ruutu.ColumnCount - 1].Value = varaus3.Omistaja.Lyhytnimi;
+							Ruutu.Rows[JoukkueRivi].Cells[Ruutu.ColumnCount - 1].Value = varaus3.Omistaja.Lyhytnimi;
 						}
 					}
 				}
 			}
-			for (int num29 = 0; num29 < Ruutu.ColumnCount; num29++)
+			for (int AakkosSarake = 0; AakkosSarake < Ruutu.ColumnCount; AakkosSarake++)
 			{
-				Ruutu.Columns[num29].Name = "Kierros " + (num29 + 1);
+				Ruutu.Columns[AakkosSarake].Name = "Kierros " + (AakkosSarake + 1);
 			}
 			Ruutu.AutoResizeColumns();
 		}
