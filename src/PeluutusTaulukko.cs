@@ -138,8 +138,8 @@ namespace Peli
 		public PeluutusTaulukko()
 		{
 			InitializeComponent();
-			ArrayList arrayList = Tiedostofunktiot.Joukkueet();
-			Joukkuelista.DataSource = arrayList;
+			ArrayList KaikkiJoukkueet = Tiedostofunktiot.Joukkueet();
+			Joukkuelista.DataSource = KaikkiJoukkueet;
 			Joukkuelista.SelectedIndex = -1;
 			Joukkuelista.SelectedValueChanged += Joukkuelista_SelectedValueChanged;
 			Ruutu.KeyDown += Ruutu_KeyDown;
@@ -189,13 +189,13 @@ namespace Peli
 			int AlkuVuosi = KausiVuosi.Vuosi1();
 			// Season files are named "Y-(Y+1)" and found next to the executable, where Y is the
 			// first year of the season.
-			string filename = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".KausiTilasto";
-			string filename2 = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".SarjaOhjelma";
+			string TilastoTiedosto = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".KausiTilasto";
+			string OhjelmaTiedosto = path + "\\" + $"{AlkuVuosi}-{(AlkuVuosi + 1)}" + ".SarjaOhjelma";
 			IFormatter formatter = new BinaryFormatter();
-			Stream serializationStream = new FileStream(filename2, FileMode.Open, FileAccess.Read, FileShare.Read);
+			Stream serializationStream = new FileStream(OhjelmaTiedosto, FileMode.Open, FileAccess.Read, FileShare.Read);
 			S = (Sarjis)formatter.Deserialize(serializationStream);
 			serializationStream.Close();
-			serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
+			serializationStream = new FileStream(TilastoTiedosto, FileMode.Open, FileAccess.Read, FileShare.Read);
 			Tilasto = (KausiTilasto)formatter.Deserialize(serializationStream);
 			serializationStream.Close();
 			Tilasto.Vuosi = AlkuVuosi;
@@ -218,24 +218,24 @@ namespace Peli
 				}
 				SarjisOttelu otelu = new SarjisOttelu(ase.Kotijoukkue, ase.Vierasjoukkue, ase.Kierros, ase.MaalitH, ase.MaalitV, lisaPiste);
 				int kierros = ase.Kierros;
-				ArrayList arrayList2 = (ArrayList)S.Kierrokset[kierros - 1];
-				for (int j = 0; j < arrayList2.Count; j++)
+				ArrayList KierroksenOttelut = (ArrayList)S.Kierrokset[kierros - 1];
+				for (int j = 0; j < KierroksenOttelut.Count; j++)
 				{
-					SarjisOttelu sarjisOttelu = (SarjisOttelu)arrayList2[j];
+					SarjisOttelu sarjisOttelu = (SarjisOttelu)KierroksenOttelut[j];
 					if (sarjisOttelu.Kotijoukkue.Lyhytnimi == ase.Kotijoukkue.Lyhytnimi && sarjisOttelu.Vierasjoukkue.Lyhytnimi == ase.Vierasjoukkue.Lyhytnimi)
 					{
 						S.LisaaOttelu(otelu, j + 1);
 					}
 				}
 			}
-			ArrayList arrayList3 = new ArrayList();
-			for (int JoukkueNro = 0; JoukkueNro < arrayList.Count; JoukkueNro++)
+			ArrayList KopioidutJoukkueet = new ArrayList();
+			for (int JoukkueNro = 0; JoukkueNro < KaikkiJoukkueet.Count; JoukkueNro++)
 			{
-				arrayList3.Add((Joukkue)arrayList[JoukkueNro]);
+				KopioidutJoukkueet.Add((Joukkue)KaikkiJoukkueet[JoukkueNro]);
 			}
 			Pelaajat = Tiedostofunktiot.Pelaajat();
 			Maalivahdit = Tiedostofunktiot.Maalivahdit();
-			for (int ListaNro = 0; ListaNro < arrayList.Count; ListaNro++)
+			for (int ListaNro = 0; ListaNro < KaikkiJoukkueet.Count; ListaNro++)
 			{
 				Joukkueet.Add(new ArrayList());
 				JoukkueetM.Add(new ArrayList());
@@ -368,11 +368,11 @@ namespace Peli
 				string userName = Ruutu.Rows[e.RowIndex].HeaderCell.Value.ToString();
 				bool Loytyi = false;
 				Player player = new Player();
-				foreach (Player item in (ArrayList)Joukkueet[Joukkuelista.SelectedIndex])
+				foreach (Player EhdokasPelaaja in (ArrayList)Joukkueet[Joukkuelista.SelectedIndex])
 				{
-					if (item.Name() == userName)
+					if (EhdokasPelaaja.Name() == userName)
 					{
-						player = item;
+						player = EhdokasPelaaja;
 						Loytyi = true;
 					}
 				}
@@ -382,11 +382,11 @@ namespace Peli
 					return;
 				}
 				Goalie goalie = new Goalie();
-				foreach (Goalie item2 in (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex])
+				foreach (Goalie EhdokasMaalivahti in (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex])
 				{
-					if (item2.Name() == userName)
+					if (EhdokasMaalivahti.Name() == userName)
 					{
-						goalie = item2;
+						goalie = EhdokasMaalivahti;
 						Loytyi = true;
 					}
 				}
@@ -404,10 +404,10 @@ namespace Peli
 				int KierrosNro = (int)PelienKierrokset[index];
 				Joukkue vs = (Joukkue)PelienVastustajat[index];
 				bool kotipeli = (bool)PelienKotipelit[index];
-				string text = "Aseta kokoonpanot otteluun " + $"{KierrosNro}" + ". ";
-				text = ((!kotipeli) ? (text + vs.Lyhytnimi + " - " + omaJoukkue.Lyhytnimi) : (text + omaJoukkue.Lyhytnimi + " - " + vs.Lyhytnimi));
+				string DialoginOtsikko = "Aseta kokoonpanot otteluun " + $"{KierrosNro}" + ". ";
+				DialoginOtsikko = ((!kotipeli) ? (DialoginOtsikko + vs.Lyhytnimi + " - " + omaJoukkue.Lyhytnimi) : (DialoginOtsikko + omaJoukkue.Lyhytnimi + " - " + vs.Lyhytnimi));
 				Tallennuskokoonpanot koksu = Tiedostofunktiot.TsekkaaKoksu((Tallennuskokoonpanot)PelienKoksutTal[index]);
-				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, PerusKoksu: false, text);
+				KokoonpanojenAsetusPeluutusTaulukkoon kokoonpanojenAsetusPeluutusTaulukkoon = new KokoonpanojenAsetusPeluutusTaulukkoon(omaJoukkue, koksu, PerusKoksuTal, PerusKoksu: false, DialoginOtsikko);
 				kokoonpanojenAsetusPeluutusTaulukkoon.ShowDialog();
 				if (kokoonpanojenAsetusPeluutusTaulukkoon.DialogResult == DialogResult.OK)
 				{
@@ -489,8 +489,8 @@ namespace Peli
 			{
 				for (int i = 0; i < r.Pelaajat.Count; i++)
 				{
-					string text = (string)r.Pelaajat[i];
-					if (text == null || text == "")
+					string PelaajanNimi = (string)r.Pelaajat[i];
+					if (PelaajanNimi == null || PelaajanNimi == "")
 					{
 						KoksuKunnossa = false;
 					}
@@ -516,7 +516,7 @@ namespace Peli
 
 		private void LaskeSarake(int RowIndex, int ColumnIndex)
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList KokoonpanonPelaajat = new ArrayList();
 			CultureInfo cultureInfo = new CultureInfo("en-US");
 			int Sarake = ColumnIndex;
 			if (Sarake >= ValiSoluja)
@@ -530,7 +530,7 @@ namespace Peli
 					{
 						PuolustajienMaara++;
 						PuolustajienMin += (int)Ruutu.Rows[i].Cells[3].Value;
-						arrayList.Add(Ruutu.Rows[i].HeaderCell.Value);
+						KokoonpanonPelaajat.Add(Ruutu.Rows[i].HeaderCell.Value);
 					}
 				}
 				Ruutu.Rows[RiviD].Cells[Sarake].Value = PuolustajienMaara;
@@ -543,23 +543,23 @@ namespace Peli
 					{
 						HyokkaajienMaara++;
 						HyokkaajienMin += (int)Ruutu.Rows[j].Cells[3].Value;
-						arrayList.Add(Ruutu.Rows[j].HeaderCell.Value);
+						KokoonpanonPelaajat.Add(Ruutu.Rows[j].HeaderCell.Value);
 					}
 				}
 				Ruutu.Rows[RiviF].Cells[Sarake].Value = HyokkaajienMaara;
 				Ruutu.Rows[RiviF + 1].Cells[Sarake].Value = HyokkaajienMin;
-				((Tallennuskokoonpanot)PelienKoksutTal[index]).Pelaajat = arrayList;
+				((Tallennuskokoonpanot)PelienKoksutTal[index]).Pelaajat = KokoonpanonPelaajat;
 				int MaalivahtienMaara = 0;
 				// The array has one more slot than there are goalie rows, and filling starts at
 				// index 1. Slot 0 stays 0.0, so the strict > test below never picks it.
-				double[] array = new double[RiviG - RiviF - 1];
-				string[] array2 = new string[RiviG - RiviF - 1];
+				double[] MaalivahtienArvot = new double[RiviG - RiviF - 1];
+				string[] MaalivahtienNimet = new string[RiviG - RiviF - 1];
 				int MaalivahtiNro = 0;
 				for (int k = RiviF + 2; k < RiviG; k++)
 				{
 					MaalivahtiNro++;
-					array2[MaalivahtiNro] = Ruutu.Rows[k].HeaderCell.Value.ToString();
-					array[MaalivahtiNro] = Convert.ToDouble(Ruutu.Rows[k].Cells[3].Value.ToString(), cultureInfo);
+					MaalivahtienNimet[MaalivahtiNro] = Ruutu.Rows[k].HeaderCell.Value.ToString();
+					MaalivahtienArvot[MaalivahtiNro] = Convert.ToDouble(Ruutu.Rows[k].Cells[3].Value.ToString(), cultureInfo);
 					// When several goalies are marked, the last marked row becomes the starter.
 					// The count cell then turns Salmon.
 					if (Ruutu.Rows[k].Cells[Sarake].Value != null)
@@ -571,12 +571,12 @@ namespace Peli
 				// The backup goalie is the non-starter with the highest Min value. Ties keep the
 				// earlier row, and a goalie whose value is 0 is never chosen.
 				double SuurinArvo = 0.0;
-				for (int l = 0; l < array.Length; l++)
+				for (int l = 0; l < MaalivahtienArvot.Length; l++)
 				{
-					if (array[l] > SuurinArvo && array2[l] != ((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti)
+					if (MaalivahtienArvot[l] > SuurinArvo && MaalivahtienNimet[l] != ((Tallennuskokoonpanot)PelienKoksutTal[index]).AloittavaMaalivahti)
 					{
-						SuurinArvo = array[l];
-						((Tallennuskokoonpanot)PelienKoksutTal[index]).VaraMaalivahti = array2[l];
+						SuurinArvo = MaalivahtienArvot[l];
+						((Tallennuskokoonpanot)PelienKoksutTal[index]).VaraMaalivahti = MaalivahtienNimet[l];
 					}
 				}
 				Ruutu.Rows[RiviG].Cells[Sarake].Value = MaalivahtienMaara;
@@ -636,11 +636,11 @@ namespace Peli
 		{
 			if (Joukkuelista.SelectedIndex != -1)
 			{
-				string text = "Peluutustaulukot\\Peluutustaulukko_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
-				if (File.Exists(Path.GetFullPath(text + ".bin")))
+				string TaulukkoTiedosto = "Peluutustaulukot\\Peluutustaulukko_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
+				if (File.Exists(Path.GetFullPath(TaulukkoTiedosto + ".bin")))
 				{
 					BinaryFormatter binaryFormatter = new BinaryFormatter();
-					Stream serializationStream = new FileStream(text + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);
+					Stream serializationStream = new FileStream(TaulukkoTiedosto + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);
 					PeluutusTaulukonObjekti peluutusTaulukonObjekti = (PeluutusTaulukonObjekti)binaryFormatter.Deserialize(serializationStream);
 					serializationStream.Close();
 					// Duplicate names are blanked in priority order: the starter is kept over the
@@ -692,8 +692,8 @@ namespace Peli
 							{
 								if (!Ruutu.Columns[l].ReadOnly)
 								{
-									ArrayList arrayList = (ArrayList)peluutusTaulukonObjekti.Rivit()[k];
-									Ruutu.Rows[j].Cells[l].Value = arrayList[l];
+									ArrayList TallennettuRivi = (ArrayList)peluutusTaulukonObjekti.Rivit()[k];
+									Ruutu.Rows[j].Cells[l].Value = TallennettuRivi[l];
 								}
 							}
 							Ruutu.Rows[j].Height = (int)peluutusTaulukonObjekti.RivienKorkeudet()[k];
@@ -720,7 +720,7 @@ namespace Peli
 				// that file. Each lineup is stamped with its round and opponent,
 				// Pelityyppi.Jalkipeli and OsaOttelu 0.
 				Stream serializationStream = new FileStream("Kokoonpanot\\" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
-				ArrayList arrayList = new ArrayList();
+				ArrayList TallennettavatKoksut = new ArrayList();
 				for (int i = ValiSoluja; i < Ruutu.ColumnCount; i++)
 				{
 					int index = i - ValiSoluja;
@@ -734,9 +734,9 @@ namespace Peli
 					kok = Tiedostofunktiot.TsekkaaKoksu(kok);
 					PelienKoksutTal.RemoveAt(index);
 					PelienKoksutTal.Insert(index, kok);
-					arrayList.Add(kok);
+					TallennettavatKoksut.Add(kok);
 				}
-				formatter.Serialize(serializationStream, arrayList);
+				formatter.Serialize(serializationStream, TallennettavatKoksut);
 				serializationStream.Close();
 			}
 		}
@@ -762,11 +762,11 @@ namespace Peli
 			if (Joukkuelista.SelectedIndex != -1)
 			{
 				IFormatter formatter = new BinaryFormatter();
-				string text = "Peluutustaulukot\\Peluutustaulukko_Backup_" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi;
+				string VarmuuskopioNimi = "Peluutustaulukot\\Peluutustaulukko_Backup_" + ((Joukkue)Joukkuelista.Items[JoukkueSelIdx]).Lyhytnimi;
 				// Month and day are not zero-padded. The name changes once per day, so a second
 				// save on the same day overwrites that day's backup.
-				string text2 = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
-				Stream serializationStream = new FileStream(text + text2 + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
+				string Paivays = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
+				Stream serializationStream = new FileStream(VarmuuskopioNimi + Paivays + ".bin", FileMode.Create, FileAccess.Write, FileShare.None);
 				PeluutusTaulukonObjekti graph = new PeluutusTaulukonObjekti(Ruutu, PerusKoksuTal, PelienKoksutTal);
 				formatter.Serialize(serializationStream, graph);
 				serializationStream.Close();
@@ -915,15 +915,15 @@ namespace Peli
 			Ruutu.AllowUserToAddRows = false;
 			if (Joukkuelista.SelectedIndex != -1)
 			{
-				ArrayList arrayList = new ArrayList();
-				ArrayList arrayList2 = new ArrayList();
-				ArrayList arrayList3 = new ArrayList();
-				ArrayList arrayList4 = new ArrayList();
-				ArrayList arrayList5 = new ArrayList();
+				ArrayList KenttapelaajienNimet = new ArrayList();
+				ArrayList MaalivahtienNimet = new ArrayList();
+				ArrayList KenttapelaajienRivit = new ArrayList();
+				ArrayList MaalivahtienRivit = new ArrayList();
+				ArrayList MaalivahtienIRPC = new ArrayList();
 				Joukkue omajoukkue = (Joukkue)Tiedostofunktiot.Joukkueet()[Joukkuelista.SelectedIndex];
-				ArrayList arrayList6 = (ArrayList)Joukkueet[Joukkuelista.SelectedIndex];
-				ArrayList arrayList7 = (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex];
-				ArrayList arrayList8 = new ArrayList();
+				ArrayList OmatPelaajat = (ArrayList)Joukkueet[Joukkuelista.SelectedIndex];
+				ArrayList OmatMaalivahdit = (ArrayList)JoukkueetM[Joukkuelista.SelectedIndex];
+				ArrayList KotipeliLiput = new ArrayList();
 				PelienSarakkeet.Clear();
 				PelienVastustajat.Clear();
 				PelienKotipelit.Clear();
@@ -932,16 +932,16 @@ namespace Peli
 				PelienKoksutTal = new ArrayList();
 				for (int i = 0; i < S.Kierroksia; i++)
 				{
-					ArrayList arrayList9 = (ArrayList)S.Kierrokset[i];
-					for (int j = 0; j < arrayList9.Count; j++)
+					ArrayList KierroksenOttelut = (ArrayList)S.Kierrokset[i];
+					for (int j = 0; j < KierroksenOttelut.Count; j++)
 					{
-						SarjisOttelu sarjisOttelu = (SarjisOttelu)arrayList9[j];
+						SarjisOttelu sarjisOttelu = (SarjisOttelu)KierroksenOttelut[j];
 						if (sarjisOttelu.Kotijoukkue.Lyhytnimi == omajoukkue.Lyhytnimi)
 						{
 							Sarakeotsikot(Ruutu, i + 1, "Hm", sarjisOttelu.Vierasjoukkue.Lyhytnimi);
-							// arrayList8 holds one home flag per game column. It is used below to
+							// KotipeliLiput holds one home flag per game column. It is used below to
 							// colour home and away cells.
-							arrayList8.Add(true);
+							KotipeliLiput.Add(true);
 							PelienSarakkeet.Add(Ruutu.ColumnCount - 1);
 							PelienKierrokset.Add(i + 1);
 							Ruutu.Columns[Ruutu.ColumnCount - 1].Width = (int)SarakeLeveysVal.Value;
@@ -957,7 +957,7 @@ namespace Peli
 						else if (sarjisOttelu.Vierasjoukkue.Lyhytnimi == omajoukkue.Lyhytnimi)
 						{
 							Sarakeotsikot(Ruutu, i + 1, "Aw", sarjisOttelu.Kotijoukkue.Lyhytnimi);
-							arrayList8.Add(false);
+							KotipeliLiput.Add(false);
 							PelienSarakkeet.Add(Ruutu.ColumnCount - 1);
 							PelienKierrokset.Add(i + 1);
 							Ruutu.Columns[Ruutu.ColumnCount - 1].Width = (int)SarakeLeveysVal.Value;
@@ -973,9 +973,9 @@ namespace Peli
 				}
 				int PuolustajaRivi = -1;
 				bool PerusVari = true;
-				for (int k = 0; k < arrayList6.Count; k++)
+				for (int k = 0; k < OmatPelaajat.Count; k++)
 				{
-					Player pelaaja = (Player)arrayList6[k];
+					Player pelaaja = (Player)OmatPelaajat[k];
 					// Any position containing "D" lists the player with defenders only. The
 					// forward loop below skips such positions.
 					if (!pelaaja.Pelipaikka.Contains("D"))
@@ -1015,8 +1015,8 @@ namespace Peli
 						}
 					}
 					Ruutu.Rows[PuolustajaRivi].HeaderCell.Value = pelaaja.Name();
-					arrayList.Add(pelaaja.Name());
-					arrayList3.Add(PuolustajaRivi);
+					KenttapelaajienNimet.Add(pelaaja.Name());
+					KenttapelaajienRivit.Add(PuolustajaRivi);
 					Ruutu.Rows[PuolustajaRivi].Cells[0].Value = pelaaja.Pelipaikka;
 					// Saa is AHFGP() minus the games this player's stats record for another team.
 					// For example, 40 - 5 = 35.
@@ -1043,7 +1043,7 @@ namespace Peli
 					PerusVari = !PerusVari;
 					for (int PeliSarakeD = 0; PeliSarakeD < Ruutu.ColumnCount - ValiSoluja; PeliSarakeD++)
 					{
-						if ((bool)arrayList8[PeliSarakeD])
+						if ((bool)KotipeliLiput[PeliSarakeD])
 						{
 							Ruutu.Rows[PuolustajaRivi].Cells[PeliSarakeD + ValiSoluja].Style.BackColor = backColor;
 						}
@@ -1067,9 +1067,9 @@ namespace Peli
 				Rivi++;
 				Ruutu.Rows[Rivi].HeaderCell.Value = "MIN yht.";
 				Ruutu.Rows[Rivi].ReadOnly = true;
-				for (int HyokkaajaNro = 0; HyokkaajaNro < arrayList6.Count; HyokkaajaNro++)
+				for (int HyokkaajaNro = 0; HyokkaajaNro < OmatPelaajat.Count; HyokkaajaNro++)
 				{
-					Player pelaaja2 = (Player)arrayList6[HyokkaajaNro];
+					Player pelaaja2 = (Player)OmatPelaajat[HyokkaajaNro];
 					if (!pelaaja2.Pelipaikka.Contains("F") && !pelaaja2.Pelipaikka.Contains("W") && !pelaaja2.Pelipaikka.Contains("C") || pelaaja2.Pelipaikka.Contains("D"))
 					{
 						continue;
@@ -1105,8 +1105,8 @@ namespace Peli
 						}
 					}
 					Ruutu.Rows[Rivi].HeaderCell.Value = pelaaja2.Name();
-					arrayList.Add(pelaaja2.Name());
-					arrayList3.Add(Rivi);
+					KenttapelaajienNimet.Add(pelaaja2.Name());
+					KenttapelaajienRivit.Add(Rivi);
 					Ruutu.Rows[Rivi].Cells[0].Value = pelaaja2.Pelipaikka;
 					Ruutu.Rows[Rivi].Cells[1].Value = pelaaja2.AHFGP() - HyokkaajanMuutPelit;
 					LaskeRivi(Rivi, ValiSoluja);
@@ -1129,7 +1129,7 @@ namespace Peli
 					PerusVari = !PerusVari;
 					for (int PeliSarakeF = 0; PeliSarakeF < Ruutu.ColumnCount - ValiSoluja; PeliSarakeF++)
 					{
-						if ((bool)arrayList8[PeliSarakeF])
+						if ((bool)KotipeliLiput[PeliSarakeF])
 						{
 							Ruutu.Rows[Rivi].Cells[PeliSarakeF + ValiSoluja].Style.BackColor = backColor4;
 						}
@@ -1153,9 +1153,9 @@ namespace Peli
 				Rivi++;
 				Ruutu.Rows[Rivi].HeaderCell.Value = "MIN yht.";
 				Ruutu.Rows[Rivi].ReadOnly = true;
-				for (int MaalivahtiNro = 0; MaalivahtiNro < arrayList7.Count; MaalivahtiNro++)
+				for (int MaalivahtiNro = 0; MaalivahtiNro < OmatMaalivahdit.Count; MaalivahtiNro++)
 				{
-					Goalie goalie = (Goalie)arrayList7[MaalivahtiNro];
+					Goalie goalie = (Goalie)OmatMaalivahdit[MaalivahtiNro];
 					MaalivahdinKausiTilasto maalivahdinKausiTilasto = new MaalivahdinKausiTilasto();
 					bool MaalivahdinTilastoLoytyi = false;
 					for (int TilastoNroG = 0; TilastoNroG < Tilasto.TilastoRunkosarja.MaalivahtienTilastot.Count; TilastoNroG++)
@@ -1192,8 +1192,8 @@ namespace Peli
 						}
 					}
 					Ruutu.Rows[Rivi].HeaderCell.Value = goalie.Name();
-					arrayList2.Add(goalie.Name());
-					arrayList4.Add(Rivi);
+					MaalivahtienNimet.Add(goalie.Name());
+					MaalivahtienRivit.Add(Rivi);
 					LaskeRivi(Rivi, ValiSoluja);
 					Ruutu.Rows[Rivi].Cells[0].Value = "G";
 					Ruutu.Rows[Rivi].Cells[1].Value = goalie.AHFGP() - MaalivahdinMuutPelit;
@@ -1202,7 +1202,7 @@ namespace Peli
 					Ruutu.Rows[Rivi].Cells[3].Value = goalie.IRPC;
 					LaskeRivi(Rivi, ValiSoluja);
 					CultureInfo provider = new CultureInfo("en-US");
-					arrayList5.Add(Convert.ToDouble(goalie.IRPC, provider));
+					MaalivahtienIRPC.Add(Convert.ToDouble(goalie.IRPC, provider));
 					Color backColor7 = default(Color);
 					Color backColor8 = default(Color);
 					Color backColor9 = default(Color);
@@ -1221,7 +1221,7 @@ namespace Peli
 					PerusVari = !PerusVari;
 					for (int PeliSarakeG = 0; PeliSarakeG < Ruutu.ColumnCount - ValiSoluja; PeliSarakeG++)
 					{
-						if ((bool)arrayList8[PeliSarakeG])
+						if ((bool)KotipeliLiput[PeliSarakeG])
 						{
 							Ruutu.Rows[Rivi].Cells[PeliSarakeG + ValiSoluja].Style.BackColor = backColor7;
 						}
@@ -1287,31 +1287,31 @@ namespace Peli
 				for (int PeliNro = 0; PeliNro < PelienKoksutTal.Count; PeliNro++)
 				{
 					int index = PeliNro + ValiSoluja;
-					ArrayList arrayList10 = new ArrayList();
-					for (int KenttapelaajaNro = 0; KenttapelaajaNro < arrayList3.Count; KenttapelaajaNro++)
+					ArrayList PelinPelaajat = new ArrayList();
+					for (int KenttapelaajaNro = 0; KenttapelaajaNro < KenttapelaajienRivit.Count; KenttapelaajaNro++)
 					{
-						int index2 = (int)arrayList3[KenttapelaajaNro];
+						int index2 = (int)KenttapelaajienRivit[KenttapelaajaNro];
 						if (Ruutu.Rows[index2].Cells[index].Value != null)
 						{
-							arrayList10.Add(arrayList[KenttapelaajaNro]);
+							PelinPelaajat.Add(KenttapelaajienNimet[KenttapelaajaNro]);
 						}
 					}
-					((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).Pelaajat = arrayList10;
-					for (int AloittavaNro = 0; AloittavaNro < arrayList4.Count; AloittavaNro++)
+					((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).Pelaajat = PelinPelaajat;
+					for (int AloittavaNro = 0; AloittavaNro < MaalivahtienRivit.Count; AloittavaNro++)
 					{
-						int index3 = (int)arrayList4[AloittavaNro];
+						int index3 = (int)MaalivahtienRivit[AloittavaNro];
 						if (Ruutu.Rows[index3].Cells[index].Value != null)
 						{
-							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti = (string)arrayList2[AloittavaNro];
+							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti = (string)MaalivahtienNimet[AloittavaNro];
 						}
 					}
 					double SuurinArvo = 0.0;
-					for (int VaraNro = 0; VaraNro < arrayList5.Count; VaraNro++)
+					for (int VaraNro = 0; VaraNro < MaalivahtienIRPC.Count; VaraNro++)
 					{
-						if ((double)arrayList5[VaraNro] > SuurinArvo && (string)arrayList2[VaraNro] != ((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti)
+						if ((double)MaalivahtienIRPC[VaraNro] > SuurinArvo && (string)MaalivahtienNimet[VaraNro] != ((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).AloittavaMaalivahti)
 						{
-							SuurinArvo = (double)arrayList5[VaraNro];
-							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).VaraMaalivahti = (string)arrayList2[VaraNro];
+							SuurinArvo = (double)MaalivahtienIRPC[VaraNro];
+							((Tallennuskokoonpanot)PelienKoksutTal[PeliNro]).VaraMaalivahti = (string)MaalivahtienNimet[VaraNro];
 						}
 					}
 				}

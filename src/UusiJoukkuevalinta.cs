@@ -132,10 +132,10 @@ namespace Peli
                     SarjisOttelu O = new SarjisOttelu(P.Kotijoukkue, P.Vierasjoukkue, P.Kierros, P.MaalitH, P.MaalitV, ylikierros);
                     int Kierros = P.Kierros;
                     // Kierros is 1-based, so round 1 is Kierrokset[0].
-                    ArrayList arrayList = (ArrayList)S.Kierrokset[Kierros - 1];
-                    for (int j = 0; j < arrayList.Count; j++)
+                    ArrayList KierroksenOttelut = (ArrayList)S.Kierrokset[Kierros - 1];
+                    for (int j = 0; j < KierroksenOttelut.Count; j++)
                     {
-                        SarjisOttelu O2 = (SarjisOttelu)arrayList[j];
+                        SarjisOttelu O2 = (SarjisOttelu)KierroksenOttelut[j];
                         if (O2.Kotijoukkue.Lyhytnimi == P.Kotijoukkue.Lyhytnimi && O2.Vierasjoukkue.Lyhytnimi == P.Vierasjoukkue.Lyhytnimi)
                         {
                             // LisaaOttelu takes a 1-based slot within the round. Every slot with
