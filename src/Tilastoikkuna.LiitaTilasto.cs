@@ -673,7 +673,7 @@ namespace Peli
 					t = t.GetGenericTypeDefinition();
 				}
 				System.Reflection.Assembly A = t.Assembly;
-				if (A == typeof(TallennusTiedosto).Assembly || A == typeof(Joukkue).Assembly || A == typeof(Tiedostofunktiot).Assembly || A == typeof(Tilastoikkuna).Assembly || A == typeof(System.Drawing.Color).Assembly)
+				if (A == typeof(TallennusTiedosto).Assembly || A == typeof(Tilastoikkuna).Assembly || A == typeof(System.Drawing.Color).Assembly)
 				{
 					return true;
 				}
