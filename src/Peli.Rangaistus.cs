@@ -740,7 +740,8 @@ namespace Peli
                         break;
                 }
 
-                Pelaajavalikko.ShowDialog();
+                // Closing the window asks again, so the time is always served by a player chosen.
+                while (Pelaajavalikko.ShowDialog() != DialogResult.OK) { }
                 if (Pelaajavalikko.DialogResult == DialogResult.OK)
                 {
                     Boksi = Pelaajavalikko.Pelaaja();

@@ -56,8 +56,6 @@ namespace Peli
             // chosen.
             Selostusloppuun();
             Pelaajavalinta Valinta = new Pelaajavalinta(Pelaajat);
-            // If the dialog is not confirmed with OK, this blank Player is what gets passed on to
-            // Rangaistus.
             Player = new Yleisfunktiot.Player();
             Valinta.Text = "Valitse boksiin menevä pelaaja";
             Valinta.Teksti.Text = "Valitse sijainen" + System.Environment.NewLine
@@ -117,7 +115,8 @@ namespace Peli
                     break;
             }
 
-            Valinta.ShowDialog();
+            // Closing the window asks again, so the time is always served by a player chosen.
+            while (Valinta.ShowDialog() != DialogResult.OK) { }
             if (Valinta.DialogResult == DialogResult.OK)
             {
                 Player = Valinta.Pelaaja();

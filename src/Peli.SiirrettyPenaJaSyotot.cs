@@ -151,9 +151,9 @@ namespace Peli
                         Pelaajavalinta PelaajaValita = new Pelaajavalinta(T.PelaajatH);
                         Player PenanJatkaja = new Player();
                         PelaajaValita.Text = "Pelaaja on boksissa, valitse pelaaja tilalle";
-                        PelaajaValita.ShowDialog();
-                        // If the dialog is cancelled, the replacement is a new empty Player that
-                        // still receives the remaining penalty. The dialog is disposed only on OK.
+                        // Closing the window asks again, so a chosen player takes the remaining
+                        // penalty.
+                        while (PelaajaValita.ShowDialog() != DialogResult.OK) { }
                         if (PelaajaValita.DialogResult == DialogResult.OK)
                         {
                             PenanJatkaja = PelaajaValita.Pelaaja();
@@ -220,7 +220,7 @@ namespace Peli
                         Pelaajavalinta PelaajaValita = new Pelaajavalinta(T.PelaajatV);
                         Player PenanJatkaja = new Player();
                         PelaajaValita.Text = "Pelaaja on boksissa, valitse pelaaja tilalle";
-                        PelaajaValita.ShowDialog();
+                        while (PelaajaValita.ShowDialog() != DialogResult.OK) { }
                         if (PelaajaValita.DialogResult == DialogResult.OK)
                         {
                             PenanJatkaja = PelaajaValita.Pelaaja();

@@ -77,7 +77,7 @@ namespace Peli.Tests
             public Peli Ottelu;
             private Kentalliset Vaihdot;
             public bool Playoff;
-            public int Painalluksia;
+            public int Painalluksia, Suljetaan;
             public Func<TallennusTiedosto, bool> Tallennetaan = t => false;
             public string Alussa, Tallennettu, Avattava;
             private readonly Timer Ajastin = new Timer { Interval = 1 };
@@ -168,7 +168,8 @@ namespace Peli.Tests
                 else if (f != null && f.Modal && !(f is Peli))
                 {
                     Viestit.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Kaikki(f).OfType<Label>().Select(l => l.Text)));
-                    f.DialogResult = DialogResult.OK;
+                    if (Suljetaan-- > 0) f.Close();
+                    else f.DialogResult = DialogResult.OK;
                 }
             }
 
@@ -374,6 +375,23 @@ namespace Peli.Tests
                 Assert.Equal(4, T.PlkmH);
                 for (int i = 0; i < 4; i++) Kutsu(P, "Ruutuvahennys");
                 Assert.Equal(5, T.PlkmH);
+            }
+        }
+
+        [Fact]
+        public void SuljettuSijaisenValintaKysytaanUudelleen()
+        {
+            List<Joukkue> J = Tiedostofunktiot.Joukkueet().Cast<Joukkue>().ToList();
+            Kokoonpanot KH = Kokoonpano(Koti, Vieras), KV = Kokoonpano(Vieras, Koti);
+            // The goalie's minor and a bench minor: each substitute window is closed once, then
+            // answered with OK.
+            foreach (object[] Kutsut in new[] { new object[] { "RangaistusMokelle", true, Penaluokka.Minor, PenanTila.Joutuu, Penaluokka.Minor }, new object[] { "RangaistusSijainen", true, Penaluokka.Minor, PenanTila.Joutuu, 0.0 } })
+            using (Autopilotti A = new Autopilotti { Suljetaan = 1 })
+            using (Peli P = new Peli(KausiVuosi.Vuosi1(), J.First(j => j.Lyhytnimi == Koti), J.First(j => j.Lyhytnimi == Vieras), KH, KV, 1, 0, new[] { 1, 5, 2 }, new[] { 1, 5, 3 }, Pelityyppi.Runko))
+            {
+                Kutsu(P, (string)Kutsut[0], Kutsut.Skip(1).ToArray());
+                Assert.Equal(2, A.Viestit.Count);
+                Assert.NotEqual("", Kentta<ListBox>(P, "PenaBoxH").Items.Cast<Player>().Single().LastName);
             }
         }
 
